@@ -1,0 +1,266 @@
+using System;
+
+namespace PelraVan.Generate
+{
+	/// <summary>
+	/// One special quest. Its layout matches MstStoryQuest except for singleSpecialQuestId and
+	/// difficulty, so keep shared fields in step across both.
+	/// </summary>
+	[Serializable]
+	public class MstSpecialQuest : JSONSerialize, UnityEngine.ISerializationCallbackReceiver
+	{		
+		[UnityEngine.SerializeField]
+		protected int specialQuestId;
+		
+		[UnityEngine.SerializeField]
+		protected int singleSpecialQuestId;
+		
+		[UnityEngine.SerializeField]
+		protected string questName;
+		
+		[UnityEngine.SerializeField]
+		protected int difficulty;
+		
+		[UnityEngine.SerializeField]
+		protected int stamina;
+		
+		[UnityEngine.SerializeField]
+		protected int maxGem;
+		
+		[UnityEngine.SerializeField]
+		protected int exp;
+		
+		[UnityEngine.SerializeField]
+		protected int tiesValue;
+		
+		[UnityEngine.SerializeField]
+		protected int friendshipValue;
+		
+		[UnityEngine.SerializeField]
+		protected int enemyMonsterSetId;
+		
+		[UnityEngine.SerializeField]
+		protected int questMissionGroupId;
+		
+		[UnityEngine.SerializeField]
+		protected int charismaBonusGroupId;
+		
+		/// <summary>
+		/// Stored as an int flag rather than bool. Callers compare the number themselves.
+		/// </summary>
+		[UnityEngine.SerializeField]
+		protected int isLimitContinue;
+		
+		[UnityEngine.SerializeField]
+		protected int limitTurnCount;
+		
+		[UnityEngine.SerializeField]
+		protected int battleCount;
+		
+		[UnityEngine.SerializeField]
+		protected string battleBg;
+		
+		/// <summary>
+		/// Five fixed slots instead of a list. The serialized layout depends on these exact names.
+		/// </summary>
+		[UnityEngine.SerializeField]
+		protected int overviewMonsterId1;
+		
+		[UnityEngine.SerializeField]
+		protected int overviewMonsterId2;
+		
+		[UnityEngine.SerializeField]
+		protected int overviewMonsterId3;
+		
+		[UnityEngine.SerializeField]
+		protected int overviewMonsterId4;
+		
+		[UnityEngine.SerializeField]
+		protected int overviewMonsterId5;
+		
+		/// <summary>
+		/// Defaults to 1, so a newly constructed record counts as active until set otherwise.
+		/// </summary>
+		[UnityEngine.SerializeField]
+		protected int isActive = 1;
+		
+		public MstSpecialQuest()
+		{
+			Init();
+		}
+
+		/// <summary>
+		/// Copies all 22 fields without calling Init. Adding a field means adding a line here, or
+		/// copies silently keep the initializer value.
+		/// </summary>
+		public MstSpecialQuest( MstSpecialQuest src )
+		{
+			this.specialQuestId = src.specialQuestId;
+			this.singleSpecialQuestId = src.singleSpecialQuestId;
+			this.questName = src.questName;
+			this.difficulty = src.difficulty;
+			this.stamina = src.stamina;
+			this.maxGem = src.maxGem;
+			this.exp = src.exp;
+			this.tiesValue = src.tiesValue;
+			this.friendshipValue = src.friendshipValue;
+			this.enemyMonsterSetId = src.enemyMonsterSetId;
+			this.questMissionGroupId = src.questMissionGroupId;
+			this.charismaBonusGroupId = src.charismaBonusGroupId;
+			this.isLimitContinue = src.isLimitContinue;
+			this.limitTurnCount = src.limitTurnCount;
+			this.battleCount = src.battleCount;
+			this.battleBg = src.battleBg;
+			this.overviewMonsterId1 = src.overviewMonsterId1;
+			this.overviewMonsterId2 = src.overviewMonsterId2;
+			this.overviewMonsterId3 = src.overviewMonsterId3;
+			this.overviewMonsterId4 = src.overviewMonsterId4;
+			this.overviewMonsterId5 = src.overviewMonsterId5;
+			this.isActive = src.isActive;
+		}
+		
+		public int SpecialQuestId
+		{
+			get { return specialQuestId; }
+			set { this.specialQuestId = value; }
+		}
+		
+		public int SingleSpecialQuestId
+		{
+			get { return singleSpecialQuestId; }
+			set { this.singleSpecialQuestId = value; }
+		}
+		
+		public string QuestName
+		{
+			get { return questName; }
+			set { this.questName = value; }
+		}
+		
+		/// <summary>
+		/// The cast is unchecked, and out-of-range ints pass through unchanged.
+		/// </summary>
+		public QuestDifficultyKind Difficulty
+		{
+			get { return (QuestDifficultyKind)difficulty; }
+			set { this.difficulty = (int)value; }
+		}
+		
+		public int Stamina
+		{
+			get { return stamina; }
+			set { this.stamina = value; }
+		}
+		
+		public int MaxGem
+		{
+			get { return maxGem; }
+			set { this.maxGem = value; }
+		}
+		
+		public int Exp
+		{
+			get { return exp; }
+			set { this.exp = value; }
+		}
+		
+		public int TiesValue
+		{
+			get { return tiesValue; }
+			set { this.tiesValue = value; }
+		}
+		
+		public int FriendshipValue
+		{
+			get { return friendshipValue; }
+			set { this.friendshipValue = value; }
+		}
+		
+		public int EnemyMonsterSetId
+		{
+			get { return enemyMonsterSetId; }
+			set { this.enemyMonsterSetId = value; }
+		}
+		
+		public int QuestMissionGroupId
+		{
+			get { return questMissionGroupId; }
+			set { this.questMissionGroupId = value; }
+		}
+		
+		public int CharismaBonusGroupId
+		{
+			get { return charismaBonusGroupId; }
+			set { this.charismaBonusGroupId = value; }
+		}
+		
+		public int IsLimitContinue
+		{
+			get { return isLimitContinue; }
+			set { this.isLimitContinue = value; }
+		}
+		
+		public int LimitTurnCount
+		{
+			get { return limitTurnCount; }
+			set { this.limitTurnCount = value; }
+		}
+		
+		public int BattleCount
+		{
+			get { return battleCount; }
+			set { this.battleCount = value; }
+		}
+		
+		public string BattleBg
+		{
+			get { return battleBg; }
+			set { this.battleBg = value; }
+		}
+		
+		public int OverviewMonsterId1
+		{
+			get { return overviewMonsterId1; }
+			set { this.overviewMonsterId1 = value; }
+		}
+		
+		public int OverviewMonsterId2
+		{
+			get { return overviewMonsterId2; }
+			set { this.overviewMonsterId2 = value; }
+		}
+		
+		public int OverviewMonsterId3
+		{
+			get { return overviewMonsterId3; }
+			set { this.overviewMonsterId3 = value; }
+		}
+		
+		public int OverviewMonsterId4
+		{
+			get { return overviewMonsterId4; }
+			set { this.overviewMonsterId4 = value; }
+		}
+		
+		public int OverviewMonsterId5
+		{
+			get { return overviewMonsterId5; }
+			set { this.overviewMonsterId5 = value; }
+		}
+		
+		public int IsActive
+		{
+			get { return isActive; }
+			set { this.isActive = value; }
+		}
+		
+		public void OnAfterDeserialize()
+		{
+		}
+		
+		public void OnBeforeSerialize()
+		{
+		}
+	
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+
+namespace PelraVan
+{
+	/// <summary>
+	/// マスターデータ.
+	/// </summary>
+	[System.Serializable]
+	public class MstMonsterTumbleRate : Generate.MstMonsterTumbleRate
+	{// カスタム
+
+		/// <summary>
+		/// Parameterless form for serialization and the default row.
+		/// </summary>
+		public MstMonsterTumbleRate(){}
+		public MstMonsterTumbleRate(SimpleJSON.JSONNode json)
+		{
+			this.LoadJson(json);
+		}
+		/// <summary>
+		/// 初期化。
+		/// カスタムコードはココに。
+		/// </summary>
+		public override void Init()
+		{
+		}
+	}
+}

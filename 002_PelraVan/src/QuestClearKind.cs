@@ -1,0 +1,12 @@
+namespace PelraVan
+{
+	/// <summary>
+	/// None is zero, so a default value is neither a play nor a clear.
+	/// </summary>
+	public enum QuestClearKind
+	{
+		None,
+		Play,
+		Clear
+	}
+}

@@ -1,0 +1,15 @@
+namespace PelraVan
+{
+	public enum StabilityPointFormulaType
+	{
+		None,
+		PhysicalDamage,
+		AttackerCharge,
+		SkillDamage,
+		CryticalDamage,
+		DefenderTotter,
+		DefenderSleep,
+		DefenderCharge,
+		DefenderGuard
+	}
+}
