@@ -1,0 +1,38 @@
+// The Unity player's part: loads a scene through the Unity stand-in, runs frames, and calls each
+// named handler on the active scene's root behaviour between frames, as a click on its button would.
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+static class Program
+{
+	const int FramesBetweenHandlers = 60;
+
+	static int Main(string[] args)
+	{
+		string scene = args.Length > 0 ? args[0] : "TestLaunchScene";
+		if (SceneManager.RootType(scene) == null)
+		{
+			Console.Error.WriteLine("No scene named " + scene + " in the build.");
+			return 1;
+		}
+		SceneManager.LoadScene(scene);
+		Frames.Run(FramesBetweenHandlers);
+		foreach (var handler in args.Skip(1))
+		{
+			var name = SceneManager.GetActiveScene().name;
+			var root = GameObject.Find(name)?.GetComponent(SceneManager.RootType(name));
+			if (root == null || root.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) == null)
+			{
+				Console.Error.WriteLine("Scene " + name + " has no handler " + handler + ".");
+				return 1;
+			}
+			Debug.Log("[Launcher] " + name + "." + handler);
+			Frames.Send(root, handler, null);
+			Frames.Run(FramesBetweenHandlers);
+		}
+		return 0;
+	}
+}

@@ -1,0 +1,39 @@
+// Stand-in for NGUI's tweens (UITweener, TweenAlpha): a tween advances with Time.deltaTime from
+// 'from' to 'to' over 'duration' seconds while it is enabled.
+using UnityEngine;
+
+public abstract class UITweener : MonoBehaviour
+{
+	public float duration = 1f;
+	float m_factor;
+	int m_direction = 1;
+
+	public float tweenFactor { get { return m_factor; } set { m_factor = Mathf.Clamp01(value); OnUpdate(m_factor); } }
+
+	public void PlayForward() { Play(true); }
+	public void PlayReverse() { Play(false); }
+	public void Play(bool forward) { m_direction = forward ? 1 : -1; enabled = true; }
+	public void ResetToBeginning() { tweenFactor = m_direction > 0 ? 0f : 1f; }
+
+	void Update()
+	{
+		float step = duration > 0f ? Time.deltaTime / duration : 1f;
+		tweenFactor = m_factor + step * m_direction;
+		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f)) enabled = false;
+	}
+
+	protected abstract void OnUpdate(float factor);
+}
+
+public class TweenAlpha : UITweener
+{
+	public float from = 1f;
+	public float to = 1f;
+	public float value { get; set; } = 1f;
+	protected override void OnUpdate(float factor)
+	{
+		value = from + (to - from) * factor;
+		var rect = GetComponent<UIRect>();
+		if (rect != null) rect.alpha = value;
+	}
+}

@@ -1,0 +1,420 @@
+// Stand-in for the Unity player loop: Awake/OnEnable/Start/Update/LateUpdate/OnDisable/OnDestroy,
+// coroutines and yield instructions, Instantiate's copy and the blank wiring of a scene's
+// serialized references. Frames.Step()/Frames.Run(n) are what the Launcher and the tests call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+
+namespace UnityEngine
+{
+	public class YieldInstruction
+	{
+		internal virtual bool KeepWaiting { get { return false; } }
+	}
+
+	public sealed class WaitForSeconds : YieldInstruction
+	{
+		readonly float m_until;
+		public WaitForSeconds(float seconds) { m_until = Time.time + seconds; }
+		internal override bool KeepWaiting { get { return Time.time < m_until; } }
+	}
+
+	public sealed class WaitForEndOfFrame : YieldInstruction { }
+	public sealed class WaitForFixedUpdate : YieldInstruction { }
+
+	public sealed class WaitForSecondsRealtime : CustomYieldInstruction
+	{
+		readonly float m_until;
+		public WaitForSecondsRealtime(float seconds) { m_until = Time.realtimeSinceStartup + seconds; }
+		public override bool keepWaiting { get { return Time.realtimeSinceStartup < m_until; } }
+	}
+
+	public abstract class CustomYieldInstruction : IEnumerator
+	{
+		public abstract bool keepWaiting { get; }
+		public object Current { get { return null; } }
+		public bool MoveNext() { return keepWaiting; }
+		public void Reset() { }
+	}
+
+	public sealed class WaitUntil : CustomYieldInstruction
+	{
+		readonly Func<bool> m_predicate;
+		public WaitUntil(Func<bool> predicate) { m_predicate = predicate; }
+		public override bool keepWaiting { get { return !m_predicate(); } }
+	}
+
+	public sealed class WaitWhile : CustomYieldInstruction
+	{
+		readonly Func<bool> m_predicate;
+		public WaitWhile(Func<bool> predicate) { m_predicate = predicate; }
+		public override bool keepWaiting { get { return m_predicate(); } }
+	}
+
+	public sealed class Coroutine : YieldInstruction
+	{
+		internal readonly MonoBehaviour Owner;
+		internal readonly Stack<IEnumerator> Stack = new Stack<IEnumerator>();
+		internal object Waiting;
+		internal bool Done;
+		internal Coroutine(MonoBehaviour owner, IEnumerator routine) { Owner = owner; Stack.Push(routine); }
+		internal override bool KeepWaiting { get { return !Done; } }
+	}
+
+	/// <summary>The player loop. One Step is one frame; Time advances by Time.deltaTime.</summary>
+	public static class Frames
+	{
+		class State { public bool Awake, Started; }
+		static readonly ConditionalWeakTable<Object, State> s_state = new ConditionalWeakTable<Object, State>();
+		static readonly List<Coroutine> s_coroutines = new List<Coroutine>();
+		static readonly List<KeyValuePair<float, Object>> s_destroyLater = new List<KeyValuePair<float, Object>>();
+		static readonly List<Tuple<float, MonoBehaviour, string>> s_invokes = new List<Tuple<float, MonoBehaviour, string>>();
+		static readonly Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
+
+		/// <summary>Actions run at the start of the next frame (scene loads).</summary>
+		internal static readonly Queue<Action> Pending = new Queue<Action>();
+
+		public static int FrameCount { get; private set; }
+
+		/// <summary>Runs one frame: pending loads, Start, Update, coroutines, LateUpdate, end of frame.</summary>
+		public static void Step()
+		{
+			while (Pending.Count > 0) Pending.Dequeue()();
+			var behaviours = Live().ToArray();
+			foreach (var b in behaviours) if (Runs(b)) StartIfNeeded(b);
+			foreach (var b in behaviours) if (Runs(b) && State0(b).Started) Send(b, "Update", null);
+			RunCoroutines(false);
+			foreach (var b in behaviours) if (Runs(b) && State0(b).Started) Send(b, "LateUpdate", null);
+			RunCoroutines(true);
+			Time.Advance();
+			FrameCount++;
+			foreach (var d in s_destroyLater.Where(d => d.Key <= Time.time).ToArray()) { s_destroyLater.Remove(d); Object.Destroy(d.Value); }
+			foreach (var i in s_invokes.Where(i => i.Item1 <= Time.time).ToArray()) { s_invokes.Remove(i); if (i.Item2) Send(i.Item2, i.Item3, null); }
+		}
+
+		public static void Run(int frames) { for (int i = 0; i < frames; i++) Step(); }
+
+		/// <summary>Runs frames until the condition holds or the frame budget is spent; true if it holds.</summary>
+		public static bool RunUntil(Func<bool> condition, int maxFrames)
+		{
+			for (int i = 0; i < maxFrames; i++) { if (condition()) return true; Step(); }
+			return condition();
+		}
+
+		/// <summary>Destroys every object and clears the loop, time and pending work (between tests).</summary>
+		public static void Reset()
+		{
+			foreach (var go in GameObject.s_all.ToArray()) go.DestroyAll();
+			s_coroutines.Clear();
+			s_destroyLater.Clear();
+			s_invokes.Clear();
+			Pending.Clear();
+			Time.Reset();
+			FrameCount = 0;
+		}
+
+		static IEnumerable<MonoBehaviour> Live()
+		{
+			return GameObject.s_all.ToArray().SelectMany(g => g.m_components.OfType<MonoBehaviour>());
+		}
+
+		static bool Runs(Behaviour b) { return !b.m_destroyed && b.enabled && b.gameObject.activeInHierarchy; }
+		static State State0(Object o) { return s_state.GetOrCreateValue(o); }
+		internal static bool IsAwake(Object o) { return State0(o).Awake; }
+
+		static void StartIfNeeded(MonoBehaviour b)
+		{
+			var s = State0(b);
+			if (s.Started) return;
+			s.Started = true;
+			var m = Method(b.GetType(), "Start");
+			if (m == null) return;
+			var r = Invoke(b, m, null);
+			var e = r as IEnumerator;
+			if (e != null) Start(b, e);
+		}
+
+		internal static void Awaken(Component c)
+		{
+			var s = State0(c);
+			if (s.Awake) return;
+			s.Awake = true;
+			Send(c, "Awake", null);
+			var b = c as Behaviour;
+			if (b == null || b.enabled) Send(c, "OnEnable", null);
+		}
+
+		internal static void ActiveChanged(GameObject go, bool active)
+		{
+			foreach (var c in go.m_components.ToArray())
+			{
+				if (active) { if (!State0(c).Awake) Awaken(c); else if (!(c is Behaviour) || ((Behaviour)c).enabled) Send(c, "OnEnable", null); }
+				else
+				{
+					s_coroutines.RemoveAll(r => r.Owner == c);
+					if (State0(c).Awake && (!(c is Behaviour) || ((Behaviour)c).enabled)) Send(c, "OnDisable", null);
+				}
+			}
+			foreach (Transform child in go.transform)
+				if (child.gameObject.activeSelf) ActiveChanged(child.gameObject, active);
+		}
+
+		internal static void Dispose(Component c)
+		{
+			var s = State0(c);
+			if (s.Awake && c.gameObject.activeInHierarchy && (!(c is Behaviour) || ((Behaviour)c).enabled)) Send(c, "OnDisable", null);
+			if (s.Awake) Send(c, "OnDestroy", null);
+			c.m_destroyed = true;
+			s_coroutines.RemoveAll(r => r.Owner == c);
+		}
+
+		internal static void DestroyLater(Object o, float at) { s_destroyLater.Add(new KeyValuePair<float, Object>(at, o)); }
+		internal static void InvokeLater(MonoBehaviour b, string method, float t) { s_invokes.Add(Tuple.Create(Time.time + t, b, method)); }
+		internal static void CancelInvoke(MonoBehaviour b) { s_invokes.RemoveAll(i => i.Item2 == b); }
+
+		static MethodInfo Method(Type type, string name)
+		{
+			string key = type.FullName + "::" + name;
+			MethodInfo m;
+			if (s_methods.TryGetValue(key, out m)) return m;
+			for (var t = type; t != null && m == null; t = t.BaseType)
+				m = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
+					.FirstOrDefault(x => x.Name == name && x.GetParameters().Length <= 1 && !x.IsGenericMethod);
+			s_methods[key] = m;
+			return m;
+		}
+
+		/// <summary>Calls a message (Awake, Update, a handler, ...) if the object's class has it.</summary>
+		public static object Send(Object target, string name, object value)
+		{
+			var m = Method(target.GetType(), name);
+			if (m == null) return null;
+			var r = Invoke(target, m, m.GetParameters().Length == 0 ? null : new[] { value });
+			var e = r as IEnumerator;
+			var b = target as MonoBehaviour;
+			if (e != null && b != null && name != "Start") Start(b, e);
+			return r;
+		}
+
+		static object Invoke(Object target, MethodInfo m, object[] args)
+		{
+			try { return m.Invoke(target, args); }
+			catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException); return null; }
+		}
+
+		internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
+		{
+			if (routine == null) return null;
+			if (!owner.gameObject.activeInHierarchy)
+			{
+				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.gameObject.name + "' is inactive!");
+				return null;
+			}
+			var co = new Coroutine(owner, routine);
+			s_coroutines.Add(co);
+			Advance(co, false);
+			return co;
+		}
+
+		internal static void Stop(Coroutine co) { if (co != null) { co.Done = true; s_coroutines.Remove(co); } }
+		internal static void Stop(MonoBehaviour owner, IEnumerator routine)
+		{
+			foreach (var co in s_coroutines.Where(c => c.Owner == owner && c.Stack.Contains(routine)).ToArray()) Stop(co);
+		}
+		internal static void StopAll(MonoBehaviour owner)
+		{
+			foreach (var co in s_coroutines.Where(c => c.Owner == owner).ToArray()) Stop(co);
+		}
+
+		static void RunCoroutines(bool endOfFrame)
+		{
+			foreach (var co in s_coroutines.ToArray())
+			{
+				if (co.Done || !s_coroutines.Contains(co)) continue;
+				bool eof = co.Waiting is WaitForEndOfFrame;
+				if (eof != endOfFrame) continue;
+				var y = co.Waiting as YieldInstruction;
+				if (y != null && y.KeepWaiting) continue;
+				Advance(co, true);
+			}
+		}
+
+		/// <summary>Runs a coroutine to its next wait.</summary>
+		static void Advance(Coroutine co, bool resumed)
+		{
+			co.Waiting = null;
+			while (co.Stack.Count > 0)
+			{
+				var top = co.Stack.Peek();
+				bool more;
+				try { more = top.MoveNext(); }
+				catch (Exception ex) { Debug.LogException(ex); more = false; co.Stack.Clear(); break; }
+				if (co.Done) return;
+				if (!more) { co.Stack.Pop(); continue; }
+				var cur = top.Current;
+				var nested = cur as IEnumerator;
+				if (nested != null) { co.Stack.Push(nested); continue; }
+				var y = cur as YieldInstruction;
+				if (y != null && !y.KeepWaiting && !(y is WaitForEndOfFrame)) continue;
+				co.Waiting = cur;
+				return;
+			}
+			co.Done = true;
+			s_coroutines.Remove(co);
+		}
+
+		// ---- Instantiate ----
+
+		internal static Object Clone(Object original, Transform parent)
+		{
+			var go = original as GameObject;
+			var comp = original as Component;
+			if (go == null && comp == null)
+			{
+				var copy = (Object)MemberwiseCopy(original);
+				copy.name = original.name + "(Clone)";
+				return copy;
+			}
+			var source = go ?? comp.gameObject;
+			var map = new Dictionary<object, object>();
+			var clone = CopyTree(source, map);
+			clone.name = source.name + "(Clone)";
+			foreach (var pair in map.ToArray())
+				if (pair.Value is Component) Remap((Component)pair.Value, map);
+			if (parent != null) clone.transform.SetParent(parent, false);
+			clone.transform.localPosition = source.transform.localPosition;
+			if (clone.activeInHierarchy) ActivateTree(clone);
+			return go != null ? (Object)clone : (Object)map[comp];
+		}
+
+		static GameObject CopyTree(GameObject source, Dictionary<object, object> map)
+		{
+			var clone = new GameObject(source.name);
+			clone.tag = source.tag;
+			clone.layer = source.layer;
+			if (!source.activeSelf) clone.SetActive(false);
+			map[source] = clone;
+			map[source.transform] = clone.transform;
+			clone.transform.localScale = source.transform.localScale;
+			foreach (var c in source.m_components.Skip(1))
+			{
+				var copy = (Component)MemberwiseCopy(c);
+				copy.m_gameObject = clone;
+				clone.m_components.Add(copy);
+				map[c] = copy;
+			}
+			foreach (Transform child in source.transform)
+			{
+				var cc = CopyTree(child.gameObject, map);
+				cc.transform.SetParent(clone.transform, false);
+				cc.transform.localPosition = child.localPosition;
+			}
+			return clone;
+		}
+
+		static void ActivateTree(GameObject go)
+		{
+			if (!go.activeInHierarchy) return;
+			foreach (var c in go.m_components.ToArray()) Awaken(c);
+			foreach (Transform child in go.transform) ActivateTree(child.gameObject);
+		}
+
+		static object MemberwiseCopy(object o)
+		{
+			var m = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
+			return m.Invoke(o, null);
+		}
+
+		static IEnumerable<FieldInfo> Fields(Type type)
+		{
+			for (var t = type; t != null && t != typeof(Component); t = t.BaseType)
+				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					yield return f;
+		}
+
+		static void Remap(Component c, Dictionary<object, object> map)
+		{
+			foreach (var f in Fields(c.GetType()))
+			{
+				var v = f.GetValue(c);
+				if (v == null) continue;
+				object mapped;
+				if (map.TryGetValue(v, out mapped)) { f.SetValue(c, mapped); continue; }
+				var arr = v as Array;
+				if (arr != null && typeof(Object).IsAssignableFrom(f.FieldType.GetElementType()))
+				{
+					var copy = (Array)arr.Clone();
+					for (int i = 0; i < copy.Length; i++)
+						if (copy.GetValue(i) != null && map.TryGetValue(copy.GetValue(i), out mapped)) copy.SetValue(mapped, i);
+					f.SetValue(c, copy);
+					continue;
+				}
+				var list = v as IList;
+				if (list != null && f.FieldType.IsGenericType && typeof(Object).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]))
+				{
+					var copy = (IList)Activator.CreateInstance(f.FieldType);
+					foreach (var item in list) copy.Add(item != null && map.TryGetValue(item, out mapped) ? mapped : item);
+					f.SetValue(c, copy);
+				}
+			}
+		}
+
+		// ---- Wiring of a scene's or prefab's serialized references ----
+
+		/// <summary>
+		/// Fills each null serialized reference of the component (a GameObject, a Component, or an
+		/// array or list of them) with a blank object, as the scene or prefab would have wired it.
+		/// </summary>
+		public static void Wire(Component c) { Wire(c, 3); }
+
+		static void Wire(Component c, int depth)
+		{
+			if (depth <= 0) return;
+			foreach (var f in Fields(c.GetType()))
+			{
+				if (f.IsInitOnly || f.IsNotSerialized || f.GetValue(c) != null) continue;
+				if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) continue;
+				var t = f.FieldType;
+				if (t.IsArray && IsReference(t.GetElementType())) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
+				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsReference(t.GetGenericArguments()[0])) f.SetValue(c, Activator.CreateInstance(t));
+				else if (IsReference(t)) f.SetValue(c, Blank(t, f.Name, c.transform, depth));
+			}
+		}
+
+		static bool IsReference(Type t)
+		{
+			return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.IsGenericTypeDefinition);
+		}
+
+		static object Blank(Type t, string name, Transform parent, int depth)
+		{
+			var go = new GameObject(name);
+			go.transform.SetParent(parent, false);
+			if (t == typeof(GameObject)) return go;
+			if (t == typeof(Transform)) return go.transform;
+			var c = (Component)Activator.CreateInstance(t, true);
+			c.m_gameObject = go;
+			c.name = name;
+			go.m_components.Add(c);
+			Wire(c, depth - 1);
+			if (go.activeInHierarchy) Awaken(c);
+			return c;
+		}
+
+		/// <summary>Adds a component to a new object after wiring its references (a scene's root or a prefab).</summary>
+		public static T CreateWired<T>(GameObject go) where T : Component { return (T)CreateWired(go, typeof(T)); }
+		public static Component CreateWired(GameObject go, Type type)
+		{
+			var c = (Component)Activator.CreateInstance(type, true);
+			c.m_gameObject = go;
+			c.name = go.name;
+			go.m_components.Add(c);
+			Wire(c, 3);
+			if (go.activeInHierarchy) Awaken(c);
+			return c;
+		}
+	}
+}

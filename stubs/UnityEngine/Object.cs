@@ -1,0 +1,320 @@
+// Stand-in for Unity's object model (UnityEngine.Object, GameObject, Component, Behaviour,
+// MonoBehaviour): objects, components and their messages, run by the frame loop in Frames.cs.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public class Object
+	{
+		static int s_nextId;
+		readonly int m_id = ++s_nextId;
+		internal bool m_destroyed;
+
+		public string name { get; set; }
+		public HideFlags hideFlags { get; set; }
+
+		public int GetInstanceID() { return m_id; }
+		public override int GetHashCode() { return m_id; }
+		public override bool Equals(object other) { return ReferenceEquals(this, other); }
+		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
+
+		static bool IsNull(Object o) { return ReferenceEquals(o, null) || o.m_destroyed; }
+		public static bool operator ==(Object a, Object b)
+		{
+			if (IsNull(a) || IsNull(b)) return IsNull(a) && IsNull(b);
+			return ReferenceEquals(a, b);
+		}
+		public static bool operator !=(Object a, Object b) { return !(a == b); }
+		public static implicit operator bool(Object o) { return !IsNull(o); }
+
+		public static void Destroy(Object obj) { Destroy(obj, 0f); }
+		public static void Destroy(Object obj, float t)
+		{
+			if (IsNull(obj)) return;
+			if (t > 0f) { Frames.DestroyLater(obj, Time.time + t); return; }
+			DestroyImmediate(obj);
+		}
+		public static void DestroyImmediate(Object obj)
+		{
+			if (IsNull(obj)) return;
+			var go = obj as GameObject;
+			if (go != null) { go.DestroyAll(); return; }
+			var c = obj as Component;
+			if (c != null) { c.gameObject.RemoveComponent(c); return; }
+			obj.m_destroyed = true;
+		}
+		public static void DontDestroyOnLoad(Object target)
+		{
+			var go = target as GameObject ?? (target as Component)?.gameObject;
+			if (go != null) go.transform.root.gameObject.m_keep = true;
+		}
+
+		public static T Instantiate<T>(T original) where T : Object { return (T)Frames.Clone(original, null); }
+		public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Frames.Clone(original, parent); }
+		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Frames.Clone(original, parent); }
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+		{
+			var o = (T)Frames.Clone(original, null);
+			var t = (o as GameObject)?.transform ?? (o as Component)?.transform;
+			if (t != null) t.position = position;
+			return o;
+		}
+		public static Object Instantiate(Object original) { return Frames.Clone(original, null); }
+		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate<Object>(original, position, rotation); }
+
+		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
+		public static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
+		public static T[] FindObjectsOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).Cast<T>().ToArray(); }
+		public static Object[] FindObjectsOfType(Type type)
+		{
+			var found = new List<Object>();
+			foreach (var go in GameObject.s_all.ToArray())
+			{
+				if (!go.activeInHierarchy) continue;
+				if (type.IsInstanceOfType(go)) found.Add(go);
+				found.AddRange(go.m_components.Where(c => type.IsInstanceOfType(c)));
+			}
+			return found.ToArray();
+		}
+	}
+
+	[Flags]
+	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 52, HideAndDontSave = 61 }
+
+	public sealed class GameObject : Object
+	{
+		internal static readonly List<GameObject> s_all = new List<GameObject>();
+		internal readonly List<Component> m_components = new List<Component>();
+		internal bool m_keep;
+		bool m_active = true;
+
+		public GameObject() : this("New Game Object") { }
+		public GameObject(string name, params Type[] components)
+		{
+			this.name = name;
+			tag = "Untagged";
+			s_all.Add(this);
+			m_components.Add(new Transform());
+			m_components[0].m_gameObject = this;
+			foreach (var t in components) AddComponent(t);
+		}
+
+		public Transform transform { get { return (Transform)m_components[0]; } }
+		public GameObject gameObject { get { return this; } }
+		public string tag { get; set; }
+		public int layer { get; set; }
+		public bool activeSelf { get { return m_active; } }
+		public bool activeInHierarchy
+		{
+			get
+			{
+				for (var t = transform; t != null; t = t.parent)
+					if (!t.gameObject.m_active) return false;
+				return !m_destroyed;
+			}
+		}
+
+		public void SetActive(bool value)
+		{
+			if (m_active == value) return;
+			bool before = activeInHierarchy;
+			m_active = value;
+			bool after = activeInHierarchy;
+			if (before != after) Frames.ActiveChanged(this, after);
+		}
+
+		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+		public Component AddComponent(Type type)
+		{
+			var c = (Component)Activator.CreateInstance(type, true);
+			c.m_gameObject = this;
+			c.name = name;
+			m_components.Add(c);
+			if (activeInHierarchy) Frames.Awaken(c);
+			return c;
+		}
+
+		internal void RemoveComponent(Component c)
+		{
+			if (c.m_destroyed) return;
+			Frames.Dispose(c);
+			m_components.Remove(c);
+		}
+
+		internal void DestroyAll()
+		{
+			if (m_destroyed) return;
+			foreach (Transform child in transform.Cast<Transform>().ToArray()) child.gameObject.DestroyAll();
+			foreach (var c in m_components.ToArray()) Frames.Dispose(c);
+			m_destroyed = true;
+			transform.SetParent(null);
+			s_all.Remove(this);
+		}
+
+		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
+		public Component GetComponent(Type type) { return m_components.FirstOrDefault(c => type.IsInstanceOfType(c)); }
+		public Component GetComponent(string type) { return m_components.FirstOrDefault(c => c.GetType().Name == type); }
+		public T[] GetComponents<T>() { return m_components.OfType<T>().ToArray(); }
+		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
+		public T GetComponentInChildren<T>(bool includeInactive) { return GetComponentsInChildren<T>(includeInactive).FirstOrDefault(); }
+		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive)
+		{
+			var list = new List<T>();
+			Collect(this, includeInactive, list);
+			return list.ToArray();
+		}
+		static void Collect<T>(GameObject go, bool includeInactive, List<T> list)
+		{
+			if (!includeInactive && !go.activeInHierarchy) return;
+			list.AddRange(go.m_components.OfType<T>());
+			foreach (Transform child in go.transform) Collect(child.gameObject, includeInactive, list);
+		}
+		public T GetComponentInParent<T>()
+		{
+			for (var t = transform; t != null; t = t.parent)
+			{
+				var c = t.gameObject.GetComponent<T>();
+				if (c != null) return c;
+			}
+			return default(T);
+		}
+
+		public static GameObject Find(string name)
+		{
+			return s_all.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
+		}
+	}
+
+	public class Component : Object
+	{
+		internal GameObject m_gameObject;
+
+		public GameObject gameObject { get { return m_gameObject; } }
+		public Transform transform { get { return m_gameObject.transform; } }
+		public string tag { get { return m_gameObject.tag; } set { m_gameObject.tag = value; } }
+
+		public T GetComponent<T>() { return m_gameObject.GetComponent<T>(); }
+		public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
+		public T[] GetComponents<T>() { return m_gameObject.GetComponents<T>(); }
+		public T GetComponentInChildren<T>() { return m_gameObject.GetComponentInChildren<T>(); }
+		public T GetComponentInChildren<T>(bool includeInactive) { return m_gameObject.GetComponentInChildren<T>(includeInactive); }
+		public T[] GetComponentsInChildren<T>() { return m_gameObject.GetComponentsInChildren<T>(); }
+		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
+		public T GetComponentInParent<T>() { return m_gameObject.GetComponentInParent<T>(); }
+
+		/// <summary>Calls the method of that name on every behaviour of this object.</summary>
+		public void SendMessage(string methodName, object value = null)
+		{
+			foreach (var c in m_gameObject.m_components.ToArray()) Frames.Send(c, methodName, value);
+		}
+	}
+
+	public class Behaviour : Component
+	{
+		bool m_enabled = true;
+		public bool enabled
+		{
+			get { return m_enabled; }
+			set
+			{
+				if (m_enabled == value) return;
+				m_enabled = value;
+				if (gameObject != null && gameObject.activeInHierarchy && Frames.IsAwake(this))
+					Frames.Send(this, value ? "OnEnable" : "OnDisable", null);
+			}
+		}
+		public bool isActiveAndEnabled { get { return m_enabled && gameObject != null && gameObject.activeInHierarchy; } }
+	}
+
+	public class MonoBehaviour : Behaviour
+	{
+		public Coroutine StartCoroutine(IEnumerator routine) { return Frames.Start(this, routine); }
+		public Coroutine StartCoroutine(string methodName)
+		{
+			var m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+			return StartCoroutine((IEnumerator)m.Invoke(this, null));
+		}
+		public void StopCoroutine(Coroutine routine) { Frames.Stop(routine); }
+		public void StopCoroutine(IEnumerator routine) { Frames.Stop(this, routine); }
+		public void StopAllCoroutines() { Frames.StopAll(this); }
+		public void Invoke(string methodName, float time) { Frames.InvokeLater(this, methodName, time); }
+		public void CancelInvoke() { Frames.CancelInvoke(this); }
+		public static void print(object message) { Debug.Log(message); }
+	}
+
+	public sealed class Transform : Component, IEnumerable
+	{
+		Transform m_parent;
+		readonly List<Transform> m_children = new List<Transform>();
+
+		public Vector3 localPosition { get; set; }
+		public Vector3 localScale { get; set; } = Vector3.one;
+		public Quaternion localRotation { get; set; } = Quaternion.identity;
+		public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
+		public Vector3 localEulerAngles { get; set; }
+		public Vector3 eulerAngles { get { return localEulerAngles; } set { localEulerAngles = value; } }
+
+		/// <summary>World position: the sum of local positions up the parent chain (no rotation or scale).</summary>
+		public Vector3 position
+		{
+			get { return m_parent == null ? localPosition : m_parent.position + localPosition; }
+			set { localPosition = m_parent == null ? value : value - m_parent.position; }
+		}
+
+		public Transform parent { get { return m_parent; } set { SetParent(value); } }
+		public Transform root { get { var t = this; while (t.m_parent != null) t = t.m_parent; return t; } }
+		public int childCount { get { return m_children.Count; } }
+		public Transform GetChild(int index) { return m_children[index]; }
+		public IEnumerator GetEnumerator() { return m_children.ToList().GetEnumerator(); }
+
+		public void SetParent(Transform p) { SetParent(p, true); }
+		public void SetParent(Transform p, bool worldPositionStays)
+		{
+			if (m_parent == p) return;
+			bool before = gameObject.activeInHierarchy;
+			var world = position;
+			if (m_parent != null) m_parent.m_children.Remove(this);
+			m_parent = p;
+			if (p != null) p.m_children.Add(this);
+			if (worldPositionStays) position = world;
+			bool after = gameObject.activeInHierarchy;
+			if (before != after && !gameObject.m_destroyed) Frames.ActiveChanged(gameObject, after);
+		}
+
+		public Transform Find(string n)
+		{
+			var parts = n.Split('/');
+			Transform t = this;
+			foreach (var part in parts)
+			{
+				t = t.m_children.FirstOrDefault(c => c.gameObject.name == part);
+				if (t == null) return null;
+			}
+			return t;
+		}
+		public Transform FindChild(string n) { return Find(n); }
+		public void SetAsLastSibling() { if (m_parent != null) { m_parent.m_children.Remove(this); m_parent.m_children.Add(this); } }
+		public void SetAsFirstSibling() { if (m_parent != null) { m_parent.m_children.Remove(this); m_parent.m_children.Insert(0, this); } }
+		public int GetSiblingIndex() { return m_parent == null ? 0 : m_parent.m_children.IndexOf(this); }
+		public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.m_parent) if (t == p) return true; return false; }
+		public void DetachChildren() { foreach (var c in m_children.ToArray()) c.SetParent(null); }
+	}
+
+	public class ScriptableObject : Object
+	{
+		public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
+		public static ScriptableObject CreateInstance(Type type)
+		{
+			var o = (ScriptableObject)Activator.CreateInstance(type, true);
+			o.name = string.Empty;
+			Frames.Send(o, "Awake", null);
+			Frames.Send(o, "OnEnable", null);
+			return o;
+		}
+	}
+}

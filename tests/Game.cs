@@ -1,0 +1,38 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PelraVan.Tests
+{
+	/// <summary>Starts the game's scenes through the Unity stand-in, as the Launcher does.</summary>
+	public abstract class Game : IDisposable
+	{
+		protected readonly List<string> Log = new List<string>();
+
+		protected Game()
+		{
+			Frames.Reset();
+			Application.logMessageReceived += OnLog;
+		}
+
+		void OnLog(string condition, string stackTrace, LogType type) { Log.Add(type + ": " + condition); }
+
+		/// <summary>Loads the scene named after the class and runs its first frame; gives its root behaviour.</summary>
+		protected static T LoadScene<T>() where T : MonoBehaviour
+		{
+			SceneManager.LoadScene(typeof(T).Name);
+			Frames.Step();
+			return GameObject.Find(typeof(T).Name).GetComponent<T>();
+		}
+
+		public void Dispose()
+		{
+			Application.logMessageReceived -= OnLog;
+			Frames.Reset();
+		}
+	}
+}
