@@ -1,6 +1,5 @@
 using System;
 using SimpleJSON;
-using MasterMaster;
 using UnityEngine;
 using PelraVan;
 

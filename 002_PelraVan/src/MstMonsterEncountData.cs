@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using SimpleJSON;
-using MasterMaster;
 
 namespace PelraVan {
 	/// <summary>
@@ -104,9 +103,9 @@ namespace PelraVan {
 		public AttackType AttackType{
 			get{
 
-				// Unknown falls back to the first monster row whose base id matches the top
+				// None falls back to the first monster row whose base id matches the top
 				// monster. The result is not cached, so each read scans the collection again.
-				if( TypeAtk == AttackType.Unknown ){
+				if( TypeAtk == AttackType.None ){
 
 					var monster = MstData.MonsterCollection.Data.Find((a) => { return a.MonsterBaseId == topMonsterBaseId; });
 					if( monster == null ){

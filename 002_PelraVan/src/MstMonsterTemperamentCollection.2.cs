@@ -21,7 +21,7 @@ namespace PelraVan
         {
             get
             {
-                if (kind == TemperamentKind.Normal)
+                if (kind == TemperamentKind.None)
                     kind = TemperamentKind.Barance;   // 普通の場合は釣り合い要素を使用
 
                 var ret = data.Find(a => a.MonsterBaseId == id && a.TemperamentId == kind);

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using PelraVan.Common;
 
 namespace PelraVan.Generate
 {
