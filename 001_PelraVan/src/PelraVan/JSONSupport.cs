@@ -80,9 +80,8 @@ namespace PelraVan {
 			if(chkKey(dict,key)==false){
 				return 0;
 			}
-			// Unboxing needs exactly a boxed double; any other boxed type, such as a long, throws
-			// InvalidCastException.
-			return (double)dict [key]; // っていうか、強制キャスト
+			// MiniJSON gives whole numbers as long, so the value is converted rather than unboxed.
+			return System.Convert.ToDouble( dict [key] );
 		}
 		public static float getFloat(Dictionary<string,object> dict,string key)
 		{
