@@ -23,7 +23,7 @@ static class Program
 		foreach (var handler in args.Skip(1))
 		{
 			var name = SceneManager.GetActiveScene().name;
-			var root = GameObject.Find(name)?.GetComponent(SceneManager.RootType(name));
+			var root = GameObject.Find(name)?.GetComponent<MonoBehaviour>();
 			if (root == null || root.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic) == null)
 			{
 				Console.Error.WriteLine("Scene " + name + " has no handler " + handler + ".");

@@ -29,7 +29,6 @@ namespace PelraVan.Tests
 		[Fact]
 		public void DecisionByPercentProbability_never_passes_at_0_and_always_at_100()
 		{
-			Random.InitState(7);
 			var draws = Enumerable.Range(0, 200).ToArray();
 			Assert.All(draws, _ => Assert.False(PelbeVan.DecisionByPercentProbability(0)));
 			Assert.All(draws, _ => Assert.True(PelbeVan.DecisionByPercentProbability(100)));

@@ -71,7 +71,6 @@ namespace PelraVan.Tests
 		[Fact]
 		public void Guruguru_scout_helpers_pick_lines_skills_texts_and_favorites()
 		{
-			UnityEngine.Random.InitState(3);
 			var serifs = MstData.GuruguruScoutMonsterSerifCollection;
 			var picked = Enumerable.Range(0, 40).Select(_ => serifs.GetRandomSerif(1).GuruguruScoutTalkId).ToList();
 			Assert.Contains(1, picked);

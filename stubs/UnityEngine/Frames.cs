@@ -23,14 +23,6 @@ namespace UnityEngine
 	}
 
 	public sealed class WaitForEndOfFrame : YieldInstruction { }
-	public sealed class WaitForFixedUpdate : YieldInstruction { }
-
-	public sealed class WaitForSecondsRealtime : CustomYieldInstruction
-	{
-		readonly float m_until;
-		public WaitForSecondsRealtime(float seconds) { m_until = Time.realtimeSinceStartup + seconds; }
-		public override bool keepWaiting { get { return Time.realtimeSinceStartup < m_until; } }
-	}
 
 	public abstract class CustomYieldInstruction : IEnumerator
 	{
@@ -45,13 +37,6 @@ namespace UnityEngine
 		readonly Func<bool> m_predicate;
 		public WaitUntil(Func<bool> predicate) { m_predicate = predicate; }
 		public override bool keepWaiting { get { return !m_predicate(); } }
-	}
-
-	public sealed class WaitWhile : CustomYieldInstruction
-	{
-		readonly Func<bool> m_predicate;
-		public WaitWhile(Func<bool> predicate) { m_predicate = predicate; }
-		public override bool keepWaiting { get { return m_predicate(); } }
 	}
 
 	public sealed class Coroutine : YieldInstruction
@@ -70,8 +55,6 @@ namespace UnityEngine
 		class State { public bool Awake, Started; }
 		static readonly ConditionalWeakTable<Object, State> s_state = new ConditionalWeakTable<Object, State>();
 		static readonly List<Coroutine> s_coroutines = new List<Coroutine>();
-		static readonly List<KeyValuePair<float, Object>> s_destroyLater = new List<KeyValuePair<float, Object>>();
-		static readonly List<Tuple<float, MonoBehaviour, string>> s_invokes = new List<Tuple<float, MonoBehaviour, string>>();
 		static readonly Dictionary<string, MethodInfo> s_methods = new Dictionary<string, MethodInfo>();
 
 		/// <summary>Actions run at the start of the next frame (scene loads).</summary>
@@ -91,28 +74,18 @@ namespace UnityEngine
 			RunCoroutines(true);
 			Time.Advance();
 			FrameCount++;
-			foreach (var d in s_destroyLater.Where(d => d.Key <= Time.time).ToArray()) { s_destroyLater.Remove(d); Object.Destroy(d.Value); }
-			foreach (var i in s_invokes.Where(i => i.Item1 <= Time.time).ToArray()) { s_invokes.Remove(i); if (i.Item2) Send(i.Item2, i.Item3, null); }
 		}
 
 		public static void Run(int frames) { for (int i = 0; i < frames; i++) Step(); }
-
-		/// <summary>Runs frames until the condition holds or the frame budget is spent; true if it holds.</summary>
-		public static bool RunUntil(Func<bool> condition, int maxFrames)
-		{
-			for (int i = 0; i < maxFrames; i++) { if (condition()) return true; Step(); }
-			return condition();
-		}
 
 		/// <summary>Destroys every object and clears the loop, time and pending work (between tests).</summary>
 		public static void Reset()
 		{
 			foreach (var go in GameObject.s_all.ToArray()) go.DestroyAll();
 			s_coroutines.Clear();
-			s_destroyLater.Clear();
-			s_invokes.Clear();
 			Pending.Clear();
 			Time.Reset();
+			Random.Reset();
 			FrameCount = 0;
 		}
 
@@ -171,9 +144,6 @@ namespace UnityEngine
 			s_coroutines.RemoveAll(r => r.Owner == c);
 		}
 
-		internal static void DestroyLater(Object o, float at) { s_destroyLater.Add(new KeyValuePair<float, Object>(at, o)); }
-		internal static void InvokeLater(MonoBehaviour b, string method, float t) { s_invokes.Add(Tuple.Create(Time.time + t, b, method)); }
-		internal static void CancelInvoke(MonoBehaviour b) { s_invokes.RemoveAll(i => i.Item2 == b); }
 
 		static MethodInfo Method(Type type, string name)
 		{
@@ -223,10 +193,6 @@ namespace UnityEngine
 		internal static void Stop(MonoBehaviour owner, IEnumerator routine)
 		{
 			foreach (var co in s_coroutines.Where(c => c.Owner == owner && c.Stack.Contains(routine)).ToArray()) Stop(co);
-		}
-		internal static void StopAll(MonoBehaviour owner)
-		{
-			foreach (var co in s_coroutines.Where(c => c.Owner == owner).ToArray()) Stop(co);
 		}
 
 		static void RunCoroutines(bool endOfFrame)
@@ -293,7 +259,6 @@ namespace UnityEngine
 		static GameObject CopyTree(GameObject source, Dictionary<object, object> map)
 		{
 			var clone = new GameObject(source.name);
-			clone.tag = source.tag;
 			clone.layer = source.layer;
 			if (!source.activeSelf) clone.SetActive(false);
 			map[source] = clone;

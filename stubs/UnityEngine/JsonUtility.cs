@@ -35,7 +35,7 @@ namespace UnityEngine
 		}
 
 		public static T FromJson<T>(string json) { return (T)FromJson(json, typeof(T)); }
-		public static object FromJson(string json, Type type)
+		static object FromJson(string json, Type type)
 		{
 			if (string.IsNullOrEmpty(json)) return null;
 			var obj = UnityContractResolver.Create(type);

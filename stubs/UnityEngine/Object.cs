@@ -15,7 +15,6 @@ namespace UnityEngine
 		internal bool m_destroyed;
 
 		public string name { get; set; }
-		public HideFlags hideFlags { get; set; }
 
 		public int GetInstanceID() { return m_id; }
 		public override int GetHashCode() { return m_id; }
@@ -31,14 +30,7 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public static implicit operator bool(Object o) { return !IsNull(o); }
 
-		public static void Destroy(Object obj) { Destroy(obj, 0f); }
-		public static void Destroy(Object obj, float t)
-		{
-			if (IsNull(obj)) return;
-			if (t > 0f) { Frames.DestroyLater(obj, Time.time + t); return; }
-			DestroyImmediate(obj);
-		}
-		public static void DestroyImmediate(Object obj)
+		public static void Destroy(Object obj)
 		{
 			if (IsNull(obj)) return;
 			var go = obj as GameObject;
@@ -50,26 +42,18 @@ namespace UnityEngine
 		public static void DontDestroyOnLoad(Object target)
 		{
 			var go = target as GameObject ?? (target as Component)?.gameObject;
-			if (go != null) go.transform.root.gameObject.m_keep = true;
+			if (go == null) return;
+			var root = go.transform;
+			while (root.parent != null) root = root.parent;
+			root.gameObject.m_keep = true;
 		}
 
 		public static T Instantiate<T>(T original) where T : Object { return (T)Frames.Clone(original, null); }
-		public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Frames.Clone(original, parent); }
-		public static T Instantiate<T>(T original, Transform parent, bool worldPositionStays) where T : Object { return (T)Frames.Clone(original, parent); }
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-		{
-			var o = (T)Frames.Clone(original, null);
-			var t = (o as GameObject)?.transform ?? (o as Component)?.transform;
-			if (t != null) t.position = position;
-			return o;
-		}
 		public static Object Instantiate(Object original) { return Frames.Clone(original, null); }
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Instantiate<Object>(original, position, rotation); }
 
 		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
-		public static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
-		public static T[] FindObjectsOfType<T>() where T : Object { return FindObjectsOfType(typeof(T)).Cast<T>().ToArray(); }
-		public static Object[] FindObjectsOfType(Type type)
+		static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
+		static Object[] FindObjectsOfType(Type type)
 		{
 			var found = new List<Object>();
 			foreach (var go in GameObject.s_all.ToArray())
@@ -82,9 +66,6 @@ namespace UnityEngine
 		}
 	}
 
-	[Flags]
-	public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSave = 52, HideAndDontSave = 61 }
-
 	public sealed class GameObject : Object
 	{
 		internal static readonly List<GameObject> s_all = new List<GameObject>();
@@ -92,20 +73,16 @@ namespace UnityEngine
 		internal bool m_keep;
 		bool m_active = true;
 
-		public GameObject() : this("New Game Object") { }
-		public GameObject(string name, params Type[] components)
+		public GameObject(string name)
 		{
 			this.name = name;
-			tag = "Untagged";
 			s_all.Add(this);
 			m_components.Add(new Transform());
 			m_components[0].m_gameObject = this;
-			foreach (var t in components) AddComponent(t);
 		}
 
 		public Transform transform { get { return (Transform)m_components[0]; } }
 		public GameObject gameObject { get { return this; } }
-		public string tag { get; set; }
 		public int layer { get; set; }
 		public bool activeSelf { get { return m_active; } }
 		public bool activeInHierarchy
@@ -128,7 +105,7 @@ namespace UnityEngine
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-		public Component AddComponent(Type type)
+		Component AddComponent(Type type)
 		{
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.m_gameObject = this;
@@ -155,10 +132,7 @@ namespace UnityEngine
 			s_all.Remove(this);
 		}
 
-		public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-		public Component GetComponent(Type type) { return m_components.FirstOrDefault(c => type.IsInstanceOfType(c)); }
-		public Component GetComponent(string type) { return m_components.FirstOrDefault(c => c.GetType().Name == type); }
-		public T[] GetComponents<T>() { return m_components.OfType<T>().ToArray(); }
+		public T GetComponent<T>() { return m_components.OfType<T>().FirstOrDefault(); }
 		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
 		public T GetComponentInChildren<T>(bool includeInactive) { return GetComponentsInChildren<T>(includeInactive).FirstOrDefault(); }
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
@@ -174,15 +148,6 @@ namespace UnityEngine
 			list.AddRange(go.m_components.OfType<T>());
 			foreach (Transform child in go.transform) Collect(child.gameObject, includeInactive, list);
 		}
-		public T GetComponentInParent<T>()
-		{
-			for (var t = transform; t != null; t = t.parent)
-			{
-				var c = t.gameObject.GetComponent<T>();
-				if (c != null) return c;
-			}
-			return default(T);
-		}
 
 		public static GameObject Find(string name)
 		{
@@ -196,22 +161,12 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return m_gameObject; } }
 		public Transform transform { get { return m_gameObject.transform; } }
-		public string tag { get { return m_gameObject.tag; } set { m_gameObject.tag = value; } }
 
 		public T GetComponent<T>() { return m_gameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }
-		public T[] GetComponents<T>() { return m_gameObject.GetComponents<T>(); }
 		public T GetComponentInChildren<T>() { return m_gameObject.GetComponentInChildren<T>(); }
 		public T GetComponentInChildren<T>(bool includeInactive) { return m_gameObject.GetComponentInChildren<T>(includeInactive); }
 		public T[] GetComponentsInChildren<T>() { return m_gameObject.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_gameObject.GetComponentsInChildren<T>(includeInactive); }
-		public T GetComponentInParent<T>() { return m_gameObject.GetComponentInParent<T>(); }
-
-		/// <summary>Calls the method of that name on every behaviour of this object.</summary>
-		public void SendMessage(string methodName, object value = null)
-		{
-			foreach (var c in m_gameObject.m_components.ToArray()) Frames.Send(c, methodName, value);
-		}
 	}
 
 	public class Behaviour : Component
@@ -234,17 +189,8 @@ namespace UnityEngine
 	public class MonoBehaviour : Behaviour
 	{
 		public Coroutine StartCoroutine(IEnumerator routine) { return Frames.Start(this, routine); }
-		public Coroutine StartCoroutine(string methodName)
-		{
-			var m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			return StartCoroutine((IEnumerator)m.Invoke(this, null));
-		}
 		public void StopCoroutine(Coroutine routine) { Frames.Stop(routine); }
 		public void StopCoroutine(IEnumerator routine) { Frames.Stop(this, routine); }
-		public void StopAllCoroutines() { Frames.StopAll(this); }
-		public void Invoke(string methodName, float time) { Frames.InvokeLater(this, methodName, time); }
-		public void CancelInvoke() { Frames.CancelInvoke(this); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public sealed class Transform : Component, IEnumerable
@@ -254,10 +200,6 @@ namespace UnityEngine
 
 		public Vector3 localPosition { get; set; }
 		public Vector3 localScale { get; set; } = Vector3.one;
-		public Quaternion localRotation { get; set; } = Quaternion.identity;
-		public Quaternion rotation { get { return localRotation; } set { localRotation = value; } }
-		public Vector3 localEulerAngles { get; set; }
-		public Vector3 eulerAngles { get { return localEulerAngles; } set { localEulerAngles = value; } }
 
 		/// <summary>World position: the sum of local positions up the parent chain (no rotation or scale).</summary>
 		public Vector3 position
@@ -267,9 +209,6 @@ namespace UnityEngine
 		}
 
 		public Transform parent { get { return m_parent; } set { SetParent(value); } }
-		public Transform root { get { var t = this; while (t.m_parent != null) t = t.m_parent; return t; } }
-		public int childCount { get { return m_children.Count; } }
-		public Transform GetChild(int index) { return m_children[index]; }
 		public IEnumerator GetEnumerator() { return m_children.ToList().GetEnumerator(); }
 
 		public void SetParent(Transform p) { SetParent(p, true); }
@@ -298,19 +237,13 @@ namespace UnityEngine
 			return t;
 		}
 		public Transform FindChild(string n) { return Find(n); }
-		public void SetAsLastSibling() { if (m_parent != null) { m_parent.m_children.Remove(this); m_parent.m_children.Add(this); } }
-		public void SetAsFirstSibling() { if (m_parent != null) { m_parent.m_children.Remove(this); m_parent.m_children.Insert(0, this); } }
-		public int GetSiblingIndex() { return m_parent == null ? 0 : m_parent.m_children.IndexOf(this); }
-		public bool IsChildOf(Transform p) { for (var t = this; t != null; t = t.m_parent) if (t == p) return true; return false; }
-		public void DetachChildren() { foreach (var c in m_children.ToArray()) c.SetParent(null); }
 	}
 
 	public class ScriptableObject : Object
 	{
-		public static T CreateInstance<T>() where T : ScriptableObject { return (T)CreateInstance(typeof(T)); }
-		public static ScriptableObject CreateInstance(Type type)
+		public static T CreateInstance<T>() where T : ScriptableObject
 		{
-			var o = (ScriptableObject)Activator.CreateInstance(type, true);
+			var o = (T)Activator.CreateInstance(typeof(T), true);
 			o.name = string.Empty;
 			Frames.Send(o, "Awake", null);
 			Frames.Send(o, "OnEnable", null);

@@ -10,28 +10,17 @@ namespace UnityEngine.SceneManagement
 	public struct Scene
 	{
 		public string name { get; internal set; }
-		public bool IsValid() { return name != null; }
 	}
 
 	public static class SceneManager
 	{
 		static Scene s_active;
 
-		public static event Action<Scene, LoadSceneMode> sceneLoaded;
-
 		public static Scene GetActiveScene() { return s_active; }
 
 		/// <summary>Loads at the start of the next frame, as Unity does.</summary>
 		public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
 		public static void LoadScene(string sceneName, LoadSceneMode mode) { Frames.Pending.Enqueue(() => Load(sceneName, mode)); }
-
-		public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
-		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
-		{
-			var op = new AsyncOperation();
-			Frames.Pending.Enqueue(() => { Load(sceneName, mode); op.isDone = true; });
-			return op;
-		}
 
 		/// <summary>The root behaviour's class: the game's MonoBehaviour named after the scene.</summary>
 		public static Type RootType(string sceneName)
@@ -54,19 +43,6 @@ namespace UnityEngine.SceneManagement
 			else Debug.LogWarning("Scene '" + sceneName + "' has no root behaviour in the build");
 			var scene = new Scene { name = sceneName };
 			if (mode == LoadSceneMode.Single) s_active = scene;
-			var h = sceneLoaded;
-			if (h != null) h(scene, mode);
 		}
-	}
-}
-
-namespace UnityEngine
-{
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone { get; internal set; }
-		public float progress { get { return isDone ? 1f : 0f; } }
-		public bool allowSceneActivation { get; set; } = true;
-		internal override bool KeepWaiting { get { return !isDone; } }
 	}
 }
