@@ -333,8 +333,6 @@ namespace UnityEngine
 		/// Fills each null serialized reference of the component (a GameObject, a Component, or an
 		/// array or list of them) with a blank object, as the scene or prefab would have wired it.
 		/// </summary>
-		public static void Wire(Component c) { Wire(c, 3); }
-
 		static void Wire(Component c, int depth)
 		{
 			if (depth <= 0) return;
@@ -370,8 +368,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Adds a component to a new object after wiring its references (a scene's root or a prefab).</summary>
-		public static T CreateWired<T>(GameObject go) where T : Component { return (T)CreateWired(go, typeof(T)); }
-		public static Component CreateWired(GameObject go, Type type)
+		internal static Component CreateWired(GameObject go, Type type)
 		{
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.m_gameObject = go;
