@@ -33,7 +33,7 @@ public class TweenAlpha : UITweener
 	protected override void OnUpdate(float factor)
 	{
 		value = from + (to - from) * factor;
-		var rect = GetComponent<UIRect>();
-		if (rect != null) rect.alpha = value;
+		var widget = GetComponent<UIWidget>();
+		if (widget != null) widget.color = new Color(widget.color.r, widget.color.g, widget.color.b, value);
 	}
 }

@@ -1,15 +1,9 @@
-// Stand-in for NGUI's widgets (UIRect, UIWidget, UILabel): they hold their values; nothing is drawn.
+// Stand-in for NGUI's widgets (UIWidget, UILabel): they hold their values; nothing is drawn.
 using UnityEngine;
 
-public abstract class UIRect : MonoBehaviour
-{
-	public virtual float alpha { get; set; } = 1f;
-}
-
-public class UIWidget : UIRect
+public class UIWidget : MonoBehaviour
 {
 	public Color color { get; set; } = Color.white;
-	public override float alpha { get { return color.a; } set { var c = color; c.a = value; color = c; } }
 	public int width { get; set; } = 100;
 	public int height { get; set; } = 100;
 }

@@ -190,10 +190,6 @@ namespace UnityEngine
 		}
 
 		internal static void Stop(Coroutine co) { if (co != null) { co.Done = true; s_coroutines.Remove(co); } }
-		internal static void Stop(MonoBehaviour owner, IEnumerator routine)
-		{
-			foreach (var co in s_coroutines.Where(c => c.Owner == owner && c.Stack.Contains(routine)).ToArray()) Stop(co);
-		}
 
 		static void RunCoroutines(bool endOfFrame)
 		{

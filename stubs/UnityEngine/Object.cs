@@ -49,7 +49,6 @@ namespace UnityEngine
 		}
 
 		public static T Instantiate<T>(T original) where T : Object { return (T)Frames.Clone(original, null); }
-		public static Object Instantiate(Object original) { return Frames.Clone(original, null); }
 
 		public static T FindObjectOfType<T>() where T : Object { return (T)FindObjectOfType(typeof(T)); }
 		static Object FindObjectOfType(Type type) { return FindObjectsOfType(type).FirstOrDefault(); }
@@ -190,7 +189,6 @@ namespace UnityEngine
 	{
 		public Coroutine StartCoroutine(IEnumerator routine) { return Frames.Start(this, routine); }
 		public void StopCoroutine(Coroutine routine) { Frames.Stop(routine); }
-		public void StopCoroutine(IEnumerator routine) { Frames.Stop(this, routine); }
 	}
 
 	public sealed class Transform : Component, IEnumerable
