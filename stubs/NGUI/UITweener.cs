@@ -1,5 +1,6 @@
 // Stand-in for NGUI's tweens (UITweener, TweenAlpha): a tween advances with Time.deltaTime from
-// 'from' to 'to' over 'duration' seconds while it is enabled.
+// 'from' to 'to' over 'duration' seconds while it is enabled, through its animationCurve if set,
+// and calls its finish callback when it stops.
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
@@ -7,8 +8,12 @@ public abstract class UITweener : MonoBehaviour
 	public float duration = 1f;
 	float m_factor;
 	int m_direction = 1;
+	EventDelegate.Callback m_onFinished;
+	public AnimationCurve animationCurve;
 
-	public float tweenFactor { get { return m_factor; } set { m_factor = Mathf.Clamp01(value); OnUpdate(m_factor); } }
+	public float tweenFactor { get { return m_factor; } set { m_factor = Mathf.Clamp01(value); OnUpdate(animationCurve != null ? animationCurve.Evaluate(m_factor) : m_factor); } }
+	public void SetOnFinished(EventDelegate.Callback del) { m_onFinished = del; }
+	public virtual void SetStartToCurrentValue() { }
 
 	public void PlayForward() { Play(true); }
 	public void PlayReverse() { Play(false); }
@@ -19,7 +24,11 @@ public abstract class UITweener : MonoBehaviour
 	{
 		float step = duration > 0f ? Time.deltaTime / duration : 1f;
 		tweenFactor = m_factor + step * m_direction;
-		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f)) enabled = false;
+		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f))
+		{
+			enabled = false;
+			if (m_onFinished != null) m_onFinished();
+		}
 	}
 
 	protected abstract void OnUpdate(float factor);

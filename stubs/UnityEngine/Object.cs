@@ -104,7 +104,7 @@ namespace UnityEngine
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-		Component AddComponent(Type type)
+		public Component AddComponent(Type type)
 		{
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.m_gameObject = this;
@@ -133,7 +133,8 @@ namespace UnityEngine
 
 		public T GetComponent<T>() { return m_components.OfType<T>().FirstOrDefault(); }
 		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
-		public T GetComponentInChildren<T>(bool includeInactive) { return GetComponentsInChildren<T>(includeInactive).FirstOrDefault(); }
+		/// <summary>Unity's singular form also finds the component on the object itself while it is inactive.</summary>
+		public T GetComponentInChildren<T>(bool includeInactive) { return m_components.OfType<T>().Concat(GetComponentsInChildren<T>(includeInactive)).FirstOrDefault(); }
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive)
 		{
@@ -248,4 +249,19 @@ namespace UnityEngine
 			return o;
 		}
 	}
+
+	/// <summary>Art is not drawn: a texture only keeps its size.</summary>
+	public class Texture : Object
+	{
+		public int width { get; set; }
+		public int height { get; set; }
+	}
+
+	public class Texture2D : Texture
+	{
+		public Texture2D(int width, int height) { this.width = width; this.height = height; }
+	}
+
+	/// <summary>Animations are not played.</summary>
+	public class Animator : Behaviour { }
 }

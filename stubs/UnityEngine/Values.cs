@@ -93,4 +93,15 @@ namespace UnityEngine
 		public static int CeilToInt(float f) { return (int)Math.Ceiling(f); }
 		public static bool Approximately(float a, float b) { return Math.Abs(b - a) < Math.Max(1e-6f * Math.Max(Math.Abs(a), Math.Abs(b)), float.Epsilon * 8); }
 	}
+
+	/// <summary>A straight line between two keys; a zero-length curve holds the last key's value.</summary>
+	public class AnimationCurve
+	{
+		float m_t0, m_v0, m_t1, m_v1;
+		public static AnimationCurve Linear(float timeStart, float valueStart, float timeEnd, float valueEnd)
+		{
+			return new AnimationCurve { m_t0 = timeStart, m_v0 = valueStart, m_t1 = timeEnd, m_v1 = valueEnd };
+		}
+		public float Evaluate(float time) { return m_t1 <= m_t0 ? m_v1 : Mathf.Lerp(m_v0, m_v1, (time - m_t0) / (m_t1 - m_t0)); }
+	}
 }
