@@ -99,5 +99,74 @@ namespace PelraVan.Tests
 			Assert.False(textures[1].transform.parent.gameObject.activeSelf);
 			Assert.Equal(0, textures[1].color.a);
 		}
+
+		[Fact]
+		public void CharaAnim_fades_focuses_moves_flips_and_applies_what_it_recorded_while_skipping()
+		{
+			var chara = LoadScene<CharaAnim>();
+			chara.transform.parent = container.transform;
+			var body = new GameObject("body").AddComponent<UITexture>();
+			body.transform.parent = chara.transform;
+			var color = chara.GetComponentInChildren<TweenColor>();
+			var position = chara.GetComponentInChildren<TweenPosition>();
+			var alpha = chara.GetComponentInChildren<TweenAlpha>();
+			color.from = new Color(0.5f, 0.5f, 0.5f, 1);
+			var curve = AnimationCurve.Linear(0, 0, 1, 1);
+			chara.InitSpritesArray();
+			chara.FocusOut(0.5f, curve);
+			chara.Move(new Vector3(10, 0, 0), 0.5f, curve);
+			chara.Flip(true);
+			alpha.from = 0;
+			chara.FadeIn(0.5f, curve);
+			Assert.True(chara.IsAnimate);
+			Frames.Run(20);
+			Assert.False(chara.IsAnimate);
+			Assert.Equal(color.from, body.color);
+			Assert.Equal(new Vector3(10, 0, 0), position.transform.localPosition);
+			Assert.Equal(new Vector3(-1, 1, 1), chara.AnimRoot.transform.localScale);
+			Assert.Equal(1, alpha.value);
+			manager.IsSkipMode = true;
+			chara.Move(new Vector3(-20, 0, 0), 1, curve);
+			chara.Flip(false);
+			chara.FocusIn(1, curve);
+			chara.FadeOut(1, curve);
+			Frames.Step();
+			Assert.Equal(new Vector3(10, 0, 0), position.transform.localPosition);
+			manager.IsSkipMode = false;
+			Assert.Equal(new Vector3(-20, 0, 0), position.transform.localPosition);
+			Assert.Equal(Vector3.one, chara.AnimRoot.transform.localScale);
+			Assert.Equal(Color.white, body.color);
+			Assert.Equal(0, alpha.value);
+		}
+	}
+
+	public class ScenarioSceneTests : Game
+	{
+		public ScenarioSceneTests() { AudioDevice.Reset(); }
+
+		[Fact]
+		public void CommandControllerTest_plays_WaitSample_to_its_end_and_frees_its_GUIs()
+		{
+			LoadScene<Scenario.CommandControllerTest>();
+			Frames.Run(60);
+			Assert.Contains("Log: シナリオスクリプトの実行を完了しました", Log);
+			Assert.Equal(new[] { "PlayBGM BGM_101 volume 1 fadeOut 0.1 fadeIn 0.5", "StopBGM fadeOut 1" }, AudioDevice.Played);
+			Assert.Null(Singleton<ScenarioManager>.Instance.Resource.GetGUI<BackGround>());
+			Assert.Null(Object.FindObjectOfType<BackGround>());
+		}
+
+		[Fact]
+		public void Animation_events_play_their_SE_once_Startup_has_finished()
+		{
+			var se = new GameObject("effect").AddComponent<AnimationSE>();
+			var listener = se.gameObject.AddComponent<AnimationSoundEventListener>();
+			Singleton<Startup>.CreateInstance();
+			se.PlaySE(SOUND.SE.SE_034);
+			Frames.Step();
+			se.PlaySE(SOUND.SE.SE_505);
+			listener.PlaySE(SOUND.SE.SE_306);
+			listener.PlaySEExcludeMode(SOUND.SE.SE_307);
+			Assert.Equal(new[] { "PlaySE SE_505", "PlaySE SE_306", "PlaySE SE_307 exclusive" }, AudioDevice.Played);
+		}
 	}
 }

@@ -4,15 +4,15 @@ using UnityEngine;
 namespace PelraVan
 {
 	/// <summary>
-	/// Loads the master data once; scenes started on their own wait for it through Wait.
+	/// The start-up of the game's shared services; scenes started on their own wait for it through
+	/// Wait. Nothing the scenario part runs needs loading, so it is complete after its first frame.
 	/// </summary>
 	public class Startup : Singleton<Startup>
 	{
 		public bool InitComplete { get; private set; }
 
-		private IEnumerator Start()
+		private void Start()
 		{
-			yield return MstData.FromAssetBundles();
 			InitComplete = true;
 		}
 
