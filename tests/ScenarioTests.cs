@@ -3,6 +3,7 @@ using PelraVan.GUI;
 using PelraVan.GUI.Scenario;
 using PelraVan.SatScripter;
 using PelraVan.Scenario;
+using PelraVan.Tutorial;
 using UnityEngine;
 using Xunit;
 
@@ -167,6 +168,43 @@ namespace PelraVan.Tests
 			listener.PlaySE(SOUND.SE.SE_306);
 			listener.PlaySEExcludeMode(SOUND.SE.SE_307);
 			Assert.Equal(new[] { "PlaySE SE_505", "PlaySE SE_306", "PlaySE SE_307 exclusive" }, AudioDevice.Played);
+		}
+
+		[Fact]
+		public void ScenarioAndTutorialManagerInit_creates_the_managers_once_with_the_saved_progress()
+		{
+			UsrData.saveTutorialProgressV2((int)TutorialManager.TutorialProgress.Organize_Start);
+			var title = new GameObject("Title").AddComponent<MonoBehaviour>();
+			title.StartCoroutine(CommonTitle.ScenarioAndTutorialManagerInit());
+			Frames.Step();
+			var tutorial = Singleton<TutorialManager>.Instance;
+			Assert.True(Singleton<ScenarioManager>.ExistInstance);
+			Assert.Equal(TutorialManager.TutorialProgress.Organize_Start, tutorial.NowProgress);
+			Assert.False(tutorial.IsTutorialEnd || tutorial.IsTutorial_0);
+			tutorial.UpdateNowWorkingProgress(TutorialManager.TutorialProgress.End);
+			UsrData.saveTutorialProgressV2((int)TutorialManager.TutorialProgress.Tutorial_0);
+			title.StartCoroutine(CommonTitle.ScenarioAndTutorialManagerInit());
+			Frames.Step();
+			Assert.Same(tutorial, Singleton<TutorialManager>.Instance);
+			Assert.True(tutorial.IsTutorialEnd);
+			bool played = false;
+			title.StartCoroutine(tutorial.PlayScenario("WaitSample", () => played = true));
+			Frames.Run(45);
+			Assert.True(played);
+			title.StartCoroutine(tutorial.RestoreTutorialProgress());
+			Assert.True(tutorial.IsTutorial_0);
+		}
+
+		[Fact]
+		public void The_service_end_dialog_closes_with_its_button()
+		{
+			CommonTitle.ShowServiceEndDialog();
+			var dialog = Singleton<Dialog>.Instance;
+			Assert.True(dialog.IsOpen);
+			Assert.Equal(MstData.Text[TextID.TI_D_serviceEnd_txt], dialog.Text);
+			Assert.Equal(MstData.Text[TextID.TI_D_serviceEnd_ok], dialog.Buttons.Single().Text);
+			dialog.Buttons[0].Callback();
+			Assert.False(dialog.IsOpen);
 		}
 	}
 }

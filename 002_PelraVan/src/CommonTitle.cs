@@ -3,12 +3,9 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using PelraVan;
-using PelraVan.Module.Network;
-using PelraVan.Module.Field;
 using PelraVan.GUI;
 using UnityEngine.SceneManagement;
 using PelraVan.Tutorial;
-using Holoville.HOTween;
 using PelraVan.GUI.Common;
 
 namespace PelraVan
