@@ -21,7 +21,7 @@ namespace PelraVan
 			IsOpen = true;
 		}
 
-		public void Close(Action callback)
+		public void Close(Action callback = null)
 		{
 			IsOpen = false;
 			if (callback != null) {
