@@ -1,10 +1,13 @@
 // Stand-in for NGUI's tweens (UITweener, TweenAlpha): a tween advances with Time.deltaTime from
-// 'from' to 'to' over 'duration' seconds while it is enabled.
+// 'from' to 'to' over 'duration' seconds while it is enabled, and runs onFinished at the end.
+using System.Collections.Generic;
 using UnityEngine;
 
-public abstract class UITweener : MonoBehaviour
+public class UITweener : MonoBehaviour
 {
 	public float duration = 1f;
+	public int tweenGroup;
+	public List<EventDelegate> onFinished = new List<EventDelegate>();
 	float m_factor;
 	int m_direction = 1;
 
@@ -19,10 +22,10 @@ public abstract class UITweener : MonoBehaviour
 	{
 		float step = duration > 0f ? Time.deltaTime / duration : 1f;
 		tweenFactor = m_factor + step * m_direction;
-		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f)) enabled = false;
+		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f)) { enabled = false; EventDelegate.Execute(onFinished); }
 	}
 
-	protected abstract void OnUpdate(float factor);
+	protected virtual void OnUpdate(float factor) { }
 }
 
 public class TweenAlpha : UITweener

@@ -249,3 +249,9 @@ namespace UnityEngine
 		}
 	}
 }
+
+namespace UnityEngine
+{
+	/// <summary>Stand-in for Unity's Animator: nothing is animated.</summary>
+	public sealed class Animator : Behaviour { }
+}

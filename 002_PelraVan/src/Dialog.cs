@@ -1,0 +1,40 @@
+using System;
+using System.Linq;
+using UnityEngine;
+using PelraVan.GUI.Common;
+
+namespace PelraVan
+{
+	/// <summary>
+	/// The dialog layer. Show opens the common dialog: its text, and one button per ButtonParam
+	/// whose tap runs the param's action.
+	/// </summary>
+	public class Dialog : Singleton<Dialog>
+	{
+		private GameObject common;
+
+		public void Show(string title, string text, params ButtonParam[] buttons)
+		{
+			Close();
+			common = new GameObject("CommonDialog");
+			common.transform.SetParent(transform, false);
+			common.AddComponent<UILabel>().text = text;
+			foreach (ButtonParam param in buttons) {
+				GameObject button = new GameObject(param.Label);
+				button.transform.SetParent(common.transform, false);
+				button.AddComponent<UILabel>().text = param.Label;
+				EventDelegate.Set(button.AddComponent<UIButton>().onClick, new EventDelegate.Callback(param.OnClick));
+			}
+			Debug.Log("[Dialog] " + title + " " + text + " [" + string.Join(" | ", buttons.Select(b => b.Label).ToArray()) + "]");
+		}
+
+		public void Close(Action callback = null)
+		{
+			Destroy(common);
+			common = null;
+			if (callback != null) {
+				callback();
+			}
+		}
+	}
+}
