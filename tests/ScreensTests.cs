@@ -72,5 +72,23 @@ namespace PelraVan.Tests
 			Assert.False(area.activeSelf);
 			Assert.False(replacing);
 		}
+	
+		[Fact]
+		public void ExchangeGUI_shows_the_gems_held_and_switches_to_gold_once()
+		{
+			UsrData.PlayerData.Gem_3 = 7;
+			var root = Singleton<Root>.Instance;
+			ExchangeGUI gui = null;
+			root.StartCoroutine(root.CreateGUIByBundle<ExchangeGUI>(g => gui = g));
+			int changes = 0;
+			gui.Init(() => changes++);
+			Assert.Equal("7", gui.transform.Find("exchangeText/gem2").GetComponent<UILabel>().text);
+			Frames.Send(gui.transform.Find("goldToggle").GetComponent<UIToggle>(), "OnClick", null);
+			gui.ModeChange();
+			gui.ModeChange();
+			Assert.Equal(1, changes);
+			Assert.True(gui.transform.Find("goldObject").gameObject.activeSelf);
+			Assert.False(gui.transform.Find("gemObject").gameObject.activeSelf);
+		}
 	}
 }

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace PelraVan.CommonList
+{
+	/// <summary>
+	/// Base of the list icons (monster, item).
+	/// </summary>
+	public class IconBase : MonoBehaviour
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace PelraVan.CommonList
+{
+	/// <summary>
+	/// The icon of a user's monster.
+	/// </summary>
+	public class MonsterIcon : IconBase
+	{
+	}
+}
