@@ -9,5 +9,8 @@ namespace PelraVan
 	{
 		private static readonly UserPlayerData playerData = new UserPlayerData();
 		public static UserPlayerData PlayerData { get { return playerData; } }
+
+		private static readonly UserItemCollection itemCollection = new UserItemCollection();
+		public static UserItemCollection ItemCollection { get { return itemCollection; } }
 	}
 }

@@ -2,7 +2,8 @@
 // downloaded. A GameObject asset is a GUI prefab: a blank object carrying the game's behaviour
 // named after the asset, its serialized references wired as the prefab would have them. The file
 // StreamingAssets/AssetBundles/<bundle>/<asset>, if there is one, gives the length of the prefab's
-// arrays as JSON: {"field": length, "child field": {...}}.
+// arrays as JSON: {"field": length, "child field": {...}}; the items are blank objects (or records
+// of them).
 using System;
 using System.Collections;
 using System.IO;
@@ -34,10 +35,19 @@ namespace AssetBundles
 				return new AssetBundleLoadAssetOperation(null);
 			}
 			var prefab = new GameObject(assetName);
+			prefab.SetActive(false);
 			var root = Frames.CreateWired(prefab, behaviour);
 			var file = Path.Combine(Path.Combine(Application.streamingAssetsPath, "AssetBundles"), Path.Combine(assetBundleName ?? "", assetName));
 			if (File.Exists(file)) Fill(root, JObject.Parse(File.ReadAllText(file)));
+			prefab.SetActive(true);
 			return new AssetBundleLoadAssetOperation(prefab);
+		}
+
+		static object Blank(Type type, string name, Transform parent)
+		{
+			var go = new GameObject(name);
+			go.transform.SetParent(parent, false);
+			return type == typeof(GameObject) ? (object)go : Frames.CreateWired(go, type);
 		}
 
 		static void Fill(Component c, JObject lengths)
@@ -52,9 +62,11 @@ namespace AssetBundles
 				var items = Array.CreateInstance(type, (int)p.Value);
 				for (int i = 0; i < items.Length; i++)
 				{
-					var go = new GameObject(p.Name + i);
-					go.transform.SetParent(c.transform, false);
-					items.SetValue(type == typeof(GameObject) ? (object)go : Frames.CreateWired(go, type), i);
+					var item = typeof(Component).IsAssignableFrom(type) || type == typeof(GameObject) ? Blank(type, p.Name + i, c.transform) : Activator.CreateInstance(type, true);
+					if (!(item is UnityEngine.Object))
+						foreach (var sf in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+							sf.SetValue(item, Blank(sf.FieldType, p.Name + i + sf.Name, c.transform));
+					items.SetValue(item, i);
 				}
 				f.SetValue(c, items);
 			}

@@ -152,6 +152,9 @@ namespace UnityEngine
 		{
 			return s_all.FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 		}
+
+		/// <summary>Calls the method on every behaviour of the object that has it.</summary>
+		public void SendMessage(string methodName) { foreach (var c in m_components.ToArray()) Frames.Send(c, methodName, null); }
 	}
 
 	public class Component : Object

@@ -128,9 +128,8 @@ namespace PelraVan.GUI
 			// ゲージが一杯になった時にレベルアップ値に更新
 			if (nextExp == 0)
 			{
-				// Exp 0 relative to the next level's threshold makes gainedExp negative, unless
-				// the master data starts that level at 0.
-				UpdateScoutLevelUI(_currentScoutLevel + 1, 0);
+				// The new level starts at its own threshold exp, so its gauge starts empty.
+				UpdateScoutLevelUI(_currentScoutLevel + 1, MstData.ScoutLevelCollection[_currentScoutLevel + 1].ScoutExp);
 			}
 			else
 			{

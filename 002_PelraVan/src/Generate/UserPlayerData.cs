@@ -19,6 +19,8 @@ public class UserPlayerData {
 	protected int gemPlatinum;					// プラチナ宝石
 	[SerializeField]
 	protected int coinTotal;					// 所持ゴールド
+	[SerializeField]
+	protected ScoutLevel scoutLevel = new ScoutLevel();	// スカウトレベル
 
 	/// <summary>宝石1</summary>
 	public int Gem_1
@@ -61,6 +63,12 @@ public class UserPlayerData {
 	{
 		get{ return coinTotal; }
 		set{ coinTotal = value; }
+	}
+	/// <summary>スカウトレベル</summary>
+	public ScoutLevel ScoutLevel
+	{
+		get{ return scoutLevel; }
+		set{ scoutLevel = value; }
 	}
 }
 }
