@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Linq;
 using UnityEngine;
 using PelraVan.GUI.Common;
@@ -7,7 +8,8 @@ namespace PelraVan
 {
 	/// <summary>
 	/// The dialog layer. Show opens the common dialog: its text, and one button per ButtonParam
-	/// whose tap runs the param's action.
+	/// whose tap runs the param's action. A screen's own dialog is loaded from its bundle (Load),
+	/// hidden until Show, hidden again by Close and destroyed by UnLoad.
 	/// </summary>
 	public class Dialog : Singleton<Dialog>
 	{
@@ -32,6 +34,39 @@ namespace PelraVan
 		{
 			Destroy(common);
 			common = null;
+			if (callback != null) {
+				callback();
+			}
+		}
+
+		public IEnumerator Load<T>(Action<T> callback) where T : MonoBehaviour
+		{
+			yield return Singleton<GUI.Root>.Instance.CreateGUIByBundle<T>((T dialog) => {
+				dialog.transform.SetParent(transform, false);
+				dialog.gameObject.SetActive(false);
+				callback(dialog);
+			});
+		}
+
+		public void Show<T>() where T : MonoBehaviour
+		{
+			GetComponentInChildren<T>(true).gameObject.SetActive(true);
+		}
+
+		public void Close<T>(Action callback = null) where T : MonoBehaviour
+		{
+			GetComponentInChildren<T>(true).gameObject.SetActive(false);
+			if (callback != null) {
+				callback();
+			}
+		}
+
+		public void UnLoad<T>(Action callback = null) where T : MonoBehaviour
+		{
+			T dialog = GetComponentInChildren<T>(true);
+			if (dialog != null) {
+				Destroy(dialog.gameObject);
+			}
 			if (callback != null) {
 				callback();
 			}

@@ -30,7 +30,7 @@ namespace PelraVan
         EventDelegate.Set (gui.ScreenTapArea.onClick, ToTitle);
 
         // Any other state sets no download handler, so the button does nothing.
-        if (BundleInfo.preDownloadState == BundleInfo.PreDownloadState.Idle) {
+        if (BundleInfo.preDownloadState == BundleInfo.PreDownloadState.Nothing) {
           gui.DoneStamp.SetActive (false);
           EventDelegate.Set (gui.DownloadButton.onClick, StartPreDownload);
         } else if (BundleInfo.preDownloadState == BundleInfo.PreDownloadState.Finished) {

@@ -1,0 +1,26 @@
+namespace PelraVan
+{
+	/// <summary>
+	/// What the Download scene is to download and where it goes on, handed to it through
+	/// SceneChanger.PassValue.
+	/// </summary>
+	public class Download
+	{
+		public enum NextDownload
+		{
+			downloadPreRegist,
+		}
+
+		public class Param
+		{
+			public enum downloadType
+			{
+				downloadTypePreRegist,
+			}
+
+			public NextDownload nextStep;
+			public downloadType type;
+			public object passValue;
+		}
+	}
+}
