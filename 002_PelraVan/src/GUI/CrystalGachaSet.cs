@@ -126,7 +126,7 @@ namespace PelraVan.GUI
 
             var endDate = this.gachaData.EndDate;
             periodLabel.text = MstData.Text.Format(TextID.GA_gacha_time,
-                (endDate.Month + "/" + endDate.Day + " " + endDate.Hour + ":" + endDate.Minute)); // 開催期間 2/28 15:00まで
+                (endDate.Month + "/" + endDate.Day + " " + endDate.Hour + ":" + endDate.Minute.ToString("00"))); // 開催期間 2/28 15:00まで
 
             GetRestTime(this.gachaData.EndDate);
 

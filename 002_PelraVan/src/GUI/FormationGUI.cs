@@ -316,11 +316,11 @@ namespace PelraVan.GUI
 				var text = MstData.Text.Format(TextID.T_HE_Helper_text);
 				var buttonParams = new ButtonParam[] {
 					new ButtonParam(MstData.Text.Format(TextID.T_HE_Helper_ok), Common.Button.Color.Type_3, () => {
-						Singleton<Dialog>.Instance.Close();
+						Singleton<PelraVan.Dialog>.Instance.Close();
 					})
 				};
 				// The dialog has no title and a single OK button that only closes it.
-				Singleton<Dialog>.Instance.Show(null, text, buttonParams);
+				Singleton<PelraVan.Dialog>.Instance.Show(null, text, buttonParams);
 			});
 		}
 
