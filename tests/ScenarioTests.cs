@@ -200,11 +200,11 @@ namespace PelraVan.Tests
 		{
 			CommonTitle.ShowServiceEndDialog();
 			var dialog = Singleton<Dialog>.Instance;
-			Assert.True(dialog.IsOpen);
-			Assert.Equal(MstData.Text[TextID.TI_D_serviceEnd_txt], dialog.Text);
-			Assert.Equal(MstData.Text[TextID.TI_D_serviceEnd_ok], dialog.Buttons.Single().Text);
-			dialog.Buttons[0].Callback();
-			Assert.False(dialog.IsOpen);
+			var labels = dialog.GetComponentsInChildren<UILabel>();
+			Assert.Equal(MstData.Text[TextID.TI_D_serviceEnd_txt], labels[0].text);
+			Assert.Equal(MstData.Text[TextID.TI_D_serviceEnd_ok], labels.Single(l => l.GetComponent<UIButton>() != null).text);
+			dialog.GetComponentInChildren<UIButton>().gameObject.SendMessage("OnClick");
+			Assert.Empty(dialog.GetComponentsInChildren<UILabel>());
 		}
 	}
 }

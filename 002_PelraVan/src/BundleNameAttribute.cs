@@ -1,9 +1,9 @@
 using System;
 
-namespace PelraVan
+namespace PelraVan.GUI
 {
 	/// <summary>
-	/// Names the asset bundle that holds the prefab of a GUI class.
+	/// The asset bundle (e.g. "gui/team") that holds the GUI prefab of the class.
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Class)]
 	public class BundleNameAttribute : Attribute

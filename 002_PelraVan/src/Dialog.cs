@@ -1,29 +1,72 @@
 using System;
+using System.Collections;
+using System.Linq;
+using UnityEngine;
 using PelraVan.GUI.Common;
 
 namespace PelraVan
 {
 	/// <summary>
-	/// The common dialog: a title, a text and its buttons, until it is closed.
+	/// The dialog layer. Show opens the common dialog: its text, and one button per ButtonParam
+	/// whose tap runs the param's action. A screen's own dialog is loaded from its bundle (Load),
+	/// hidden until Show, hidden again by Close and destroyed by UnLoad.
 	/// </summary>
 	public class Dialog : Singleton<Dialog>
 	{
-		public string Title { get; private set; }
-		public string Text { get; private set; }
-		public ButtonParam[] Buttons { get; private set; }
-		public bool IsOpen { get; private set; }
+		private GameObject common;
 
 		public void Show(string title, string text, params ButtonParam[] buttons)
 		{
-			Title = title;
-			Text = text;
-			Buttons = buttons;
-			IsOpen = true;
+			Close();
+			common = new GameObject("CommonDialog");
+			common.transform.SetParent(transform, false);
+			common.AddComponent<UILabel>().text = text;
+			foreach (ButtonParam param in buttons) {
+				GameObject button = new GameObject(param.Label);
+				button.transform.SetParent(common.transform, false);
+				button.AddComponent<UILabel>().text = param.Label;
+				EventDelegate.Set(button.AddComponent<UIButton>().onClick, new EventDelegate.Callback(param.OnClick));
+			}
+			Debug.Log("[Dialog] " + title + " " + text + " [" + string.Join(" | ", buttons.Select(b => b.Label).ToArray()) + "]");
 		}
 
 		public void Close(Action callback = null)
 		{
-			IsOpen = false;
+			Destroy(common);
+			common = null;
+			if (callback != null) {
+				callback();
+			}
+		}
+
+		public IEnumerator Load<T>(Action<T> callback) where T : MonoBehaviour
+		{
+			yield return Singleton<GUI.Root>.Instance.CreateGUIByBundle<T>((T dialog) => {
+				dialog.transform.SetParent(transform, false);
+				dialog.gameObject.SetActive(false);
+				callback(dialog);
+			});
+		}
+
+		public void Show<T>() where T : MonoBehaviour
+		{
+			GetComponentInChildren<T>(true).gameObject.SetActive(true);
+		}
+
+		public void Close<T>(Action callback = null) where T : MonoBehaviour
+		{
+			GetComponentInChildren<T>(true).gameObject.SetActive(false);
+			if (callback != null) {
+				callback();
+			}
+		}
+
+		public void UnLoad<T>(Action callback = null) where T : MonoBehaviour
+		{
+			T dialog = GetComponentInChildren<T>(true);
+			if (dialog != null) {
+				Destroy(dialog.gameObject);
+			}
 			if (callback != null) {
 				callback();
 			}

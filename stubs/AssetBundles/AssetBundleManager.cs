@@ -1,32 +1,48 @@
-// Stand-in for the AssetBundleManager sample the game loads its assets with: an asset is a file
-// StreamingAssets/AssetBundles/<bundle>/<asset>[.ext], loaded at once. A ScriptableObject is
-// filled from JSON; a Texture2D is a blank texture of the PNG's size; a GUI prefab (a component
-// type) is a blank GameObject carrying that component, wired as the prefab would be, with the extra
-// components that <asset>.prefab names per serialized field ({"field": ["Type", ...]}).
+// Stand-in for the AssetBundleManager sample the game loads its assets with: nothing is downloaded;
+// an asset is a file StreamingAssets/AssetBundles/<bundle>/<asset>[.ext], loaded at once.
+// A GameObject asset named after one of the game's behaviours is a GUI prefab: a blank object
+// carrying that behaviour, wired as the prefab would be; the file <asset> (no extension), if there is
+// one, gives the length of the prefab's arrays as JSON: {"field": length, "child field": {...}}.
+// A component type asked for directly is a blank prefab carrying it, with the extra components that
+// <asset>.prefab names per serialized field ({"field": ["Type", ...]}). A ScriptableObject is filled
+// from JSON; a Texture2D is a blank texture of the PNG's size.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using Newtonsoft.Json.Linq;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 
 namespace AssetBundles
 {
-	public class AssetBundleLoadAssetOperation
+	public class AssetBundleLoadAssetOperation : IEnumerator
 	{
 		readonly UnityEngine.Object m_asset;
 		internal AssetBundleLoadAssetOperation(UnityEngine.Object asset) { m_asset = asset; }
 		public bool IsDone() { return true; }
 		public T GetAsset<T>() where T : UnityEngine.Object { return m_asset as T; }
+		public object Current { get { return null; } }
+		public bool MoveNext() { return false; }
+		public void Reset() { }
 	}
 
 	public static class AssetBundleManager
 	{
 		public static AssetBundleLoadAssetOperation LoadAssetAsync(string assetBundleName, string assetName, Type type)
 		{
-			string dir = Path.Combine(Path.Combine(Application.streamingAssetsPath, "AssetBundles"), assetBundleName);
+			string dir = Path.Combine(Path.Combine(Application.streamingAssetsPath, "AssetBundles"), assetBundleName ?? "");
+			var behaviour = type == typeof(GameObject) ? SceneManager.RootType(assetName) : null;
+			if (behaviour != null) return new AssetBundleLoadAssetOperation(GUIPrefab(Path.Combine(dir, assetName), assetName, behaviour));
 			string path = Directory.Exists(dir) ? Directory.GetFiles(dir, assetName + "*").FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == assetName || Path.GetFileName(f) == assetName) : null;
-			return new AssetBundleLoadAssetOperation(Load(path, type));
+			var asset = Load(path, type);
+			if (asset == null) Debug.LogWarning("No asset " + assetName + " in bundle " + assetBundleName);
+			return new AssetBundleLoadAssetOperation(asset);
 		}
+
+		public static void UnloadAssetBundle(string assetBundleName) { }
 
 		static UnityEngine.Object Load(string path, Type type)
 		{
@@ -57,13 +73,50 @@ namespace AssetBundles
 			var extras = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, List<string>>>(File.ReadAllText(path));
 			foreach (var pair in extras)
 			{
-				var target = type.GetField(pair.Key, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(c);
+				var target = type.GetField(pair.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(c);
 				var owner = target as GameObject ?? ((Component)target).gameObject;
 				foreach (var name in pair.Value) owner.AddComponent(type.Assembly.GetType(name) ?? typeof(AssetBundleManager).Assembly.GetType(name));
 			}
 			return c;
 		}
 
-		public static void UnloadAssetBundle(string assetBundleName) { }
+		static GameObject GUIPrefab(string file, string assetName, Type behaviour)
+		{
+			var prefab = new GameObject(assetName);
+			prefab.SetActive(false);
+			var root = Frames.CreateWired(prefab, behaviour);
+			if (File.Exists(file)) Fill(root, JObject.Parse(File.ReadAllText(file)));
+			prefab.SetActive(true);
+			return prefab;
+		}
+
+		static object Blank(Type type, string name, Transform parent)
+		{
+			var go = new GameObject(name);
+			go.transform.SetParent(parent, false);
+			return type == typeof(GameObject) ? (object)go : Frames.CreateWired(go, type);
+		}
+
+		static void Fill(Component c, JObject lengths)
+		{
+			foreach (var p in lengths.Properties())
+			{
+				FieldInfo f = null;
+				for (var t = c.GetType(); f == null && t != null; t = t.BaseType)
+					f = t.GetField(p.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (p.Value.Type == JTokenType.Object) { Fill((Component)f.GetValue(c), (JObject)p.Value); continue; }
+				var type = f.FieldType.GetElementType();
+				var items = Array.CreateInstance(type, (int)p.Value);
+				for (int i = 0; i < items.Length; i++)
+				{
+					var item = typeof(Component).IsAssignableFrom(type) || type == typeof(GameObject) ? Blank(type, p.Name + i, c.transform) : Activator.CreateInstance(type, true);
+					if (!(item is UnityEngine.Object))
+						foreach (var sf in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+							sf.SetValue(item, Blank(sf.FieldType, p.Name + i + sf.Name, c.transform));
+					items.SetValue(item, i);
+				}
+				f.SetValue(c, items);
+			}
+		}
 	}
 }

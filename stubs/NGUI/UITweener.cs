@@ -1,18 +1,20 @@
 // Stand-in for NGUI's tweens (UITweener, TweenAlpha): a tween advances with Time.deltaTime from
 // 'from' to 'to' over 'duration' seconds while it is enabled, through its animationCurve if set,
-// and calls its finish callback when it stops.
+// and runs onFinished when it stops.
+using System.Collections.Generic;
 using UnityEngine;
 
-public abstract class UITweener : MonoBehaviour
+public class UITweener : MonoBehaviour
 {
 	public float duration = 1f;
+	public int tweenGroup;
+	public List<EventDelegate> onFinished = new List<EventDelegate>();
 	float m_factor;
 	int m_direction = 1;
-	EventDelegate.Callback m_onFinished;
 	public AnimationCurve animationCurve;
 
 	public float tweenFactor { get { return m_factor; } set { m_factor = Mathf.Clamp01(value); OnUpdate(animationCurve != null ? animationCurve.Evaluate(m_factor) : m_factor); } }
-	public void SetOnFinished(EventDelegate.Callback del) { m_onFinished = del; }
+	public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
 	public virtual void SetStartToCurrentValue() { }
 
 	public void PlayForward() { Play(true); }
@@ -24,14 +26,10 @@ public abstract class UITweener : MonoBehaviour
 	{
 		float step = duration > 0f ? Time.deltaTime / duration : 1f;
 		tweenFactor = m_factor + step * m_direction;
-		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f))
-		{
-			enabled = false;
-			if (m_onFinished != null) m_onFinished();
-		}
+		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f)) { enabled = false; EventDelegate.Execute(onFinished); }
 	}
 
-	protected abstract void OnUpdate(float factor);
+	protected virtual void OnUpdate(float factor) { }
 }
 
 public class TweenAlpha : UITweener

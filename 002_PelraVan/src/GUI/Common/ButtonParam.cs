@@ -3,19 +3,17 @@ using System;
 namespace PelraVan.GUI.Common
 {
 	/// <summary>
-	/// One button of a dialog: its label, colour and what pressing it does.
+	/// One button of the common dialog: its label and what a tap does.
 	/// </summary>
 	public class ButtonParam
 	{
-		public string Text { get; private set; }
-		public Button.Color Color { get; private set; }
-		public Action Callback { get; private set; }
+		public string Label { get; private set; }
+		public Action OnClick { get; private set; }
 
-		public ButtonParam(string text, Button.Color color, Action callback, object option = null, bool isDisable = false)
+		public ButtonParam(string label, Button.Color color, Action onClick, string subLabel = null, bool isLock = false)
 		{
-			Text = text;
-			Color = color;
-			Callback = callback;
+			Label = label;
+			OnClick = onClick;
 		}
 	}
 }
