@@ -170,6 +170,8 @@ namespace PelraVan
 		[SerializeField]
 		MstSkillCollection skillCollection = new MstSkillCollection();
 		[SerializeField]
+		MstSkillEffectCollection skillEffectCollection = new MstSkillEffectCollection();
+		[SerializeField]
 		StringTable text = new StringTable();
 
 		public static MstAccessoriesCollection AccessoriesCollection { get { return Instance.accessoriesCollection; } }
@@ -244,6 +246,7 @@ namespace PelraVan
 		public static MstSealSealLotteryCollection SealSealLotteryCollection { get { return Instance.sealSealLotteryCollection; } }
 		public static MstSealUpgradeRewardCollection SealUpgradeRewardCollection { get { return Instance.sealUpgradeRewardCollection; } }
 		public static MstSkillCollection SkillCollection { get { return Instance.skillCollection; } }
+		public static MstSkillEffectCollection SkillEffectCollection { get { return Instance.skillEffectCollection; } }
 		public static StringTable Text { get { return Instance.text; } }
 
 		/// <summary>

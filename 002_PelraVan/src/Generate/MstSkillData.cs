@@ -185,6 +185,10 @@ namespace PelraVan.Generate {
 				return coolTime;
 			}
 		}
+		/// <summary>The effect rows of EffectId_1..3 that are set.</summary>
+		public MstSkillEffectData[] Effects {
+			get { return System.Array.ConvertAll( System.Array.FindAll( new int[]{ effectId_1, effectId_2, effectId_3 }, id => id != 0 ), id => MstData.SkillEffectCollection[id] ); }
+		}
 		public int EffectId_1 {
 			set {
 				this.effectId_1 = value;

@@ -1,0 +1,47 @@
+using System;
+using UnityEngine;
+
+namespace PelraVan
+{
+	/// <summary>The battle being played: how it is played, its team, status and result.</summary>
+	[Serializable]
+	public class UserBattlePlayData : JSONSerialize
+	{
+		[SerializeField]
+		protected int playType;
+		[SerializeField]
+		protected int playMode;
+		[SerializeField]
+		protected UserBattlePlayer[] teamPlayerls = new UserBattlePlayer[0];
+		[SerializeField]
+		protected UserBattleStatus battleStatus = new UserBattleStatus();
+		[SerializeField]
+		protected UserQuestResultData questResult;
+
+		public UserBattlePlayData()
+		{
+			Init();
+		}
+
+		public QuestPlayType PlayType {
+			get{ return (QuestPlayType)playType; }
+			set{ playType = (int)value; }
+		}
+		public MultiMode PlayMode {
+			get{ return (MultiMode)playMode; }
+			set{ playMode = (int)value; }
+		}
+		public UserBattlePlayer[] TeamPlayerls {
+			get{ return teamPlayerls; }
+			set{ teamPlayerls = value; }
+		}
+		public UserBattleStatus BattleStatus {
+			get{ return battleStatus; }
+			set{ battleStatus = value; }
+		}
+		public UserQuestResultData QuestResult {
+			get{ return questResult; }
+			set{ questResult = value; }
+		}
+	}
+}

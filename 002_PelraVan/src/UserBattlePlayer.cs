@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+namespace PelraVan
+{
+	/// <summary>One player of the battle's team.</summary>
+	[Serializable]
+	public class UserBattlePlayer : JSONSerialize
+	{
+		[SerializeField]
+		protected int index;
+
+		public UserBattlePlayer()
+		{
+			Init();
+		}
+
+		public int Index {
+			get{ return index; }
+			set{ index = value; }
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PelraVan
+{
+	[Serializable]
+	public class UserMissionStatus : Generate.UserMissionStatus
+	{
+	}
+}

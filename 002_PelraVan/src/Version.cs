@@ -1,0 +1,14 @@
+namespace PelraVan
+{
+	/// <summary>
+	/// The app version sent to the server: the build's BundleVersion, or the fake version the
+	/// launch screen sets.
+	/// </summary>
+	public static class Version
+	{
+		public static new string ToString()
+		{
+			return string.Format("{0}.{1}.{2}", BundleVersion.major, BundleVersion.minor, BundleVersion.build);
+		}
+	}
+}
