@@ -60,6 +60,14 @@ namespace PelraVan
         }
 
         /// <summary>
+        /// The transform's position in GUI root units, as the main camera shows it.
+        /// </summary>
+        public static UnityEngine.Vector2 GetNGUIPosition(this UnityEngine.Transform transform)
+        {
+            return GetNGUIPositionFromCamera(transform, UnityEngine.Camera.main);
+        }
+
+        /// <summary>
         /// ポジションを現在のカメラ基準の座標から取得し直す
         /// (NGUIPositionをUnityEngine.Transformの座標から取得したUnityEngine.ScreenPointの位置へ変更する)
         /// </summary>

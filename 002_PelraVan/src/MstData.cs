@@ -172,6 +172,10 @@ namespace PelraVan
 		[SerializeField]
 		MstSkillEffectCollection skillEffectCollection = new MstSkillEffectCollection();
 		[SerializeField]
+		MstStabilityPointFormulaCollection stabilityPointFormulaCollection = new MstStabilityPointFormulaCollection();
+		[SerializeField]
+		MstTemperamentActionEffectCollection temperamentActionEffectCollection = new MstTemperamentActionEffectCollection();
+		[SerializeField]
 		StringTable text = new StringTable();
 
 		public static MstAccessoriesCollection AccessoriesCollection { get { return Instance.accessoriesCollection; } }
@@ -247,6 +251,8 @@ namespace PelraVan
 		public static MstSealUpgradeRewardCollection SealUpgradeRewardCollection { get { return Instance.sealUpgradeRewardCollection; } }
 		public static MstSkillCollection SkillCollection { get { return Instance.skillCollection; } }
 		public static MstSkillEffectCollection SkillEffectCollection { get { return Instance.skillEffectCollection; } }
+		public static MstStabilityPointFormulaCollection StabilityPointFormulaCollection { get { return Instance.stabilityPointFormulaCollection; } }
+		public static MstTemperamentActionEffectCollection TemperamentActionEffectCollection { get { return Instance.temperamentActionEffectCollection; } }
 		public static StringTable Text { get { return Instance.text; } }
 
 		/// <summary>

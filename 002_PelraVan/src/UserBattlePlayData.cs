@@ -43,5 +43,21 @@ namespace PelraVan
 			get{ return questResult; }
 			set{ questResult = value; }
 		}
+
+		[SerializeField]
+		protected UserUnitData[] units = new UserUnitData[0];
+		[SerializeField]
+		protected UserQuestEncountData[] questEncountData = new UserQuestEncountData[0];
+
+		/// <summary>The team's units, Player1 first.</summary>
+		public UserUnitData[] Units {
+			get{ return units; }
+			set{ units = value; }
+		}
+		/// <summary>The enemies met, Enemy1 first (as the quest start gives them).</summary>
+		public UserQuestEncountData[] QuestEncountData {
+			get{ return questEncountData; }
+			set{ questEncountData = value; }
+		}
 	}
 }

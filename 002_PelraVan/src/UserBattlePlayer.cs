@@ -19,5 +19,8 @@ namespace PelraVan
 			get{ return index; }
 			set{ index = value; }
 		}
+
+		/// <summary>Whether the player is still connected and playing.</summary>
+		public bool Live { get; set; } = true;
 	}
 }

@@ -61,5 +61,18 @@ namespace PelraVan
 		{
 			get { return isUnlocked; }
 		}
+
+		public MstSkillData SkillData
+		{
+			get { return skillData; }
+		}
+
+		/// <summary>
+		/// A copy of this skill to carry the ailments an effect gives (ExecuteSkillParam).
+		/// </summary>
+		public UserSkillInfo toStatusAilmentData()
+		{
+			return (UserSkillInfo)MemberwiseClone();
+		}
 	}
 }

@@ -63,6 +63,9 @@ namespace UnityEngine
 			}
 			return found.ToArray();
 		}
+
+		/// <summary>Unity's old name of Destroy.</summary>
+		public static void DestroyObject(Object obj) { Destroy(obj); }
 	}
 
 	public sealed class GameObject : Object

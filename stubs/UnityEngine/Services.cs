@@ -1,4 +1,4 @@
-// Stand-in for Unity's engine services: Time, Debug, Application, PlayerPrefs, Random, Input and
+// Stand-in for Unity's engine services: Time, Debug, Application, PlayerPrefs, Random, Input, Screen, Camera and
 // the serialization attributes. Debug prints to standard output and raises
 // Application.logMessageReceived; persistentDataPath is a folder under the working directory;
 // Random is a seeded generator, so runs repeat.
@@ -98,5 +98,20 @@ namespace UnityEngine
 		public static int touchCount { get; set; }
 		public static readonly HashSet<KeyCode> KeysDown = new HashSet<KeyCode>();
 		public static bool GetKeyDown(KeyCode key) { return KeysDown.Contains(key); }
+	}
+
+	/// <summary>A fixed 1280x720 screen.</summary>
+	public static class Screen
+	{
+		public static int width { get { return 1280; } }
+		public static int height { get { return 720; } }
+	}
+
+	/// <summary>No renderer: the main camera looks straight at the world, a world point lands that many pixels from the screen's centre.</summary>
+	public class Camera : Behaviour
+	{
+		static Camera s_main;
+		public static Camera main { get { if (s_main == null) s_main = new GameObject("Main Camera").AddComponent<Camera>(); return s_main; } }
+		public Vector3 WorldToScreenPoint(Vector3 p) { return new Vector3(p.x + Screen.width / 2f, p.y + Screen.height / 2f, p.z); }
 	}
 }

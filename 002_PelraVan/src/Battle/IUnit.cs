@@ -1,3 +1,5 @@
+using PelraVan.Gem;
+
 namespace PelraVan.Battle
 {
     /// <summary>

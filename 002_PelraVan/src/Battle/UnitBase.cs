@@ -1,8 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using System.Linq;
-using PelraVan.GUI.DamageGUI;
-using PelraVan.Sound;
+using PopupParam = PelraVan.GUI.DamageGUI.PopupParam;
 using PelraVan.ActionSelect;
 using PelraVan.Battle;
 using PelraVan.Battle.Skill;
@@ -518,7 +517,7 @@ namespace PelraVan.Battle
 
 			// Skill damage takes compatibility from the skill attribute against this unit's
 			// defence attribute, not from the source unit.
-			int compati = AttackDamageCalculator.GetCompatibility(attr, Unit.DefenceAttribute.Attr);
+			int compati = AttackDamageCalculator.GetCompatibility(attr, Unit.DefenceAttribute.Kind);
 			ProcDamagePopup(value, compati, SuccessfulDecision.None, true, CameraVibration.DamgeType.SkillDamege);
             
             this.StatusAilmentController.doDamaged();
@@ -538,7 +537,7 @@ namespace PelraVan.Battle
         {
 			// Ailment damage skips OnDamage, balance change and skill triggers; it only shows the
 			// popup and notifies the ailments.
-			int compati = AttackDamageCalculator.GetCompatibility(attr, Unit.DefenceAttribute.Attr);
+			int compati = AttackDamageCalculator.GetCompatibility(attr, Unit.DefenceAttribute.Kind);
 			ProcDamagePopup(value, compati, SuccessfulDecision.None, false, CameraVibration.DamgeType.BatStatusDamage);
             
             this.StatusAilmentController.doDamaged();

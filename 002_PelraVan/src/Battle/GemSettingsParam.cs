@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace PelraVan.Battle
+{
+	/// <summary>
+	/// Gem settings given to IGemSpawnPosition; no file reads a member of it yet.
+	/// </summary>
+	public class GemSettingsParam : ScriptableObject
+	{
+	}
+}

@@ -1,0 +1,67 @@
+using System.Collections;
+using System.IO;
+using PelraVan.Battle;
+using UnityEngine;
+
+namespace PelraVan
+{
+	/// <summary>
+	/// The root of the scene BattleStage: builds the team's units and the enemies met from
+	/// UsrData.BattlePlayData, sets the stage up and starts the battle.
+	/// </summary>
+	public class BattleStage : MonoBehaviour
+	{
+		public static bool IsTutorial { get; set; }
+
+		[SerializeField]
+		TargetManager _targetManager = null;
+
+		[SerializeField]
+		Transform _battleGUI = null;
+
+		/// <summary>
+		/// Started on its own (not after a quest start), the battle reads the master data and the
+		/// play data from StreamingAssets (BattlePlayData.json).
+		/// </summary>
+		IEnumerator Start()
+		{
+			yield return StartCoroutine(MstData.FromAssetBundles());
+			if (UsrData.BattlePlayData.Units.Length == 0) {
+				UsrData.BattlePlayData = JsonUtility.FromJson<UserBattlePlayData>(File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "BattlePlayData.json")));
+			}
+			UserBattlePlayData data = UsrData.BattlePlayData;
+			var units = new BattleUnitController();
+			for (int i = 0; i < data.Units.Length; i++) {
+				units.Add(new PlayerUnit(CreateUnitController(UnitIndex.Player1 + i, -200 - 100 * i), new DoubleUnit(data.Units[i], null)));
+			}
+			for (int i = 0; i < data.QuestEncountData.Length; i++) {
+				UserQuestEncountData encount = data.QuestEncountData[i];
+				MstMonsterEncountData mst = MstData.MonsterEncountCollection[encount.EncountId];
+				var unit = new UserUnitData(CreateMonster(mst.TopMonsterBaseId), mst.isSingle ? null : CreateMonster(mst.BottomMonsterBaseId));
+				units.Add(new EnemyUnit(CreateUnitController(UnitIndex.Enemy1 + i, 200 + 100 * i), new DoubleUnit(unit, encount), mst));
+			}
+			gameObject.AddComponent<StageController>().Setup(units);
+			var manager = gameObject.AddComponent<BattleManager>();
+			manager.TargetManager = _targetManager;
+			manager.BattleGUI = _battleGUI;
+			manager.BattleStart();
+		}
+
+		UnitController CreateUnitController(UnitIndex index, float x)
+		{
+			var controller = new GameObject(index.ToString()).AddComponent<UnitController>();
+			controller.UnitIndex = index;
+			controller.transform.SetParent(transform);
+			controller.transform.localPosition = new Vector3(x, 0, 0);
+			return controller;
+		}
+
+		/// <summary>
+		/// An enemy monster: the master monster of the base id, at level 1.
+		/// </summary>
+		static UserMonsterData CreateMonster(int monsterBaseId)
+		{
+			return UserMonsterData.CreateData(MstData.MonsterCollection.Data.Find(m => m.MonsterBaseId == monsterBaseId).MonsterId, 1);
+		}
+	}
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PelraVan
+{
+	[Serializable]
+	public class UserQuestEncountData : Generate.UserQuestEncountData
+	{
+	}
+}
