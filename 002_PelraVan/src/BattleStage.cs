@@ -20,13 +20,13 @@ namespace PelraVan
 		Transform _battleGUI = null;
 
 		/// <summary>
-		/// Started on its own (not after a quest start), the battle reads the master data and the
-		/// play data from StreamingAssets (BattlePlayData.json).
+		/// Started on its own (no quest start has given the play data), the battle reads the master
+		/// data and the play data from StreamingAssets (BattlePlayData.json).
 		/// </summary>
 		IEnumerator Start()
 		{
-			yield return StartCoroutine(MstData.FromAssetBundles());
 			if (UsrData.BattlePlayData.Units.Length == 0) {
+				yield return StartCoroutine(MstData.FromAssetBundles());
 				UsrData.BattlePlayData = JsonUtility.FromJson<UserBattlePlayData>(File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "BattlePlayData.json")));
 			}
 			UserBattlePlayData data = UsrData.BattlePlayData;

@@ -280,7 +280,10 @@ namespace PelraVan
 				if( table is MstMonsterLevelupCollection ) {
 					JsonUtility.FromJsonOverwrite( text, table );
 				} else if( table is PelraVan.Data.MstMonsterData ) {
-					( (PelraVan.Data.MstMonsterData)table ).LoadJson( JSON.Parse( text ) );
+					// The sheet adds its rows to those it holds, so each load fills a new one.
+					var sheet = new PelraVan.Data.MstMonsterData();
+					sheet.LoadJson( JSON.Parse( text ) );
+					field.SetValue( this, sheet );
 				} else if( table is MstGUISettingsData || table is MstBattleConstantData ) {
 					( (JSONSerialize)table ).LoadJson( JSON.Parse( text )["data"][0] );
 				} else {

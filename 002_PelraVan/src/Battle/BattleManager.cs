@@ -68,6 +68,8 @@ namespace PelraVan.Battle
 		IEnumerator Turns()
 		{
 			BattleUnitController units = StageController.Instance.BattleUnitController;
+			// The first turn begins on the frame after the start.
+			yield return null;
 			while (units.PlayerUnits.Count > 0 && units.EnemyUnits.Count > 0) {
 				ActionController.Turn++;
 				Debug.Log("[Battle] Turn " + ActionController.Turn);
