@@ -2,19 +2,17 @@ using System.Collections.Generic;
 
 namespace PelraVan
 {
-	/// <summary>
-	/// The items the user holds; an item not held reads as none of it.
-	/// </summary>
+	/// <summary>The player's items.</summary>
 	public class UserItemCollection
 	{
-		private readonly List<UserItemData> data = new List<UserItemData>();
+		List<UserItemData> data = new List<UserItemData>();
 
 		public List<UserItemData> Data { get { return data; } }
 
-		public UserItemData this[int itemId] {
-			get {
-				return data.Find(a => a.ItemId == itemId) ?? new UserItemData(itemId, 0);
-			}
+		/// <summary>Finds by ItemId; an item the player has none of reads as a count of 0.</summary>
+		public UserItemData this[int itemId]
+		{
+			get { return data.Find(i => i.ItemId == itemId) ?? new UserItemData(itemId, 0); }
 		}
 	}
 }

@@ -31,6 +31,9 @@ namespace AssetBundles
 
 	public static class AssetBundleManager
 	{
+		/// <summary>The version of the resources in use (the game's addition).</summary>
+		public static string BundleVersion = "";
+
 		public static AssetBundleLoadAssetOperation LoadAssetAsync(string assetBundleName, string assetName, Type type)
 		{
 			string dir = Path.Combine(Path.Combine(Application.streamingAssetsPath, "AssetBundles"), assetBundleName ?? "");

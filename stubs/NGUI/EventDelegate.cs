@@ -1,5 +1,5 @@
 // Stand-in for NGUI's EventDelegate: a callback held in an event list (a button's onClick, a
-// tween's onFinished, ...), run when the event fires.
+// tween's onFinished, ...), run when the event fires; a one-shot delegate leaves its list once run.
 using System.Collections.Generic;
 
 public class EventDelegate
@@ -7,6 +7,7 @@ public class EventDelegate
 	public delegate void Callback();
 
 	readonly Callback m_callback;
+	public bool oneShot;
 
 	public EventDelegate(Callback call) { m_callback = call; }
 
@@ -14,8 +15,13 @@ public class EventDelegate
 	public static void Add(List<EventDelegate> list, Callback callback) { list.Add(new EventDelegate(callback)); }
 	public static void Remove(List<EventDelegate> list, Callback callback) { list.RemoveAll(d => d.m_callback == callback); }
 
-	internal static void Execute(List<EventDelegate> list)
+	public static void Execute(List<EventDelegate> list)
 	{
-		foreach (var d in list.ToArray()) d.m_callback();
+		if (list == null) return;
+		foreach (var del in list.ToArray())
+		{
+			if (del.oneShot) list.Remove(del);
+			if (del.m_callback != null) del.m_callback();
+		}
 	}
 }

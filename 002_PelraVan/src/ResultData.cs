@@ -1,11 +1,14 @@
+using System;
 using System.Collections.Generic;
+using UnityEngine;
 
-namespace PelraVan.GuruguruScout.MiniGame
+namespace PelraVan
 {
 	/// <summary>
 	/// What a mini-game gave: its rewards, the scout exp gained and the gacha gems for sharing.
 	/// </summary>
-	public class ResultData
+	[Serializable]
+	public class ResultData : JSONSerialize
 	{
 		public class Reward
 		{
@@ -16,5 +19,10 @@ namespace PelraVan.GuruguruScout.MiniGame
 		public List<Reward> Rewards { get; set; }
 		public int GainedScoutExp { get; set; }
 		public int ShareGachaGemAmount { get; set; }
+
+		public ResultData()
+		{
+			Init();
+		}
 	}
 }
