@@ -21,7 +21,7 @@ namespace PelraVan.Tests
 		{
 			var transition = MainMenu.Instance.TransitionManager;
 			transition.ChangeScene(Scene.Home);
-			Frames.Step();
+			Frames.Run(3);
 			var home = GameObject.Find("Home");
 			transition.ChangeScene(Scene.Reload);
 			Frames.Run(3);

@@ -45,6 +45,7 @@ namespace UnityEngine
 		internal readonly Stack<IEnumerator> Stack = new Stack<IEnumerator>();
 		internal object Waiting;
 		internal bool Done;
+		internal int Frame = -1;
 		internal Coroutine(MonoBehaviour owner, IEnumerator routine) { Owner = owner; Stack.Push(routine); }
 		internal override bool KeepWaiting { get { return !Done; } }
 	}
@@ -197,7 +198,7 @@ namespace UnityEngine
 			{
 				if (co.Done || !s_coroutines.Contains(co)) continue;
 				bool eof = co.Waiting is WaitForEndOfFrame;
-				if (eof != endOfFrame) continue;
+				if (eof != endOfFrame || (!endOfFrame && co.Frame == FrameCount)) continue;
 				var y = co.Waiting as YieldInstruction;
 				if (y != null && y.KeepWaiting) continue;
 				Advance(co, true);
@@ -208,6 +209,7 @@ namespace UnityEngine
 		static void Advance(Coroutine co, bool resumed)
 		{
 			co.Waiting = null;
+			co.Frame = FrameCount;
 			while (co.Stack.Count > 0)
 			{
 				var top = co.Stack.Peek();
