@@ -98,6 +98,18 @@ namespace PelraVan
 			return Application.persistentDataPath + "/user/" + fileName;
 		}
 
+		/// <summary>Keeps the tutorial's progress in the user's tutorial file.</summary>
+		public static void saveTutorialProgressV2(int progress)
+		{
+			Save("user_tutorial_2.json", new IdList { ids = new int[] { progress } });
+		}
+
+		public static int loadTutorialProgressV2()
+		{
+			string path = GetUserDataPath("user_tutorial_2.json");
+			return File.Exists(path) ? JsonUtility.FromJson<IdList>(File.ReadAllText(path)).ids[0] : 0;
+		}
+
 		static void Save(string fileName, object data)
 		{
 			string path = GetUserDataPath(fileName);

@@ -8,6 +8,9 @@ namespace PelraVan
 	{
 		public static new string ToString()
 		{
+			if (WebAPI.fakeVersionEnable && !string.IsNullOrEmpty(WebAPI.fakeVersionString)) {
+				return WebAPI.fakeVersionString;
+			}
 			return string.Format("{0}.{1}.{2}", BundleVersion.major, BundleVersion.minor, BundleVersion.build);
 		}
 	}

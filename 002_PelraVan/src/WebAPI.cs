@@ -6,11 +6,8 @@ using SimpleJSON;
 using VelneZo.Web;
 using VelneZo.Notification;
 using VelneZo.Twitter;
-using PelraVan.Common.AssetBundle;
 using VelneZo;
 using PelraVan.Generate;
-using VelneZo.Moneybook;
-using PelraVan.EnemyTag;
 using PelraVan.Tutorial;
 
 namespace PelraVan {
@@ -389,8 +386,11 @@ namespace PelraVan {
             }
             
             BillingSetChargeRatingInfoResponse response = JsonUtility.FromJson<BillingSetChargeRatingInfoResponse>(response_text);
-			if(response.Code != 0 && callback != null) {
-                callback(-1);
+			if(response.Code != 0) {
+                if(callback != null) {
+                    callback(-1);
+                }
+                yield break;
             }
             // The birth date is stored as the first day of the given month. For example, 2001 and
             // 4 become 2001-04-01. DateTime.Parse throws if the pair does not form a valid date.
@@ -484,8 +484,7 @@ namespace PelraVan {
                                                     true,
                                                     null));
 
-            // On error the action gets -1, and the progress restore below still runs.
-            if (isError() && action != null) { action(-1); }
+            if (isError()) { if (action != null) { action(-1); } yield break; }
 
             //スキップ後はチュートリアル進行を復元する
             UsrData.saveTutorialProgressV2(50100);

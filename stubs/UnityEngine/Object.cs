@@ -248,4 +248,20 @@ namespace UnityEngine
 			return o;
 		}
 	}
+
+	/// <summary>A text or binary asset: a file's bytes.</summary>
+	public class TextAsset : Object
+	{
+		public byte[] bytes { get; set; }
+		public string text { get { return System.Text.Encoding.UTF8.GetString(bytes); } }
+	}
+
+	/// <summary>An asset bundle: the files of a folder, each a TextAsset named after its path.</summary>
+	public class AssetBundle : Object
+	{
+		internal readonly List<string> m_names = new List<string>();
+		internal readonly List<Object> m_assets = new List<Object>();
+		public Object[] LoadAllAssets() { return m_assets.ToArray(); }
+		public string[] GetAllAssetNames() { return m_names.ToArray(); }
+	}
 }

@@ -1,0 +1,32 @@
+using System;
+using UnityEngine;
+
+namespace PelraVan.Generate
+{
+	/// <summary>
+	/// Request of friend/accept: the other player.
+	/// </summary>
+	[Serializable]
+	public class FriendAcceptRequest : JSONSerialize
+	{
+		[SerializeField]
+		protected RequestParam requestParam;
+		[SerializeField]
+		protected int targetUserId;
+
+		public FriendAcceptRequest()
+		{
+			Init();
+		}
+
+		public RequestParam RequestParam {
+			get{ return requestParam; }
+			set{ requestParam = value; }
+		}
+
+		public int TargetUserId {
+			get{ return targetUserId; }
+			set{ targetUserId = value; }
+		}
+	}
+}

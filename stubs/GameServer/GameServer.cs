@@ -1,0 +1,219 @@
+// Stand-in for the game server: answers the API calls WebAPI makes on http://127.0.0.1:<port>/,
+// in the shapes the client reads, from the request and a small state per session token. Bodies are
+// plain JSON, or enciphered with the game's own cipher when the request came enciphered.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using PelraVan;
+using PelraVan.Generate;
+using UnityEngine;
+
+namespace GameServer
+{
+	public class Server
+	{
+		/// <summary>What the server keeps of one player.</summary>
+		class Player
+		{
+			public int BirthYear, BirthMonth, ChargeMoneyTotal, NextTranId = 1;
+			public HashSet<int> OpenTransactions = new HashSet<int>();
+			public List<long> BlackList = new List<long>();
+			public List<int> Friends = new List<int>(), Pending = new List<int>();
+		}
+
+		class BadRequest : Exception { public BadRequest(string m) : base(m) { } }
+
+		readonly Dictionary<string, Player> m_players = new Dictionary<string, Player>();
+		readonly HttpListener m_listener = new HttpListener();
+		readonly int m_port;
+
+		public Server(int port) { m_port = port; }
+
+		static int Main(string[] args)
+		{
+			int port;
+			if (args.Length != 1 || !int.TryParse(args[0], out port)) {
+				Console.Error.WriteLine("usage: GameServer <port>");
+				return 1;
+			}
+			new Server(port).Start();
+			Console.WriteLine("Game server on http://127.0.0.1:" + port + "/api/");
+			Thread.Sleep(Timeout.Infinite);
+			return 0;
+		}
+
+		/// <summary>Serves on a background thread until Stop.</summary>
+		public Server Start()
+		{
+			m_listener.Prefixes.Add("http://127.0.0.1:" + m_port + "/");
+			m_listener.Start();
+			new Thread(() => {
+				while (m_listener.IsListening) {
+					HttpListenerContext context;
+					try { context = m_listener.GetContext(); } catch (HttpListenerException) { return; } catch (ObjectDisposedException) { return; }
+					lock (m_players) Handle(context);
+				}
+			}) { IsBackground = true }.Start();
+			return this;
+		}
+
+		public void Stop() { m_listener.Close(); }
+
+		void Handle(HttpListenerContext context)
+		{
+			string body = new StreamReader(context.Request.InputStream, Encoding.UTF8).ReadToEnd();
+			bool crypt = body.Length > 0 && !body.StartsWith("{");
+			string[] path = context.Request.Url.AbsolutePath.Trim('/').Split('/');
+			string call = path.Length >= 2 ? path[path.Length - 2] + "/" + path[path.Length - 1] : "";
+			string token = context.Request.Headers["X-Gurumonj-sessiontoken"] ?? "";
+			Player player;
+			if (!m_players.TryGetValue(token, out player)) m_players[token] = player = new Player();
+			int status = 200;
+			string answer;
+			try {
+				if (crypt) {
+					string text = body;
+					crypt = false;
+					body = WebAPICipher.Decrypt(text);
+					crypt = true;
+				}
+				answer = Answer(call, body, player, context.Request.Url);
+				if (answer == null) { status = 404; answer = Error(404, "unknown call " + call); }
+			} catch (Exception e) when (e is BadRequest || e is FormatException || e is System.Security.Cryptography.CryptographicException || e is Newtonsoft.Json.JsonException) {
+				status = 400;
+				answer = Error(400, "bad request: " + e.Message);
+			}
+			byte[] bytes = Encoding.UTF8.GetBytes(crypt ? WebAPICipher.Encrypt(answer) : answer);
+			context.Response.StatusCode = status;
+			context.Response.ContentType = "application/octet-stream";
+			context.Response.OutputStream.Write(bytes, 0, bytes.Length);
+			context.Response.Close();
+		}
+
+		static string Error(int code, string message)
+		{
+			return JsonUtility.ToJson(new WebAPI.ErrorResponse { code = code, message = message });
+		}
+
+		static T Read<T>(string body)
+		{
+			if (!body.TrimStart().StartsWith("{")) throw new BadRequest("the body is not a JSON object");
+			return JsonUtility.FromJson<T>(body);
+		}
+
+		/// <summary>The answer's JSON, or null for a call the server does not know.</summary>
+		string Answer(string call, string body, Player p, Uri url)
+		{
+			switch (call) {
+			case "app/checkVersion": {
+				var q = Read<AppCheckVersionRequest>(body);
+				System.Version app;
+				if (string.IsNullOrEmpty(q.AppVer) || !System.Version.TryParse(q.AppVer, out app)) throw new BadRequest("appVer");
+				return JsonUtility.ToJson(new AppCheckVersionResponse {
+					AppVerStatus = app < new System.Version(1, 0, 0) ? 1 : 0,
+					ResVerStatus = string.IsNullOrEmpty(q.ResVer) ? 1 : 0,
+					ApiUrl = "http://127.0.0.1:" + m_port + "/api/",
+					ResUrl = "http://127.0.0.1:" + m_port + "/res/",
+					BridgeUrl = "",
+				});
+			}
+			case "billing/getProductList":
+				Read<BillingGetProductListRequest>(body);
+				return JsonUtility.ToJson(new BillingGetProductListResponse {
+					ChargeMoneyTotal = p.ChargeMoneyTotal, BirthYear = p.BirthYear, BirthMonth = p.BirthMonth,
+					AgeLimitList = new[] { new BillingAgeLimit { Age = 16, Limit = 5000 }, new BillingAgeLimit { Age = 20, Limit = 10000 } },
+				});
+			case "billing/setChargeRatingInfo": {
+				var q = Read<BillingSetChargeRatingInfoRequest>(body);
+				bool valid = q.BirthMonth >= 1 && q.BirthMonth <= 12 && q.BirthYear >= 1900 && new DateTime(q.BirthYear, q.BirthMonth, 1) <= DateTime.Now;
+				if (valid) { p.BirthYear = q.BirthYear; p.BirthMonth = q.BirthMonth; }
+				return JsonUtility.ToJson(new BillingSetChargeRatingInfoResponse { Code = valid ? 0 : 1 });
+			}
+			case "billing/chargeBegin": {
+				var q = Read<BillingChargeBeginRequest>(body);
+				if (string.IsNullOrEmpty(q.ProductId)) throw new BadRequest("productId");
+				// No age registered: code 1, the purchase may not begin.
+				if (p.BirthYear == 0) return JsonUtility.ToJson(new BillingChargeBeginResponse { Code = 1 });
+				int tranId = p.NextTranId++;
+				p.OpenTransactions.Add(tranId);
+				return JsonUtility.ToJson(new BillingChargeBeginResponse { Code = 0, TranId = tranId });
+			}
+			case "billing/chargeEnd": {
+				var q = Read<BillingChargeEndRequest>(body);
+				int code = !p.OpenTransactions.Contains(q.TranId) ? 2 : string.IsNullOrEmpty(q.PurchaseData) || string.IsNullOrEmpty(q.DataSignature) ? 4 : 0;
+				if (code == 0) p.OpenTransactions.Remove(q.TranId);
+				return JsonUtility.ToJson(new BillingChargeEndResponse { Code = code });
+			}
+			case "billing/getChargeInfo":
+				Read<BillingGetChargeInfoRequest>(body);
+				return "{}";
+			case "blackList/addUser":
+			case "blackList/removeUser": {
+				var q = Read<BlackListAddUserRequest>(body);
+				if (call.EndsWith("addUser")) { if (!p.BlackList.Contains(q.TwitterUserId)) p.BlackList.Add(q.TwitterUserId); }
+				else p.BlackList.Remove(q.TwitterUserId);
+				return JsonUtility.ToJson(new BlackListAddUserResponse { TwitterUserIds = p.BlackList.ToArray() });
+			}
+			case "debug/skipTutorial":
+				Read<SkipTutorialRequest>(body);
+				return "{}";
+			case "quest/getList":
+			case "multi/getQuestList": {
+				var q = Read<QuestGetListRequest>(body);
+				int first = (int)q.QuestType * 1000 + (call.StartsWith("multi") ? 501 : 1);
+				var quests = Enumerable.Range(first, 2).Select(id => new UserQuestBaseData { QuestBaseId = id, IsNew = id == first, StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(7) });
+				return JsonUtility.ToJson(new QuestGetListResponse { QuestBaseData = quests.ToArray() });
+			}
+			case "friend/request":
+			case "friend/accept":
+			case "friend/reject":
+			case "friend/remove": {
+				int target = Read<FriendRequestRequest>(body).TargetUserId;
+				if (target <= 0) throw new BadRequest("targetUserId");
+				if (call == "friend/request") { if (!p.Pending.Contains(target) && !p.Friends.Contains(target)) p.Pending.Add(target); }
+				else if (call == "friend/remove") p.Friends.Remove(target);
+				else if (p.Pending.Remove(target) && call == "friend/accept") p.Friends.Add(target);
+				return "{}";
+			}
+			case "friend/acceptAll": {
+				Read<FriendAcceptAllRequest>(body);
+				int[] accepted = p.Pending.ToArray();
+				p.Friends.AddRange(accepted);
+				p.Pending.Clear();
+				return JsonUtility.ToJson(new FriendAcceptAllResponse { ResultCode = 0, Friends = accepted });
+			}
+			case "friend/rejectAll":
+				Read<FriendRejectAllRequest>(body);
+				p.Pending.Clear();
+				return "{}";
+			case "friend/find": {
+				int id = Read<FriendFindRequest>(body).PlayerId;
+				if (id <= 0) throw new BadRequest("playerId");
+				return JsonUtility.ToJson(new FriendFindResponse { FriendInfo = Friend(id) });
+			}
+			case "friend/getFriendList":
+				Read<FriendGetFriendListRequest>(body);
+				return JsonUtility.ToJson(new FriendGetFriendListResponse { UserFriendList = p.Friends.Select(Friend).ToArray() });
+			case "friend/getPendingList":
+				Read<FriendGetPendingListRequest>(body);
+				return JsonUtility.ToJson(new FriendGetPendingListResponse { UserPendingList = p.Pending.Select(Friend).ToArray() });
+			case "friend/invite":
+				Read<FriendInviteRequest>(body);
+				return JsonUtility.ToJson(new FriendInviteResponse { InviteUrl = "http://127.0.0.1:" + m_port + "/invite/" + m_players.First(e => e.Value == p).Key.GetHashCode().ToString("x8") });
+			case "friend/inviteAccept": {
+				var q = Read<FriendInviteAcceptRequest>(body);
+				if (q.TargetUserId <= 0) throw new BadRequest("targetUserId");
+				if (q.Accept && !p.Friends.Contains(q.TargetUserId)) p.Friends.Add(q.TargetUserId);
+				return "{}";
+			}
+			}
+			return null;
+		}
+
+		static UserFriendInfo Friend(int id) { return new UserFriendInfo { UserId = id, Name = "Player" + id }; }
+	}
+}
