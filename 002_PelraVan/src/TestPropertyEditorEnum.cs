@@ -33,6 +33,7 @@ namespace PelraVan
         public void onChangeValue()
         {
             if (!m_en) return;
+            m_Property.SetValue(m_Object, System.Enum.Parse(m_Property.PropertyType, m_Value.options[m_Value.value].text), null);
         }
     }
 }

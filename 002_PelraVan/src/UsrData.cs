@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using PelraVan.Generate;
 using System.IO;
 using UnityEngine;
 
@@ -28,6 +30,7 @@ namespace PelraVan
 		LocalSettingsData localSettings = new LocalSettingsData();
 		UserBattlePlayData battlePlayData = new UserBattlePlayData();
 		List<int> monsterConfirmed;
+		PreferenceDataSet preferenceData = new PreferenceDataSet();
 
 		public static UserPlayerData PlayerData { get { return Instance.playerData; } set { Instance.playerData = value; } }
 		public static UserMonsterCollection MonsterCollection { get { return Instance.monsterCollection; } }
@@ -95,7 +98,55 @@ namespace PelraVan
 		/// <summary>The path of a file in the current user's data folder.</summary>
 		public static string GetUserDataPath(string fileName)
 		{
-			return Application.persistentDataPath + "/user/" + fileName;
+			return Application.persistentDataPath + "/user/" + SystemData.UserId + "/" + fileName;
+		}
+
+		/// <summary>Loads the player's data as home/getUserData sends it, from StreamingAssets/UserData.json.</summary>
+		public static IEnumerator FromAssetBundles()
+		{
+			string path = Path.Combine(Application.streamingAssetsPath, "UserData.json");
+			if (File.Exists(path)) {
+				HomeGetUserDataResponse data = JsonUtility.FromJson<HomeGetUserDataResponse>(WebAPI.skillPatch(File.ReadAllText(path)));
+				PlayerData = data.UserPlayerData;
+				MonsterCollection.Data.Clear();
+				foreach (Generate.UserMonsterData m in data.UserMonsterData) {
+					MonsterCollection.Data.Add(JsonUtility.FromJson<UserMonsterData>(JsonUtility.ToJson(m)));
+				}
+				ItemCollection.Data.Clear();
+				ItemCollection.Data.AddRange(data.UserItemData);
+			}
+			yield break;
+		}
+
+		/// <summary>Deletes every file of every user on this device.</summary>
+		public static void RemoveAllUserData(string key)
+		{
+			string dir = Application.persistentDataPath + "/user";
+			if (Directory.Exists(dir)) {
+				Directory.Delete(dir, true);
+			}
+			s_Instance = new UsrData();
+		}
+
+		public static void RemoveUserFile(string path)
+		{
+			if (File.Exists(path)) {
+				File.Delete(path);
+			}
+		}
+
+		public static PreferenceDataSet PreferenceData { get { return Instance.preferenceData; } }
+
+		/// <summary>Reads the player's preferences (the Twitter account) from preference.json.</summary>
+		public static void LoadPreferenceData()
+		{
+			string path = GetUserDataPath("preference.json");
+			Instance.preferenceData = File.Exists(path) ? JsonUtility.FromJson<PreferenceDataSet>(File.ReadAllText(path)) : new PreferenceDataSet();
+		}
+
+		public static void SavePreferenceData()
+		{
+			Save("preference.json", PreferenceData);
 		}
 
 		/// <summary>Keeps the tutorial's progress in the user's tutorial file.</summary>
@@ -121,6 +172,15 @@ namespace PelraVan
 		class IdList
 		{
 			public int[] ids;
+		}
+
+		/// <summary>The player's preferences kept on the device.</summary>
+		[Serializable]
+		public class PreferenceDataSet
+		{
+			public string TwitterOAuthToken;
+			public string TwitterOAuthTokenSecret;
+			public string TwitterScreenName;
 		}
 
 		/// <summary>Settings kept on the device between sessions.</summary>

@@ -339,8 +339,25 @@ namespace UnityEngine
 				var t = f.FieldType;
 				if (t.IsArray && IsReference(t.GetElementType())) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsReference(t.GetGenericArguments()[0])) f.SetValue(c, Activator.CreateInstance(t));
-				else if (IsReference(t)) f.SetValue(c, Blank(t, f.Name, c.transform, depth));
+				else if (IsReference(t))
+				{
+					f.SetValue(c, Blank(t, f.Name, c.transform, depth));
+					var prefab = PrefabComponent(c.GetType().Name, f.Name);
+					if (prefab != null) CreateWired(((Component)f.GetValue(c)).gameObject, prefab);
+				}
 			}
+		}
+
+		/// <summary>
+		/// The component a scene's prefab reference carries, from StreamingAssets/Scenes/&lt;Scene&gt;.json
+		/// ({"field": "ComponentClass"}), where the scene's wiring needs more than a blank object.
+		/// </summary>
+		static Type PrefabComponent(string scene, string field)
+		{
+			var path = System.IO.Path.Combine(System.IO.Path.Combine(Application.streamingAssetsPath, "Scenes"), scene + ".json");
+			if (!System.IO.File.Exists(path)) return null;
+			var name = (string)Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(path))[field];
+			return name == null ? null : SceneManagement.SceneManager.RootType(name);
 		}
 
 		static bool IsReference(Type t)

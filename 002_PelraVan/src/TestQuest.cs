@@ -1,0 +1,7 @@
+namespace PelraVan
+{
+	/// <summary>A quest set up for opening the quest screen from the launch screen.</summary>
+	public class TestQuest
+	{
+	}
+}

@@ -1,0 +1,109 @@
+using System;
+using System.IO;
+using System.Linq;
+using PelraVan.Tutorial;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+namespace PelraVan.Tests
+{
+	/// <summary>The developers' launch screen and the property editor it opens.</summary>
+	public class LaunchSceneTests : Game
+	{
+		public LaunchSceneTests()
+		{
+			foreach (var dir in new[] { "settings", "user" })
+				if (Directory.Exists(Application.persistentDataPath + "/" + dir)) Directory.Delete(Application.persistentDataPath + "/" + dir, true);
+		}
+
+		static T Field<T>(string name) where T : Component { return GameObject.Find(name).GetComponent<T>(); }
+
+		static TestLaunchScene Start()
+		{
+			var scene = LoadScene<TestLaunchScene>();
+			Frames.Step();
+			return scene;
+		}
+
+		[Fact]
+		public void Start_shows_the_settings_and_a_scene_button_saves_them_and_loads_the_scene()
+		{
+			WebAPI.CryptEnabled = true;
+			TutorialManager.SKIP_TUTORIAL = true;
+			var scene = Start();
+			Assert.Equal("Ver. 1.0.0.0 Res. 1.0.0", Field<Text>("m_LabelVersion").text);
+			Assert.False(WebAPI.CryptEnabled);
+			Assert.False(TutorialManager.SKIP_TUTORIAL);
+			Assert.Equal("http://127.0.0.1:8931/api/", Field<UrlInput>("m_ApiEndPoint").Value);
+			Assert.Equal("LOGINTOKEN: " + SystemData.LoginToken, Field<Text>("m_LabelLoginToken").text);
+
+			Field<Toggle>("m_CryptionOption").isOn = true;
+			Frames.Send(scene, "onSelectHome", null);
+			Frames.Step();
+			Assert.Equal("Signature", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+			Assert.Equal("http://127.0.0.1:8931/api/", WebAPISettings.APIEndPointUrl);
+			Assert.True(LaunchSettings.load().Encryption);
+			Assert.Equal(SystemData.LoginToken, LaunchSettings.load().AccountList.Single().loginToken);
+		}
+
+		[Fact]
+		public void Account_buttons_create_and_switch_accounts()
+		{
+			var scene = Start();
+			SystemData.UserId = 5;
+			Frames.Send(scene, "onSelectHome", null);
+			string first = SystemData.LoginToken;
+			scene = Start();
+			Frames.Send(scene, "onNewAccount", null);
+			Assert.NotEqual(first, SystemData.LoginToken);
+			Assert.Equal(0, SystemData.UserId);
+			Frames.Send(scene, "onChangeUserId", null);
+			Assert.Equal(first, SystemData.LoginToken);
+			Assert.Equal(5, SystemData.UserId);
+			Frames.Send(scene, "onResetSettings", null);
+			Assert.NotEqual(first, SystemData.LoginToken);
+		}
+
+		[Fact]
+		public void Property_editor_lists_edits_refuses_bad_text_opens_nested_objects_and_saves()
+		{
+			var data = new UserBattlePlayData();
+			data.BattleStatus = new UserBattleStatus();
+			TestPropertyEditor.Create(data);
+			Frames.Step();
+			var editor = UnityEngine.Object.FindObjectOfType<TestPropertyEditor>();
+			Func<string, TestPropertyEditorBase> row = name => GameObject.Find("Contents").GetComponentsInChildren<TestPropertyEditorBase>().Single(r => r.Name == name);
+			Assert.Equal(new[] { "PlayType", "PlayMode", "TeamPlayerls", "BattleStatus", "QuestResult" }, GameObject.Find("Contents").GetComponentsInChildren<TestPropertyEditorBase>().Select(r => r.Name));
+
+			var playMode = row("PlayMode");
+			playMode.GetComponentInChildren<Dropdown>().value = (int)MultiMode.Client;
+			Frames.Send(playMode, "onChangeValue", null);
+			Assert.Equal(MultiMode.Client, data.PlayMode);
+
+			var player = new UserPlayerData();
+			TestPropertyEditor.Create(player);
+			Assert.Same(player, editor.Object);
+			var max = row("MonsterMax");
+			max.GetComponentInChildren<InputField>().text = "60";
+			Frames.Send(max, "onChangeValue", null);
+			max.GetComponentInChildren<InputField>().text = "sixty";
+			Frames.Send(max, "onChangeValue", null);
+			Assert.Equal(60, player.MonsterMax);
+			Assert.Equal(Color.red, max.GetComponentInChildren<InputField>().GetComponentInChildren<Text>().color);
+			var registered = row("FriendRegistered");
+			registered.GetComponentInChildren<Toggle>().isOn = true;
+			Frames.Send(registered, "onChangeValue", null);
+			var birth = row("UserBirthDate");
+			birth.GetComponentInChildren<InputField>().text = "2001-04-01 00:00:00";
+			Frames.Send(birth, "onChangeValue", null);
+			Assert.True(player.FriendRegistered);
+			Assert.Equal(new DateTime(2001, 4, 1).ToUniversalTime().Date, player.UserBirthDate);
+
+			editor.onSave();
+			Assert.Contains("\"monsterMax\":60", File.ReadAllText("Json/UserPlayerData.json").Replace(" ", ""));
+			editor.onClose();
+			Assert.Same(data, editor.Object);
+		}
+	}
+}
