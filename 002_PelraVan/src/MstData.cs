@@ -130,6 +130,12 @@ namespace PelraVan
 		[SerializeField]
 		MstPedigreeCollection pedigreeCollection = new MstPedigreeCollection();
 		[SerializeField]
+		MstMonsterEvolutionCollection monsterEvolutionCollection = new MstMonsterEvolutionCollection();
+		[SerializeField]
+		MstHomeBannerCollection homeBannerCollection = new MstHomeBannerCollection();
+		[SerializeField]
+		MstMissionCollection missionCollection = new MstMissionCollection();
+		[SerializeField]
 		MstPlayerRankCollection playerRankCollection = new MstPlayerRankCollection();
 		[SerializeField]
 		MstQuestDropCollection questDropCollection = new MstQuestDropCollection();
@@ -226,6 +232,9 @@ namespace PelraVan
 		public static MstPassingSkillFirstNameLotteryCollection PassingSkillFirstNameLotteryCollection { get { return Instance.passingSkillFirstNameLotteryCollection; } }
 		public static MstPassingSkillParamLotteryCollection PassingSkillParamLotteryCollection { get { return Instance.passingSkillParamLotteryCollection; } }
 		public static MstPedigreeCollection PedigreeCollection { get { return Instance.pedigreeCollection; } }
+		public static MstMonsterEvolutionCollection MonsterEvolutionCollection { get { return Instance.monsterEvolutionCollection; } }
+		public static MstHomeBannerCollection HomeBannerCollection { get { return Instance.homeBannerCollection; } }
+		public static MstMissionCollection MissionCollection { get { return Instance.missionCollection; } }
 		public static MstPlayerRankCollection PlayerRankCollection { get { return Instance.playerRankCollection; } }
 		public static MstQuestDropCollection QuestDropCollection { get { return Instance.questDropCollection; } }
 		public static MstQuestInformationCollection QuestInformationCollection { get { return Instance.questInformationCollection; } }
