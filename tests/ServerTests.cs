@@ -85,6 +85,10 @@ namespace PelraVan.Tests
 			Assert.Equal(4, BillingHelper.BirthMonth);
 			Assert.Equal(0, BillingHelper.ChargeMoneyTotal);
 			Assert.Equal(new[] { 16, 20 }, BillingHelper.AgeLimitList.Select(a => a.Age));
+			WebAPI.APIENDPOINT = "http://127.0.0.1:1/api/";
+			Run(WebAPI.BillingGetProductList(m_host));
+			Assert.Equal(2001, BillingHelper.BirthYear);
+			WebAPI.APIENDPOINT = "http://127.0.0.1:" + m_port + "/api/";
 
 			Run(BillingHelper.ChargeBegin(m_host, "gem_100", (e, c) => began.Add(c)));
 			Assert.Equal(Prime31.Billing.ErrorState.SUCCESS, began.Last());

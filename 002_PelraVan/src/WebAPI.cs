@@ -326,6 +326,7 @@ namespace PelraVan {
                                                     JsonUtility.ToJson(param),
                                                     null, true));
 
+            if (isError()) { yield break; }
             BillingGetProductListResponse response = JsonUtility.FromJson<BillingGetProductListResponse>(response_text);
 
             BillingHelper.SetProductListResponse(response);
@@ -353,10 +354,10 @@ namespace PelraVan {
             }
             
             DateTime serverTime = UsrData.ServerTimeNow;
-            // Only the month number is compared. When the server time moves to another month, the
-            // cached total is set to 0 and the stored date is moved forward, so the next call in
-            // the same month keeps the 0 until the list is fetched again.
-            if (getMoneyDate.Month != serverTime.Month)
+            // When the server time moves to another month, the cached total is set to 0 and the
+            // stored date is moved forward, so the next call in the same month keeps the 0 until
+            // the list is fetched again.
+            if (getMoneyDate.Month != serverTime.Month || getMoneyDate.Year != serverTime.Year)
             {
                 m_billingProductList.ChargeMoneyTotal = 0;
                 getMoneyDate = serverTime;
