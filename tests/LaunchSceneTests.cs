@@ -55,12 +55,17 @@ namespace PelraVan.Tests
 			Frames.Send(scene, "onSelectHome", null);
 			string first = SystemData.LoginToken;
 			scene = Start();
+			var api = Field<UrlInput>("m_ApiEndPoint");
+			api.GetComponentInChildren<InputField>().text = "http://127.0.0.1:9999/api/";
+			api.AddDropdown();
+			Assert.Equal(1, api.GetComponentInChildren<Dropdown>().value);
 			Frames.Send(scene, "onNewAccount", null);
 			Assert.NotEqual(first, SystemData.LoginToken);
 			Assert.Equal(0, SystemData.UserId);
 			Frames.Send(scene, "onChangeUserId", null);
 			Assert.Equal(first, SystemData.LoginToken);
 			Assert.Equal(5, SystemData.UserId);
+			Assert.Equal(0, api.GetComponentInChildren<Dropdown>().value);
 			Frames.Send(scene, "onResetSettings", null);
 			Assert.NotEqual(first, SystemData.LoginToken);
 		}

@@ -11,8 +11,7 @@ namespace PelraVan.Tests
 	/// <summary>WebAPI's calls against the game server's stand-in, started here on its own port.</summary>
 	public class ServerTests : Game, IDisposable
 	{
-		static int s_port = 19400;
-		readonly int m_port = ++s_port;
+		readonly int m_port = FreePort();
 		readonly GameServer.Server m_server;
 		readonly MonoBehaviour m_host;
 
@@ -22,6 +21,15 @@ namespace PelraVan.Tests
 			WebAPI.APIENDPOINT = "http://127.0.0.1:" + m_port + "/api/";
 			WebAPI.CryptEnabled = false;
 			m_host = new GameObject("host").AddComponent<MainMenu>();
+		}
+
+		static int FreePort()
+		{
+			var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			return port;
 		}
 
 		public new void Dispose() { m_server.Stop(); base.Dispose(); }

@@ -405,7 +405,7 @@ public class TestLaunchScene : MonoBehaviour
 			// DateTime.Parse throws if eulaVersion is empty or not a date.
 			SystemData.LastRuleDialogView = DateTime.Parse( account.eulaVersion );
 
-			m_ApiEndPoint.SelectKey(account.appServerUrl);
+			m_ApiEndPoint.SelectKey(m_ApiEndPoint.urlToKeyString(account.appServerUrl));
 
 			SystemData.Save ();
 		}
