@@ -1,11 +1,14 @@
 namespace PelraVan
 {
 	/// <summary>
-	/// What the Download scene is to download and where it goes on, handed to it through
-	/// SceneChanger.PassValue.
+	/// The download scene: what it is to download and where it goes on, handed to it through
+	/// SceneChanger.PassValue; the launch screen's flags choose a local CDN and test tiles.
 	/// </summary>
-	public class Download
+	public class Download : UnityEngine.MonoBehaviour
 	{
+		public static bool _forceLocalCDN = false;
+		public static bool _forceTestTile = false;
+
 		public enum NextDownload
 		{
 			downloadPreRegist,

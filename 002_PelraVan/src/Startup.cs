@@ -9,6 +9,9 @@ namespace PelraVan
 	/// </summary>
 	public class Startup : Singleton<Startup>
 	{
+		/// <summary>Set when a scene was opened from the launch screen.</summary>
+		public static bool _testSceneLaunch = false;
+
 		public bool InitComplete { get; private set; }
 
 		private void Start()

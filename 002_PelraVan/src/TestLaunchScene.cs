@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using VelneZo.Twitter;
-using SatELLIteLib;
 
 using AssetBundles;
 using PelraVan;
@@ -406,7 +405,7 @@ public class TestLaunchScene : MonoBehaviour
 			// DateTime.Parse throws if eulaVersion is empty or not a date.
 			SystemData.LastRuleDialogView = DateTime.Parse( account.eulaVersion );
 
-			m_ApiEndPoint.SelectKey(account.appServerUrl);
+			m_ApiEndPoint.SelectKey(m_ApiEndPoint.urlToKeyString(account.appServerUrl));
 
 			SystemData.Save ();
 		}

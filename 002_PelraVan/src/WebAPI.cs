@@ -6,11 +6,8 @@ using SimpleJSON;
 using VelneZo.Web;
 using VelneZo.Notification;
 using VelneZo.Twitter;
-using PelraVan.Common.AssetBundle;
 using VelneZo;
 using PelraVan.Generate;
-using VelneZo.Moneybook;
-using PelraVan.EnemyTag;
 using PelraVan.Tutorial;
 
 namespace PelraVan {
@@ -329,6 +326,7 @@ namespace PelraVan {
                                                     JsonUtility.ToJson(param),
                                                     null, true));
 
+            if (isError()) { yield break; }
             BillingGetProductListResponse response = JsonUtility.FromJson<BillingGetProductListResponse>(response_text);
 
             BillingHelper.SetProductListResponse(response);
@@ -356,10 +354,10 @@ namespace PelraVan {
             }
             
             DateTime serverTime = UsrData.ServerTimeNow;
-            // Only the month number is compared. When the server time moves to another month, the
-            // cached total is set to 0 and the stored date is moved forward, so the next call in
-            // the same month keeps the 0 until the list is fetched again.
-            if (getMoneyDate.Month != serverTime.Month)
+            // When the server time moves to another month, the cached total is set to 0 and the
+            // stored date is moved forward, so the next call in the same month keeps the 0 until
+            // the list is fetched again.
+            if (getMoneyDate.Month != serverTime.Month || getMoneyDate.Year != serverTime.Year)
             {
                 m_billingProductList.ChargeMoneyTotal = 0;
                 getMoneyDate = serverTime;
@@ -389,8 +387,11 @@ namespace PelraVan {
             }
             
             BillingSetChargeRatingInfoResponse response = JsonUtility.FromJson<BillingSetChargeRatingInfoResponse>(response_text);
-			if(response.Code != 0 && callback != null) {
-                callback(-1);
+			if(response.Code != 0) {
+                if(callback != null) {
+                    callback(-1);
+                }
+                yield break;
             }
             // The birth date is stored as the first day of the given month. For example, 2001 and
             // 4 become 2001-04-01. DateTime.Parse throws if the pair does not form a valid date.
@@ -484,8 +485,7 @@ namespace PelraVan {
                                                     true,
                                                     null));
 
-            // On error the action gets -1, and the progress restore below still runs.
-            if (isError() && action != null) { action(-1); }
+            if (isError()) { if (action != null) { action(-1); } yield break; }
 
             //スキップ後はチュートリアル進行を復元する
             UsrData.saveTutorialProgressV2(50100);

@@ -5,7 +5,9 @@
 // one, gives the length of the prefab's arrays as JSON: {"field": length, "child field": {...}}.
 // A component type asked for directly is a blank prefab carrying it, with the extra components that
 // <asset>.prefab names per serialized field ({"field": ["Type", ...]}). A ScriptableObject is filled
-// from JSON; a Texture2D is a blank texture of the PNG's size.
+// from JSON; a Texture2D is a blank texture of the PNG's size; a TextAsset holds the file's bytes.
+// A loaded bundle also lists all its files, named "assets/<bundle's first folder>/<file path>" as
+// they were built (GetLoadedAssetBundle).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -18,6 +20,12 @@ using UnityEngine.SceneManagement;
 
 namespace AssetBundles
 {
+	public class LoadedAssetBundle
+	{
+		public AssetBundle m_AssetBundle;
+		public LoadedAssetBundle(AssetBundle assetBundle) { m_AssetBundle = assetBundle; }
+	}
+
 	public class AssetBundleLoadAssetOperation : IEnumerator
 	{
 		readonly UnityEngine.Object m_asset;
@@ -29,23 +37,58 @@ namespace AssetBundles
 		public void Reset() { }
 	}
 
+	public class AssetBundleLoadManifestOperation : AssetBundleLoadAssetOperation
+	{
+		internal AssetBundleLoadManifestOperation() : base(null) { }
+	}
+
+	public static class Utility
+	{
+		public static string GetPlatformName() { return "Android"; }
+	}
+
 	public static class AssetBundleManager
 	{
+		static readonly Dictionary<string, LoadedAssetBundle> s_loaded = new Dictionary<string, LoadedAssetBundle>();
+
+		public static void SetDevelopmentAssetBundleServer() { }
+
+		public static AssetBundleLoadManifestOperation Initialize() { return new AssetBundleLoadManifestOperation(); }
+
+		public static LoadedAssetBundle GetLoadedAssetBundle(string assetBundleName, out string error)
+		{
+			LoadedAssetBundle bundle;
+			error = s_loaded.TryGetValue(assetBundleName, out bundle) ? null : "AssetBundle " + assetBundleName + " is not loaded";
+			return bundle;
+		}
+
 		/// <summary>The version of the resources in use (the game's addition).</summary>
 		public static string BundleVersion = "";
 
 		public static AssetBundleLoadAssetOperation LoadAssetAsync(string assetBundleName, string assetName, Type type)
 		{
 			string dir = Path.Combine(Path.Combine(Application.streamingAssetsPath, "AssetBundles"), assetBundleName ?? "");
+			if (assetBundleName != null && !s_loaded.ContainsKey(assetBundleName) && Directory.Exists(dir))
+			{
+				var bundle = new AssetBundle { name = assetBundleName };
+				string prefix = "assets/" + assetBundleName.Split('/')[0] + "/";
+				foreach (var file in Directory.GetFiles(dir, "*", SearchOption.AllDirectories))
+				{
+					string rel = file.Substring(dir.Length + 1).Replace('\\', '/');
+					bundle.m_names.Add(prefix + rel);
+					bundle.m_assets.Add(new TextAsset { name = Path.GetFileName(rel), bytes = File.ReadAllBytes(file) });
+				}
+				s_loaded[assetBundleName] = new LoadedAssetBundle(bundle);
+			}
 			var behaviour = type == typeof(GameObject) ? SceneManager.RootType(assetName) : null;
 			if (behaviour != null) return new AssetBundleLoadAssetOperation(GUIPrefab(Path.Combine(dir, assetName), assetName, behaviour));
-			string path = Directory.Exists(dir) ? Directory.GetFiles(dir, assetName + "*").FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == assetName || Path.GetFileName(f) == assetName) : null;
+			string path = Directory.Exists(dir) && !assetName.Contains("/") ? Directory.GetFiles(dir, assetName + "*").FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == assetName || Path.GetFileName(f) == assetName) : null;
 			var asset = Load(path, type);
-			if (asset == null) Debug.LogWarning("No asset " + assetName + " in bundle " + assetBundleName);
+			if (asset == null && type != typeof(TextAsset)) Debug.LogWarning("No asset " + assetName + " in bundle " + assetBundleName);
 			return new AssetBundleLoadAssetOperation(asset);
 		}
 
-		public static void UnloadAssetBundle(string assetBundleName) { }
+		public static void UnloadAssetBundle(string assetBundleName) { s_loaded.Remove(assetBundleName); }
 
 		static UnityEngine.Object Load(string path, Type type)
 		{
@@ -58,6 +101,7 @@ namespace AssetBundles
 				o.name = Path.GetFileNameWithoutExtension(path);
 				return o;
 			}
+			if (type == typeof(TextAsset)) return new TextAsset { name = Path.GetFileName(path), bytes = File.ReadAllBytes(path) };
 			if (type == typeof(Texture2D) && path.EndsWith(".png"))
 			{
 				var b = File.ReadAllBytes(path);
