@@ -27,5 +27,19 @@ namespace PelraVan.Tests
 			Frames.Step();
 			Assert.Equal(new[] { "com.daltalor.gurumonj.GuruguruPermission.startRequestPermission" }, AndroidJavaObject.PluginCalls);
 		}
+
+		[Fact]
+		public void Back_key_runs_only_the_newest_action_and_removal_takes_the_last_match()
+		{
+			var back = Singleton<AndroidBackButtonEventHandler>.Instance;
+			var ran = new List<string>();
+			back.AddEvent("menu", () => ran.Add("menu"));
+			back.AddEvent("dialog", () => ran.Add("dialog1"));
+			back.AddEvent("dialog", () => ran.Add("dialog2"));
+			back.RemoveEvent("dialog");
+			Input.KeysDown.Add(KeyCode.Escape);
+			try { Frames.Step(); } finally { Input.KeysDown.Clear(); }
+			Assert.Equal(new[] { "dialog1" }, ran);
+		}
 	}
 }
