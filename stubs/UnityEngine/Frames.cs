@@ -62,7 +62,7 @@ namespace UnityEngine
 
 		public static int FrameCount { get; private set; }
 
-		/// <summary>Runs one frame: pending loads, Start, Update, coroutines, LateUpdate, end of frame.</summary>
+		/// <summary>Runs one frame: pending loads, Start, Update, coroutines, LateUpdate, OnGUI, end of frame.</summary>
 		public static void Step()
 		{
 			while (Pending.Count > 0) Pending.Dequeue()();
@@ -71,6 +71,8 @@ namespace UnityEngine
 			foreach (var b in behaviours) if (Runs(b) && State0(b).Started) Send(b, "Update", null);
 			RunCoroutines(false);
 			foreach (var b in behaviours) if (Runs(b) && State0(b).Started) Send(b, "LateUpdate", null);
+			foreach (var b in behaviours) if (Runs(b) && State0(b).Started) Send(b, "OnGUI", null);
+			GUILayout.EndFrame();
 			RunCoroutines(true);
 			Time.Advance();
 			FrameCount++;

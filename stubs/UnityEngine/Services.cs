@@ -99,4 +99,12 @@ namespace UnityEngine
 		public static readonly HashSet<KeyCode> KeysDown = new HashSet<KeyCode>();
 		public static bool GetKeyDown(KeyCode key) { return KeysDown.Contains(key); }
 	}
+
+	/// <summary>A portrait phone screen of 1080 x 1920 pixels.</summary>
+	public static class Screen
+	{
+		public static int width { get; private set; } = 1080;
+		public static int height { get; private set; } = 1920;
+		public static void SetResolution(int w, int h, bool fullscreen) { width = w; height = h; }
+	}
 }
