@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using VelneZo.Twitter;
 using Xunit;
 
 namespace PelraVan.Tests
@@ -40,6 +41,40 @@ namespace PelraVan.Tests
 			Input.KeysDown.Add(KeyCode.Escape);
 			try { Frames.Step(); } finally { Input.KeysDown.Clear(); }
 			Assert.Equal(new[] { "dialog1" }, ran);
+		}
+
+		static void RunUntil(Func<bool> done)
+		{
+			for (int i = 0; i < 500 && !done(); i++) { Frames.Step(); System.Threading.Thread.Sleep(10); }
+			Assert.True(done());
+		}
+
+		[Fact]
+		public void Twitter_signs_in_posts_and_retries_a_get_once_its_token_expired()
+		{
+			using (var service = new StandIn.TwitterService("YOUR_TWITTER_CONSUMER_KEY", "YOUR_TWITTER_CONSUMER_SECRET"))
+			{
+				Twitter.ServerUrl = service.Url;
+				var results = new List<string>();
+				UnityEngine.Events.UnityAction<bool, string> done = (ok, response) => results.Add(ok + " " + response);
+				Twitter.Instance.RequestToken(done);
+				RunUntil(() => Log.Exists(l => l.Contains("Application.OpenURL")));
+				var token = Log.Find(l => l.Contains("Application.OpenURL")).Split('=')[1];
+				TwitterAuthoricate.OnAuthorized(new Uri("gurumon://twitter-auth/?oauth_token=" + token + "&oauth_verifier=v1"));
+				RunUntil(() => results.Count == 1);
+				Assert.StartsWith("True oauth_token=access", results[0]);
+				Assert.True(TwitterUtility.IsAuthenticated);
+				Twitter.Instance.Post("hello, world", done);
+				RunUntil(() => results.Count == 2);
+				Assert.Contains("\"text\":\"hello, world\"", results[1]);
+
+				UsrData.PreferenceData.TwitterOAuthToken = "expired";
+				Twitter.Instance.StartCoroutine(TwitterUtility.GetAPI("friends/ids", null, done));
+				RunUntil(() => results.Count == 3);
+				Assert.StartsWith("False {\"errors\":[{\"code\":215", results[2]);
+				Assert.False(TwitterUtility.IsAuthenticated);
+				Assert.Equal(2, service.Requests.FindAll(r => r == "GET /1.1/friends/ids.json").Count);
+			}
 		}
 	}
 }

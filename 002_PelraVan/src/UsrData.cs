@@ -111,6 +111,23 @@ namespace PelraVan
 			public int[] ids;
 		}
 
+		PreferenceSettingsData preferenceData = new PreferenceSettingsData();
+		public static PreferenceSettingsData PreferenceData { get { return Instance.preferenceData; } }
+
+		public static void SavePreferenceData()
+		{
+			Save("preference.json", PreferenceData);
+		}
+
+		/// <summary>The player's preferences kept on the device: the Twitter link.</summary>
+		[Serializable]
+		public class PreferenceSettingsData
+		{
+			public string TwitterOAuthToken;
+			public string TwitterOAuthTokenSecret;
+			public string TwitterScreenName;
+		}
+
 		/// <summary>Settings kept on the device between sessions.</summary>
 		[Serializable]
 		public class LocalSettingsData

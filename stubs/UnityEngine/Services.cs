@@ -79,6 +79,8 @@ namespace UnityEngine
 			}
 		}
 		public static string bundleIdentifier { get { return "local.pelravan"; } }
+		/// <summary>No browser here: the address is logged.</summary>
+		public static void OpenURL(string url) { Debug.Log("Application.OpenURL " + url); }
 	}
 
 	public static class Random

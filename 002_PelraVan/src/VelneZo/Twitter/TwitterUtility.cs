@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
-using UnityEngine.Experimental.Networking;
+using UnityEngine.Networking;
 using UnityEngine.Events;
 using System.Text.RegularExpressions;
 using System;
@@ -94,7 +94,7 @@ namespace VelneZo.Twitter
             // リクエストトークンを送信。
             var sortedParameters = CreateSortedParameters(null);
 
-            var requestURL = "https://api.twitter.com/oauth/request_token";
+            var requestURL = Twitter.ServerUrl + "oauth/request_token";
 
             // Signing adds the default OAuth parameters and oauth_callback to sortedParameters.
             // The header is built from that same dictionary afterwards.
@@ -148,7 +148,7 @@ namespace VelneZo.Twitter
             sortedParameters["oauth_token"] = oauth_token;
             sortedParameters["oauth_verifier"] = oauth_verifier;
 
-            var requestURL = "https://api.twitter.com/oauth/access_token";
+            var requestURL = Twitter.ServerUrl + "oauth/access_token";
 
             var request = new UnityWebRequest(requestURL, UnityWebRequest.kHttpVerbPOST);
             request.downloadHandler = new DownloadHandlerBuffer();
@@ -211,7 +211,7 @@ namespace VelneZo.Twitter
         private static IEnumerator CallAPI(string method, string apiPath, Dictionary<string, string> parameters, bool isAuth, UnityAction<bool, string> callback)
         {
             var sortedParameters = CreateSortedParameters(parameters);
-            var requestURL = "https://api.twitter.com/1.1/" + apiPath + ".json";
+            var requestURL = Twitter.ServerUrl + "1.1/" + apiPath + ".json";
 
             UnityWebRequest request = null;
             if (method == "GET")
@@ -386,9 +386,9 @@ namespace VelneZo.Twitter
             // The signature is computed before this loop, from raw values. Only the header uses
             // the encoded copies. The caller's dictionary is a sorted copy, so changing it here
             // does not affect the request URL or body.
-            foreach (var param in parameters)
+            foreach (var key in new List<string>(parameters.Keys))
             {
-                parameters[param.Key] = URLEncode(param.Value);
+                parameters[key] = URLEncode(parameters[key]);
             }
             var requestParamsString = GenerateRequestParamsString(parameters);
             var signatureLine = string.Format("oauth_signature={0}", URLEncode(signature));
@@ -430,11 +430,10 @@ namespace VelneZo.Twitter
             // oauth_callback is added here, after the default parameters and before encoding, so
             // that it becomes part of the signature.
             parameters["oauth_callback"] = "gurumon://twitter-auth/";
-            // This loop writes back into the dictionary while enumerating it. The values stay
-            // encoded once, and the header is then built from these encoded values.
-            foreach (var param in parameters)
+            // The values are encoded once, and the header is then built from these encoded values.
+            foreach (var key in new List<string>(parameters.Keys))
             {
-                parameters[param.Key] = URLEncode(param.Value);
+                parameters[key] = URLEncode(parameters[key]);
             }
 
             var signatureParams = GenerateSignatureParamsStringForRequestToken(parameters);
