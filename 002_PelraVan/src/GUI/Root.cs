@@ -33,5 +33,8 @@ namespace PelraVan.GUI
 		{
 			return GetComponentInChildren<T>(true);
 		}
+
+		public static int ActiveWidth { get { return Screen.width; } }
+		public static int ActiveHeight { get { return Screen.height; } }
 	}
 }
