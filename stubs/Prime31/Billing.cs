@@ -1,6 +1,6 @@
 // Stand-in for the game's Prime31 in-app billing bridge (Google Play). It answers unpaid: the store
 // is not supported, init and every purchase end with NOT_SUPPORTED_ERROR. Only a test's own call to
-// OpenTestStore makes the store succeed: a purchase then holds its receipt until consumed.
+// SetSupported(true) makes the store succeed: a purchase then holds its receipt until consumed.
 using System;
 
 namespace Prime31
@@ -16,7 +16,7 @@ namespace Prime31
 		public static bool supported { get; private set; }
 
 		/// <summary>For a test only: a store that supports billing and lets each purchase succeed.</summary>
-		public static void OpenTestStore(bool open) { supported = open; s_transaction = null; s_productId = null; }
+		public static void SetSupported(bool value) { supported = value; s_transaction = null; s_productId = null; }
 
 		static void Answer() { s_error = supported ? ErrorState.SUCCESS : ErrorState.NOT_SUPPORTED_ERROR; }
 

@@ -16,7 +16,7 @@ namespace VelneZo.Twitter
 		/// </summary>
 		public static string ServerUrl = "http://127.0.0.1:8090/";
 
-		public long[] BlackListIds { get; set; }
+		public long[] BlackListIds { get; set; } = new long[0];
 
 		public void RequestToken(UnityAction<bool, string> callback)
 		{
