@@ -63,5 +63,39 @@ namespace PelraVan
 		{
 			return UserMonsterData.CreateData(MstData.MonsterCollection.Data.Find(m => m.MonsterBaseId == monsterBaseId).MonsterId, 1);
 		}
+
+		/// <summary>
+		/// The stage of the battle being played; the multi-play session reaches it.
+		/// </summary>
+		public static BattleStage Instance { get { return FindObjectOfType<BattleStage>(); } }
+		public static bool ExistInstance { get { return Instance != null; } }
+
+		/// <summary>
+		/// Whether the battle camera is on; the host hands it on to the other players.
+		/// </summary>
+		public static bool IsBattleCamera { get; set; }
+
+		/// <summary>
+		/// This player runs the battle: single play, or the host of a multi-play session.
+		/// </summary>
+		public static bool IsHost { get { return UsrData.BattlePlayData.PlayMode != MultiMode.Client; } }
+
+		public void BattleGameover() { BattleEnd("game over"); }
+		public void BattleRetire() { BattleEnd("retired"); }
+		public void BattleResult() { BattleEnd("the team wins"); }
+		public void OnHostDisconnect() { BattleEnd("the host left"); }
+		public void OnPhotonDisconnect() { Debug.Log("[Battle] Disconnected from the session"); }
+		public void OnGuestDisconnect(UserBattlePlayer player) { Debug.Log("[Battle] Player " + player.UserId + " left"); }
+
+		/// <summary>
+		/// Ends the battle: the battle manager and its turns go.
+		/// </summary>
+		void BattleEnd(string result)
+		{
+			Debug.Log("[Battle] End: " + result);
+			if (Singleton<BattleManager>.ExistInstance) {
+				Destroy(Singleton<BattleManager>.Instance);
+			}
+		}
 	}
 }

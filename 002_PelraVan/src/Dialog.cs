@@ -1,6 +1,8 @@
 using System;
+using System.Collections;
 using System.Linq;
 using UnityEngine;
+using PelraVan.GUI;
 using PelraVan.GUI.Common;
 
 namespace PelraVan
@@ -32,6 +34,55 @@ namespace PelraVan
 		{
 			Destroy(common);
 			common = null;
+			if (callback != null) {
+				callback();
+			}
+		}
+
+		/// <summary>
+		/// Loads a dialog's GUI (the prefab of T) into the dialog layer, hidden.
+		/// </summary>
+		public IEnumerator Load<T>(Action<T> callback) where T : MonoBehaviour
+		{
+			yield return Singleton<Root>.Instance.CreateGUIByBundle<T>(gui => {
+				gui.transform.SetParent(transform, false);
+				gui.gameObject.SetActive(false);
+				if (callback != null) {
+					callback(gui);
+				}
+			});
+		}
+
+		/// <summary>
+		/// Shows or hides a dialog's GUI, loading it first when it is not loaded.
+		/// </summary>
+		public void Show<T>(bool show) where T : MonoBehaviour
+		{
+			T gui = GetComponentInChildren<T>(true);
+			if (gui == null) {
+				StartCoroutine(Load<T>(loaded => loaded.gameObject.SetActive(show)));
+				return;
+			}
+			gui.gameObject.SetActive(show);
+		}
+
+		public void Close<T>(Action callback, bool immediate) where T : MonoBehaviour
+		{
+			T gui = GetComponentInChildren<T>(true);
+			if (gui != null) {
+				gui.gameObject.SetActive(false);
+			}
+			if (callback != null) {
+				callback();
+			}
+		}
+
+		public void UnLoad<T>(Action callback) where T : MonoBehaviour
+		{
+			T gui = GetComponentInChildren<T>(true);
+			if (gui != null) {
+				Destroy(gui.gameObject);
+			}
 			if (callback != null) {
 				callback();
 			}

@@ -221,8 +221,8 @@ namespace PelraVan
 			PhotonNetwork.automaticallySyncScene = true;
 			PhotonNetwork.autoJoinLobby = false;
 			if (PhotonNetwork.connectionStateDetailed ==ClientState.PeerCreated) {
-                string userId = PelraVan.Data.SystemData.UserId.ToString();
-                string authParam = PelraVan.Data.SystemData.SessionToken + "YOUR_AUTH_SALT";
+                string userId = PelraVan.SystemData.UserId.ToString();
+                string authParam = PelraVan.SystemData.SessionToken + "YOUR_AUTH_SALT";
                 string hash = System.Convert.ToBase64String(System.Security.Cryptography.SHA256.Create().ComputeHash(System.Text.Encoding.UTF8.GetBytes(authParam)));
                 // カスタム認証の追加
                 PhotonNetwork.AuthValues = new AuthenticationValues();
@@ -238,7 +238,7 @@ namespace PelraVan
                 PhotonNetwork.SwitchToProtocol(ExitGames.Client.Photon.ConnectionProtocol.Udp);
                 PhotonNetwork.ConnectToMaster(url, 5055, AppId, "1.0");
 			}
-			PhotonNetwork.playerName = PelraVan.Data.SystemData.UserId.ToString();
+			PhotonNetwork.playerName = PelraVan.SystemData.UserId.ToString();
 			playerName = PhotonNetwork.playerName;
 			Log("Starting Photon playername:" + playerName);
 		}

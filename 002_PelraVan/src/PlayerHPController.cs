@@ -14,7 +14,14 @@ namespace PelraVan
 			_players = players.ToList();
 		}
 
-		public int NowHp { get { return _players.Sum(p => System.Math.Max(0, p.NowHP)); } }
+		/// <summary>
+		/// Setting the team's HP (a debug command) fills the units in order, each up to its MaxHP.
+		/// </summary>
+		public int NowHp
+		{
+			get { return _players.Sum(p => System.Math.Max(0, p.NowHP)); }
+			set { int rest = value; foreach (var p in _players) { p.NowHP = System.Math.Min(p.MaxHP, rest); rest -= p.NowHP; } }
+		}
 		public int MaxHp { get { return _players.Sum(p => p.MaxHP); } }
 
 		readonly List<PlayerUnit> _players;

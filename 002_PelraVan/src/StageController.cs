@@ -24,5 +24,15 @@ namespace PelraVan
 			PlayerHPController = new PlayerHPController(units.PlayerUnits.Values.ToList());
 			MainCamera = new UnitCamera();
 		}
+
+		public StageGUI StageGUI { get; } = new StageGUI();
+
+		/// <summary>
+		/// The battle speed: the game runs that many times as fast.
+		/// </summary>
+		public void SetTimeScale(int speed)
+		{
+			UnityEngine.Time.timeScale = speed;
+		}
 	}
 }

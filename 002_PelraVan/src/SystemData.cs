@@ -32,6 +32,8 @@ namespace PelraVan
 		public static bool NewAccount { get; private set; }
 
 		public static string NativeSeesionId { get; set; }
+		/// <summary>The session token the server gave at login (WebAPI keeps it).</summary>
+		public static string SessionToken { get { return WebAPI.mSessionToken; } }
 		public static string SharedSecurityKey { get; set; }
 
 		public static int UserId { get { return s_data.userId; } set { s_data.userId = value; } }

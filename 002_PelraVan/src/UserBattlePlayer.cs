@@ -9,6 +9,8 @@ namespace PelraVan
 	{
 		[SerializeField]
 		protected int index;
+		[SerializeField]
+		protected int userId;
 
 		public UserBattlePlayer()
 		{
@@ -18,6 +20,10 @@ namespace PelraVan
 		public int Index {
 			get{ return index; }
 			set{ index = value; }
+		}
+		public int UserId {
+			get{ return userId; }
+			set{ userId = value; }
 		}
 
 		/// <summary>Whether the player is still connected and playing.</summary>

@@ -147,5 +147,13 @@ namespace PelraVan
 			public string MultiKey;
 			public bool IsMultiKey;
 		}
+
+		/// <summary>
+		/// The battle play data that the host of a multi-play session handed on.
+		/// </summary>
+		public static void LoadBattlePlayDataFromJson(string json)
+		{
+			BattlePlayData = JsonUtility.FromJson<UserBattlePlayData>(json);
+		}
 	}
 }

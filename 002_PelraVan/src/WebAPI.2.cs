@@ -131,5 +131,14 @@ namespace PelraVan {
             callback(0, response.QuestBaseData);
             Log("END: multi/getQuestList");
         }
+
+        /// <summary>
+        /// Takes the quest result of a multi-play battle as this player's: the host's from
+        /// multi/end, a guest's as the host handed it on.
+        /// </summary>
+        public static void multiEndUpdateStatus(UserQuestResultData result, bool isHost) {
+            UsrData.BattlePlayData.QuestResult = result;
+            Log("multi/end result taken (" + (isHost ? "host" : "guest") + ")");
+        }
     }
 }

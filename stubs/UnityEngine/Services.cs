@@ -87,6 +87,7 @@ namespace UnityEngine
 	{
 		static System.Random s_random = new System.Random(0);
 		internal static void Reset() { s_random = new System.Random(0); }
+		public static int seed { set { s_random = new System.Random(value); } }
 		public static int Range(int min, int max) { return max <= min ? min : s_random.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)s_random.NextDouble() * (max - min); }
 	}

@@ -135,5 +135,42 @@ namespace PelraVan.Battle
 
 		readonly List<ExecuteSkillParam> _skills = new List<ExecuteSkillParam>();
 		readonly CandidateSkillFactory _candidateSkillFactory = new CandidateSkillFactory();
+
+		public SupportManager SupportManager { get { return _supportManager ?? (_supportManager = new SupportManager()); } }
+		public GemManager GemManager { get { return _gemManager; } }
+
+		/// <summary>
+		/// The players chose to continue after a game over (multi play).
+		/// </summary>
+		public void multiContinue()
+		{
+			Debug.Log("[Battle] Continue");
+		}
+
+		/// <summary>
+		/// A player's skill choice for a unit, handed on by the host.
+		/// </summary>
+		public void multiSkillSelect(UnitIndex unitIndex, int skillNumber, bool coopSkill)
+		{
+			Debug.Log(string.Format("[Battle] {0} selects skill {1}{2}", unitIndex, skillNumber, coopSkill ? " (coop)" : ""));
+		}
+
+		public void multiCommandSelect(UnitIndex unitIndex, ActionType actionType, int skillNumber)
+		{
+			Debug.Log(string.Format("[Battle] {0} selects {1} {2}", unitIndex, actionType, skillNumber));
+		}
+
+		public void SetMiniGameScore(int playerNumber, int score)
+		{
+			Debug.Log(string.Format("[Battle] Player {0} mini game score {1}", playerNumber, score));
+		}
+
+		public void OnPlayerDisconnect()
+		{
+			Debug.Log("[Battle] A player left");
+		}
+
+		SupportManager _supportManager;
+		readonly GemManager _gemManager = new GemManager();
 	}
 }
