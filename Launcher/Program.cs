@@ -1,6 +1,6 @@
 // The Unity player's part: loads a scene through the Unity stand-in, runs frames, and calls each
 // named handler on the active scene's root behaviour between frames, as a click on its button would
-// (on a scene drawn by OnGUI, a handler that is no method is the text of the button clicked).
+// (on a scene drawn by OnGUI, a handler that is no parameterless method is the text of a button).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -26,7 +26,7 @@ static class Program
 			var name = SceneManager.GetActiveScene().name;
 			var root = GameObject.Find(name)?.GetComponent<MonoBehaviour>();
 			var flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-			if (root != null && root.GetType().GetMethod(handler, flags) == null && root.GetType().GetMethod("OnGUI", flags) != null)
+			if (root != null && root.GetType().GetMethod(handler, flags, null, Type.EmptyTypes, null) == null && root.GetType().GetMethod("OnGUI", flags) != null)
 			{
 				Debug.Log("[Launcher] " + name + ": button " + handler);
 				GUILayout.Press(handler);
