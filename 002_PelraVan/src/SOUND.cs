@@ -1,7 +1,7 @@
 namespace PelraVan
 {
 	/// <summary>
-	/// Sound effects. No audio device here: playing one logs its name.
+	/// The game's sound. No audio device here: playing a sound effect logs its name; nothing else plays.
 	/// </summary>
 	public static class SOUND
 	{
@@ -15,6 +15,10 @@ namespace PelraVan
 		public static void PlaySE(SE se, bool loop = false)
 		{
 			UnityEngine.Debug.Log("[SE] " + se);
+		}
+
+		public static void StopAllSound(float fadeTime)
+		{
 		}
 	}
 }
