@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using VelneZo.Twitter;
 using Xunit;
@@ -75,6 +76,31 @@ namespace PelraVan.Tests
 				Assert.False(TwitterUtility.IsAuthenticated);
 				Assert.Equal(2, service.Requests.FindAll(r => r == "GET /1.1/friends/ids.json").Count);
 			}
+		}
+
+		[Fact]
+		public void PhotonTest_hosts_a_room_begins_the_game_once_every_player_is_ready_and_leaves()
+		{
+			PhotonNetwork.Reset();
+			var server = new GameServer.Server(19531).Start();
+			try
+			{
+				WebAPI.APIENDPOINT = "http://127.0.0.1:19531/api/";
+				WebAPI.CryptEnabled = false;
+				var scene = LoadScene<PhotonTest>();
+				scene.StartCoroutine(WebAPI.AppCheckVersion(scene, code => { }));
+				Frames.Run(3);
+				foreach (var button in new[] { "StartPhoton", "募集する", "開始", "RPCTest1", "離脱・中断" })
+				{
+					GUILayout.Press(button);
+					Frames.Run(5);
+				}
+				Assert.False(scene.isJoinLobby);
+			}
+			finally { server.Stop(); }
+			var steps = new[] { "OnJoinedRoom", "GameReady1RPC", "GameReady2RPC", "GameBeginRPC", "RPCTestRPC:0 : RPCTest1", "GameLeaveRPC: player 1", "OnLeftRoom " };
+			Assert.Equal(steps, Log.Select(l => l.Substring(5)).Where(steps.Contains).Distinct());
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception") || l.StartsWith("Warning: GUILayout"));
 		}
 	}
 }

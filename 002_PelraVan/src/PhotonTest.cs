@@ -19,6 +19,7 @@ public class PhotonTest : MultiPlayManager {
             Debug.Log(msg);
         });
         Screen.SetResolution(480, 800 , false);
+        gameObject.AddComponent<PhotonView>(); // the PhotonView the scene holds on this object
 		menu = 0;
 	}
 
@@ -101,7 +102,7 @@ public class PhotonTest : MultiPlayManager {
 
                 if(isHost == true) {
                     if(GUILayout.Button("開始" , GUILayout.Width(100f)) == true) {
-                        GameBegin();
+                        GameReady(() => GameBegin(), () => menu = 0);
                     }
                 }
 

@@ -166,6 +166,7 @@ namespace PelraVan {
                 AppCheckVersionAppVerStatus = response.AppVerStatus;
                 AppCheckVersionResVerStatus = response.ResVerStatus;
                 AppCheckVersionResURL = response.ResUrl;
+                AppCheckVersionPhotonURL = response.PhotonUrl;
                 isServiceEnded = response.ServiceEnded;
 
                 // When the server names a different API endpoint, the endpoint is switched and the

@@ -119,6 +119,7 @@ namespace GameServer
 					ApiUrl = "http://127.0.0.1:" + m_port + "/api/",
 					ResUrl = "http://127.0.0.1:" + m_port + "/res/",
 					BridgeUrl = "",
+					PhotonUrl = "127.0.0.1",
 				});
 			}
 			case "billing/getProductList":

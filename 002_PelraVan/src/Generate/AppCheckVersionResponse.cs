@@ -20,6 +20,8 @@ namespace PelraVan.Generate
 		[SerializeField]
 		protected string bridgeUrl;
 		[SerializeField]
+		protected string photonUrl;
+		[SerializeField]
 		protected bool serviceEnded;
 
 		public AppCheckVersionResponse()
@@ -50,6 +52,11 @@ namespace PelraVan.Generate
 		public string BridgeUrl {
 			get{ return bridgeUrl; }
 			set{ bridgeUrl = value; }
+		}
+
+		public string PhotonUrl {
+			get{ return photonUrl; }
+			set{ photonUrl = value; }
 		}
 
 		public bool ServiceEnded {
