@@ -102,5 +102,48 @@ namespace PelraVan.Tests
 			Assert.Equal(steps, Log.Select(l => l.Substring(5)).Where(steps.Contains).Distinct());
 			Assert.DoesNotContain(Log, l => l.StartsWith("Exception") || l.StartsWith("Warning: GUILayout"));
 		}
+
+		[Fact]
+		public void MultiPlayManager_keeps_the_lobby_in_room_properties_and_runs_the_lockstep_rounds_as_host()
+		{
+			PhotonNetwork.Reset();
+			WebAPI.AppCheckVersionPhotonURL = "127.0.0.1";
+			LoadScene<PelraVan.BattleStage>();
+			var sat = Singleton<SatMultiPlayManager>.Instance;
+			sat.StartCoroutine(sat.Initialize());
+			var mp = sat.MultiPlayManager;
+			mp.StartPhoton("me");
+			mp.CreateLobby(new UserMultiFriendData { UserName = "me", PlayerId = 7 });
+			Frames.Step();
+			Assert.Equal(new[] { 1, 7 }, new[] { mp.GetLobbyPlayerCount(), mp.GetLobbyPlayerData(0).PlayerId });
+			mp.SetPlayerData(new UserMultiFriendData { UserName = "me", PlayerId = 8 });
+			Assert.Equal(8, mp.GetPlayerData(0).PlayerId);
+			mp.RoomClose();
+			Assert.Empty(PhotonNetwork.GetRoomList());
+			mp.RoomOpen();
+
+			var done = new List<string>();
+			mp.GameReady(() => done.Add("ready"), () => done.Add("failed"));
+			Frames.Run(2);
+			mp.GameBegin();
+			mp.Ready(5, () => done.Add("go"));
+			mp.SkillSelect(1, 2, true);
+			mp.ActionReady(3, () => done.Add("action"));
+			mp.TrapSync(count => done.Add("traps " + count));
+			mp.GemTaped(4);
+			mp.SendStampPopupRPC(0, "hello");
+			mp.SendSetBattleSpeedRPC(2);
+			Frames.Run(2);
+			Assert.Equal(new[] { "ready", "go", "action", "traps 0" }, done);
+			Assert.Equal(1f, Time.timeScale);
+			foreach (var line in new[] { "[Battle] Player1 selects skill 2 (coop)", "[Support] Taps 0,0,0", "[Gem] Touched 4", "[Stamp] 0: hello" })
+				Assert.Contains("Log: " + line, Log);
+
+			mp.GameEnd();
+			Frames.Step();
+			Assert.False(mp.isJoinLobby);
+			Assert.False(mp.isConnected);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		}
 	}
 }
