@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
@@ -144,6 +145,43 @@ namespace PelraVan.Tests
 			Assert.False(mp.isJoinLobby);
 			Assert.False(mp.isConnected);
 			Assert.DoesNotContain(Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		}
+
+		[Fact]
+		public void Purchase_fails_unpaid_before_a_charge_and_credits_crystals_only_for_a_charge_the_server_ends_with_code_0()
+		{
+			var server = new GameServer.Server(19532).Start();
+			try
+			{
+				WebAPI.APIENDPOINT = "http://127.0.0.1:19532/api/";
+				WebAPI.CryptEnabled = false;
+				var shop = new GameObject("shop").AddComponent<MainMenu>();
+				shop.StartCoroutine(MstData.FromAssetBundles());
+				var results = new List<string>();
+				Action<bool, Prime31.Billing.ErrorState> ret = (error, code) => results.Add(error + " " + code);
+				Action<IEnumerator, int> run = (call, count) => { shop.StartCoroutine(call); RunUntil(() => results.Count == count); };
+				run(BillingHelper.Purchase(shop, "crystal_100", ret), 1);
+				Assert.Equal("True NOT_SUPPORTED_ERROR", results[0]);
+				Assert.DoesNotContain("Log: [WebAPI] REQUEST: billing/chargeBegin", Log);
+
+				Prime31.Billing.SetSupported(true);
+				int paid = UsrData.PlayerData.CrystalToll, free = UsrData.PlayerData.CrystalFree;
+				run(BillingHelper.SetRatingInfo(shop, 2001, 4, ret), 2);
+				run(BillingHelper.InitBilling(shop, ret), 3);
+				run(BillingHelper.Purchase(shop, "crystal_100", ret), 4);
+				Assert.Equal(new[] { paid + 100, free + 5 }, new[] { UsrData.PlayerData.CrystalToll, UsrData.PlayerData.CrystalFree });
+				run(BillingHelper.Purchase(shop, "crystal_unknown", ret), 5);
+				Prime31.Billing.setTransaction(1);
+				run(BillingHelper.Consume(shop, "crystal_100", ret), 6);
+				Frames.Run(3);
+				Assert.Equal(new[] { "False SUCCESS", "False SUCCESS", "False SUCCESS", "True SUCCESS", "True CHARGEEND_ERROR" }, results.Skip(1));
+				Assert.Equal(paid + 100, UsrData.PlayerData.CrystalToll);
+			}
+			finally
+			{
+				Prime31.Billing.SetSupported(false);
+				server.Stop();
+			}
 		}
 	}
 }

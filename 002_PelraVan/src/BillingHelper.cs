@@ -11,8 +11,8 @@ namespace PelraVan
 	public partial class BillingHelper
 	{
 		/// <summary>
-		/// Filled elsewhere; Consume looks the bought product up here, so it must be set before any
-		/// purchase is consumed.
+		/// Filled by UpdateInventory (InitBilling); Consume looks the bought product up here, so it
+		/// must be set before any purchase is consumed.
 		/// </summary>
 		private static BillingProduct[] mProductList;
 		private static Generate.BillingChargeBeginResponse mChargeBeginResponse;
@@ -114,6 +114,7 @@ namespace PelraVan
 				if (ret != null) {
 					ret(err, errcode);
 				}
+				yield break;
 			}
 
 			if (ret != null) {
@@ -230,6 +231,7 @@ namespace PelraVan
 					if (ret != null) {
 						ret (err, errcode);
 					}
+					yield break;
 				}
 			}
 
