@@ -183,5 +183,38 @@ namespace PelraVan.Tests
 				server.Stop();
 			}
 		}
+
+		[Fact]
+		public void Web_view_shows_a_page_or_the_downloaded_copy_of_a_bundled_file_above_the_footer_and_the_refund_page_comes_and_goes()
+		{
+			var view = new SatWebView();
+			Singleton<Dialog>.Instance.StartCoroutine(view.LoadGUI());
+			view.ShowURL("http://127.0.0.1/notice");
+			var web = UnityEngine.Object.FindObjectOfType<WebViewObject>();
+			Assert.Equal(new object[] { "http://127.0.0.1/notice", true, 100 }, new object[] { web.Url, web.Visibility, web.Margins[3] });
+			view.ShowFILE("help/rule.html");
+			Assert.Equal("file:///android_asset/help/rule.html", UnityEngine.Object.FindObjectOfType<WebViewObject>().Url);
+			string copy = MstData.bundleStorageDir + "/help/rule.html";
+			System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(copy));
+			System.IO.File.WriteAllText(copy, "<html></html>");
+			try
+			{
+				view.ShowFILE("help/rule.html");
+				web = UnityEngine.Object.FindObjectOfType<WebViewObject>();
+				Assert.Equal("file://" + copy, web.Url);
+			}
+			finally { System.IO.File.Delete(copy); }
+			view.Close();
+			Assert.False(web.Visibility);
+			Assert.Null(Singleton<Dialog>.Instance.GetComponentInChildren<PelraVan.GUI.WebviewGUI>(true));
+
+			SystemData.NativeTagName = "tag7";
+			SystemData.BridgeHash = "hash7";
+			MstData.GUISettingsData.RefundUrl = "http://127.0.0.1/refund";
+			string page = new Uri(RefundWebViewUtil.CreatePostRefund()).LocalPath;
+			Assert.Contains("action=\"http://127.0.0.1/refund\" method=\"POST\"><input type=\"hidden\" name=\"tagname\" value=\"tag7\"><input type=\"hidden\" name=\"k\" value=\"hash7\">", System.IO.File.ReadAllText(page));
+			RefundWebViewUtil.DestroyPostRefund();
+			Assert.False(System.IO.File.Exists(page));
+		}
 	}
 }

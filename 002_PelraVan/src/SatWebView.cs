@@ -4,7 +4,6 @@ using System.Collections;
 using UnityEngine;
 
 using PelraVan.GUI;
-using PelraVan.Extension;
 
 namespace PelraVan
 {

@@ -32,6 +32,9 @@ namespace PelraVan
 		public static bool NewAccount { get; private set; }
 
 		public static string NativeSeesionId { get; set; }
+		/// <summary>The tag and key the bridge (web pages) knows this session by, given at login.</summary>
+		public static string NativeTagName { get; set; }
+		public static string BridgeHash { get; set; }
 		/// <summary>The session token the server gave at login (WebAPI keeps it).</summary>
 		public static string SessionToken { get { return WebAPI.mSessionToken; } }
 		public static string SharedSecurityKey { get; set; }

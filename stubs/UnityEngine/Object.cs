@@ -238,6 +238,8 @@ namespace UnityEngine
 			return t;
 		}
 		public Transform FindChild(string n) { return Find(n); }
+		/// <summary>A local point in world space: offset by the world position (no rotation or scale).</summary>
+		public Vector3 TransformPoint(Vector3 p) { return position + p; }
 	}
 
 	public class ScriptableObject : Object
