@@ -45,6 +45,17 @@ namespace PelraVan.Tests
 			Assert.Equal(new[] { "dialog1" }, ran);
 		}
 
+		static GameServer.Server StartServer()
+		{
+			var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			WebAPI.APIENDPOINT = "http://127.0.0.1:" + port + "/api/";
+			WebAPI.CryptEnabled = false;
+			return new GameServer.Server(port).Start();
+		}
+
 		static void RunUntil(Func<bool> done)
 		{
 			for (int i = 0; i < 500 && !done(); i++) { Frames.Step(); System.Threading.Thread.Sleep(10); }
@@ -83,11 +94,9 @@ namespace PelraVan.Tests
 		public void PhotonTest_hosts_a_room_begins_the_game_once_every_player_is_ready_and_leaves()
 		{
 			PhotonNetwork.Reset();
-			var server = new GameServer.Server(19531).Start();
+			var server = StartServer();
 			try
 			{
-				WebAPI.APIENDPOINT = "http://127.0.0.1:19531/api/";
-				WebAPI.CryptEnabled = false;
 				var scene = LoadScene<PhotonTest>();
 				scene.StartCoroutine(WebAPI.AppCheckVersion(scene, code => { }));
 				Frames.Run(3);
@@ -150,11 +159,9 @@ namespace PelraVan.Tests
 		[Fact]
 		public void Purchase_fails_unpaid_before_a_charge_and_credits_crystals_only_for_a_charge_the_server_ends_with_code_0()
 		{
-			var server = new GameServer.Server(19532).Start();
+			var server = StartServer();
 			try
 			{
-				WebAPI.APIENDPOINT = "http://127.0.0.1:19532/api/";
-				WebAPI.CryptEnabled = false;
 				var shop = new GameObject("shop").AddComponent<MainMenu>();
 				shop.StartCoroutine(MstData.FromAssetBundles());
 				var results = new List<string>();
