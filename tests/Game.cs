@@ -16,6 +16,8 @@ namespace PelraVan.Tests
 		protected Game()
 		{
 			Frames.Reset();
+			// Each test starts with a fresh user, as after a new login.
+			typeof(UsrData).GetField("s_Instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, new UsrData());
 			Application.logMessageReceived += OnLog;
 		}
 

@@ -61,6 +61,24 @@ namespace PelraVan
 			}
 		}
 
+		/// <summary>
+		/// Shows or hides a dialog's GUI, loading it first when it is not loaded.
+		/// </summary>
+		public void Show<T>(bool show) where T : MonoBehaviour
+		{
+			T gui = GetComponentInChildren<T>(true);
+			if (gui == null) {
+				StartCoroutine(Load<T>(loaded => loaded.gameObject.SetActive(show)));
+				return;
+			}
+			gui.gameObject.SetActive(show);
+		}
+
+		public void Close<T>(Action callback, bool immediate) where T : MonoBehaviour
+		{
+			Close<T>(callback);
+		}
+
 		public void UnLoad<T>(Action callback = null) where T : MonoBehaviour
 		{
 			T dialog = GetComponentInChildren<T>(true);

@@ -79,12 +79,15 @@ namespace UnityEngine
 			}
 		}
 		public static string bundleIdentifier { get { return "local.pelravan"; } }
+		/// <summary>No browser here: the address is logged.</summary>
+		public static void OpenURL(string url) { Debug.Log("Application.OpenURL " + url); }
 	}
 
 	public static class Random
 	{
 		static System.Random s_random = new System.Random(0);
 		internal static void Reset() { s_random = new System.Random(0); }
+		public static int seed { set { s_random = new System.Random(value); } }
 		public static int Range(int min, int max) { return max <= min ? min : s_random.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)s_random.NextDouble() * (max - min); }
 	}
@@ -105,6 +108,8 @@ namespace UnityEngine
 	{
 		public static int width { get { return 1280; } }
 		public static int height { get { return 720; } }
+		/// <summary>The screen of the device stays as it is.</summary>
+		public static void SetResolution(int w, int h, bool fullscreen) { }
 	}
 
 	/// <summary>No renderer: the main camera looks straight at the world, a world point lands that many pixels from the screen's centre.</summary>
