@@ -122,9 +122,8 @@ namespace PelraVan
 			// reuses its parent as the container.
 			_listNode.gameObject.SetActive(false);
 
-			// Re-enabling always resets to the unfiltered list in List view, while _filterType
-			// keeps its value, so the button label can disagree with what is shown.
-			InitializeList(FilterType.Log);
+			// Re-enabling rebuilds the list with the chosen filter in List view.
+			InitializeList(_filterType);
 			ChangeView(ViewMode.List);
 		}
 
@@ -220,9 +219,7 @@ namespace PelraVan
 
 		public void OnListUpdateButton()
 		{
-			// Called without an argument, so a refresh falls back to the Log filter regardless of
-			// the current filter setting.
-			InitializeList();
+			InitializeList(_filterType);
 		}
 
 		public void OnFilterChangeButton()
@@ -246,7 +243,7 @@ namespace PelraVan
 		void Reset()
 		{
 			_logQueue.Clear();
-			InitializeList();
+			InitializeList(_filterType);
 		}
 
 		void DestroyNodes()
