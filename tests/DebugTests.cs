@@ -1,5 +1,8 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace PelraVan.Tests
@@ -39,6 +42,65 @@ namespace PelraVan.Tests
 
 			viewer.OnLogResetButton();
 			Assert.Empty(viewer.GetComponentsInChildren<DebugLogNode>());
+		}
+
+		/// <summary>Starts the debug menu scene over the GUI root, with one page root per mode given, as its scene wires them.</summary>
+		static DebugMenu StartDebugMenu(params DebugMenu.Mode[] modes)
+		{
+			SceneManager.LoadScene("DebugMenu");
+			SceneManager.LoadScene("Root", LoadSceneMode.Additive);
+			Frames.Step();
+			var menu = GameObject.Find("DebugMenu").GetComponent<DebugMenu>();
+			var type = typeof(DebugMenu).GetNestedType("ModeRootObject", BindingFlags.NonPublic);
+			var roots = Array.CreateInstance(type, modes.Length);
+			for (int i = 0; i < modes.Length; i++)
+			{
+				var entry = Activator.CreateInstance(type, true);
+				type.GetField("_mode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(entry, modes[i]);
+				type.GetField("_root", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(entry, new GameObject(modes[i].ToString()));
+				roots.SetValue(entry, i);
+			}
+			typeof(DebugMenu).GetField("_modeRootObjects", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(menu, roots);
+			return menu;
+		}
+
+		[Fact]
+		public void DebugMenu_opens_with_three_fingers_held_a_second_shows_the_battle_page_in_a_battle_and_switches_pages()
+		{
+			var menu = StartDebugMenu(DebugMenu.Mode.TopMenu, DebugMenu.Mode.Battle);
+			Assert.Equal("3.1", Part<UILabel>(menu, "_debugVersionNumberLabel").text);
+			Input.touchCount = 2;
+			Frames.Run(40);
+			Input.touchCount = 3;
+			Frames.Run(25);
+			Assert.Equal(DebugMenu.Mode.Hide, menu.NowMode);
+			Frames.Run(10);
+			Assert.Equal(DebugMenu.Mode.TopMenu, menu.NowMode);
+			Assert.True(menu.GetMenuObject(DebugMenu.Mode.TopMenu).activeSelf);
+			Assert.True(Singleton<GUI.Root>.Instance.CameraController.DebugShown);
+			Frames.Run(40);
+			Assert.Equal(DebugMenu.Mode.TopMenu, menu.NowMode);
+
+			menu.OnBackBattleButton();
+			Assert.False(menu.GetMenuObject(DebugMenu.Mode.TopMenu).activeSelf);
+			Assert.True(menu.GetMenuObject(DebugMenu.Mode.Battle).activeSelf);
+			menu.OnBackButton();
+			Assert.True(menu.GetMenuObject(DebugMenu.Mode.TopMenu).activeSelf);
+
+			Input.touchCount = 0;
+			Frames.Step();
+			Input.touchCount = 3;
+			Frames.Run(35);
+			Assert.Equal(DebugMenu.Mode.Hide, menu.NowMode);
+			Assert.False(Part<Transform>(menu, "_mainGuiObject").gameObject.activeSelf);
+			Assert.False(Singleton<GUI.Root>.Instance.CameraController.DebugShown);
+
+			new GameObject("stage").AddComponent<StageController>();
+			Input.touchCount = 0;
+			Frames.Step();
+			Input.touchCount = 3;
+			Frames.Run(35);
+			Assert.Equal(DebugMenu.Mode.Battle, menu.NowMode);
 		}
 	}
 }

@@ -86,6 +86,7 @@ namespace UnityEngine
 			Pending.Clear();
 			Time.Reset();
 			Random.Reset();
+			Input.touchCount = 0;
 			FrameCount = 0;
 		}
 
@@ -327,7 +328,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Fills each null serialized reference of the component (a GameObject, a Component, or an
-		/// array or list of them) with a blank object, as the scene or prefab would have wired it.
+		/// array or list of them) with a blank object, as the scene or prefab would have wired it; an
+		/// array of serializable records starts empty, as Unity loads it.
 		/// </summary>
 		static void Wire(Component c, int depth)
 		{
@@ -337,7 +339,7 @@ namespace UnityEngine
 				if (f.IsInitOnly || f.IsNotSerialized || f.GetValue(c) != null) continue;
 				if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) continue;
 				var t = f.FieldType;
-				if (t.IsArray && IsReference(t.GetElementType())) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
+				if (t.IsArray && (IsReference(t.GetElementType()) || t.GetElementType().IsSerializable)) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsReference(t.GetGenericArguments()[0])) f.SetValue(c, Activator.CreateInstance(t));
 				else if (IsReference(t)) f.SetValue(c, Blank(t, f.Name, c.transform, depth));
 			}
