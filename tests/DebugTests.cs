@@ -33,7 +33,7 @@ namespace PelraVan.Tests
 			nodes = viewer.GetComponentsInChildren<DebugLogNode>();
 			Assert.Equal(new[] { "Error" }, nodes.Select(n => n.TypeLabel.text));
 
-			Frames.Send(nodes[0], "OnClick", null);
+			nodes[0].gameObject.SendMessage("OnClick");
 			Assert.StartsWith("[Error] broken\n", Part<UILabel>(viewer, "_detailsLabel").text);
 			Assert.Contains("DebugLogViewer_keeps", Part<UILabel>(viewer, "_detailsLabel").text);
 			Assert.True(Part<Transform>(viewer, "_detailsRoot").gameObject.activeSelf);
@@ -95,7 +95,7 @@ namespace PelraVan.Tests
 			Assert.False(Part<Transform>(menu, "_mainGuiObject").gameObject.activeSelf);
 			Assert.False(Singleton<GUI.Root>.Instance.CameraController.DebugShown);
 
-			new GameObject("stage").AddComponent<StageController>();
+			StageController.CreateInstance();
 			Input.touchCount = 0;
 			Frames.Step();
 			Input.touchCount = 3;

@@ -3,7 +3,7 @@ using System;
 namespace PelraVan.GUI
 {
 	/// <summary>
-	/// Names the scene in the asset bundle that holds this GUI.
+	/// The scene that holds the GUI of the class.
 	/// </summary>
 	[AttributeUsage(AttributeTargets.Class)]
 	public class SceneNameAttribute : Attribute

@@ -3,27 +3,34 @@ using UnityEngine;
 namespace PelraVan
 {
 	/// <summary>
-	/// One instance of T for the whole game: the one in the scene, or a new object carrying T.
+	/// One instance per type: the one in the scene, or one made on first use on a new object that
+	/// is kept across scene loads.
 	/// </summary>
 	public class Singleton<T> : MonoBehaviour where T : MonoBehaviour
 	{
-		static T _instance;
+		private static T instance;
 
-		public static T Instance
-		{
-			get
-			{
-				if (_instance == null)
-				{
-					_instance = FindObjectOfType<T>() ?? new GameObject(typeof(T).Name).AddComponent<T>();
+		public static T Instance {
+			get {
+				if (instance == null) {
+					instance = FindObjectOfType<T>();
 				}
-				return _instance;
+				return instance != null ? instance : CreateInstance();
 			}
 		}
 
-		public static bool ExistInstance
+		public static bool ExistInstance {
+			get {
+				return instance != null;
+			}
+		}
+
+		public static T CreateInstance()
 		{
-			get { return _instance != null || FindObjectOfType<T>() != null; }
+			GameObject go = new GameObject(typeof(T).Name);
+			DontDestroyOnLoad(go);
+			instance = go.AddComponent<T>();
+			return instance;
 		}
 	}
 }

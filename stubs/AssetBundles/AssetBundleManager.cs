@@ -1,0 +1,75 @@
+// Stand-in for the asset-bundle manager the game calls (namespace AssetBundles): nothing is
+// downloaded. A GameObject asset is a GUI prefab: a blank object carrying the game's behaviour
+// named after the asset, its serialized references wired as the prefab would have them. The file
+// StreamingAssets/AssetBundles/<bundle>/<asset>, if there is one, gives the length of the prefab's
+// arrays as JSON: {"field": length, "child field": {...}}; the items are blank objects (or records
+// of them).
+using System;
+using System.Collections;
+using System.IO;
+using System.Reflection;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+
+namespace AssetBundles
+{
+	public class AssetBundleLoadAssetOperation : IEnumerator
+	{
+		readonly UnityEngine.Object m_asset;
+		internal AssetBundleLoadAssetOperation(UnityEngine.Object asset) { m_asset = asset; }
+		public T GetAsset<T>() where T : UnityEngine.Object { return m_asset as T; }
+		public object Current { get { return null; } }
+		public bool MoveNext() { return false; }
+		public void Reset() { }
+	}
+
+	public static class AssetBundleManager
+	{
+		public static AssetBundleLoadAssetOperation LoadAssetAsync(string assetBundleName, string assetName, Type type)
+		{
+			var behaviour = type == typeof(GameObject) ? SceneManager.RootType(assetName) : null;
+			if (behaviour == null)
+			{
+				Debug.LogWarning("No asset " + assetName + " in bundle " + assetBundleName);
+				return new AssetBundleLoadAssetOperation(null);
+			}
+			var prefab = new GameObject(assetName);
+			prefab.SetActive(false);
+			var root = Frames.CreateWired(prefab, behaviour);
+			var file = Path.Combine(Path.Combine(Application.streamingAssetsPath, "AssetBundles"), Path.Combine(assetBundleName ?? "", assetName));
+			if (File.Exists(file)) Fill(root, JObject.Parse(File.ReadAllText(file)));
+			prefab.SetActive(true);
+			return new AssetBundleLoadAssetOperation(prefab);
+		}
+
+		static object Blank(Type type, string name, Transform parent)
+		{
+			var go = new GameObject(name);
+			go.transform.SetParent(parent, false);
+			return type == typeof(GameObject) ? (object)go : Frames.CreateWired(go, type);
+		}
+
+		static void Fill(Component c, JObject lengths)
+		{
+			foreach (var p in lengths.Properties())
+			{
+				FieldInfo f = null;
+				for (var t = c.GetType(); f == null && t != null; t = t.BaseType)
+					f = t.GetField(p.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+				if (p.Value.Type == JTokenType.Object) { Fill((Component)f.GetValue(c), (JObject)p.Value); continue; }
+				var type = f.FieldType.GetElementType();
+				var items = Array.CreateInstance(type, (int)p.Value);
+				for (int i = 0; i < items.Length; i++)
+				{
+					var item = typeof(Component).IsAssignableFrom(type) || type == typeof(GameObject) ? Blank(type, p.Name + i, c.transform) : Activator.CreateInstance(type, true);
+					if (!(item is UnityEngine.Object))
+						foreach (var sf in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+							sf.SetValue(item, Blank(sf.FieldType, p.Name + i + sf.Name, c.transform));
+					items.SetValue(item, i);
+				}
+				f.SetValue(c, items);
+			}
+		}
+	}
+}

@@ -1,0 +1,6 @@
+// Stand-in for UnityEngine.Events: the callback delegates.
+namespace UnityEngine.Events
+{
+	public delegate void UnityAction();
+	public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
+}
