@@ -1,17 +1,36 @@
+using System;
+using UnityEngine;
+
 namespace PelraVan
 {
-	/// <summary>
-	/// An item the user holds and how many.
-	/// </summary>
-	public class UserItemData
+	/// <summary>An item the player holds and how many.</summary>
+	[Serializable]
+	public class UserItemData : JSONSerialize
 	{
-		public int ItemId { get; private set; }
-		public int ItemNum { get; private set; }
+		[SerializeField]
+		protected int itemId;
+		[SerializeField]
+		protected int itemNum;
 
-		public UserItemData(int itemId, int itemNum)
+		public UserItemData()
 		{
-			ItemId = itemId;
-			ItemNum = itemNum;
+			Init();
+		}
+
+		public UserItemData(int itemId, int num)
+		{
+			this.itemId = itemId;
+			this.itemNum = num;
+		}
+
+		public int ItemId {
+			get{ return itemId; }
+			set{ itemId = value; }
+		}
+
+		public int ItemNum {
+			get{ return itemNum; }
+			set{ itemNum = value; }
 		}
 	}
 }

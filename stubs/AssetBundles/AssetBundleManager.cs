@@ -26,6 +26,9 @@ namespace AssetBundles
 
 	public static class AssetBundleManager
 	{
+		/// <summary>The version of the resources in use (the game's addition).</summary>
+		public static string BundleVersion = "";
+
 		public static AssetBundleLoadAssetOperation LoadAssetAsync(string assetBundleName, string assetName, Type type)
 		{
 			var behaviour = type == typeof(GameObject) ? SceneManager.RootType(assetName) : null;

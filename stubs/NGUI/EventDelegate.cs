@@ -1,5 +1,5 @@
 // Stand-in for NGUI's EventDelegate: a callback held in an event list (a button's onClick, a
-// tween's onFinished, ...), run when the event fires.
+// tween's onFinished, ...), run when the event fires; a one-shot delegate leaves its list once run.
 using System.Collections.Generic;
 
 public class EventDelegate
@@ -14,8 +14,15 @@ public class EventDelegate
 	public static void Add(List<EventDelegate> list, Callback callback) { list.Add(new EventDelegate(callback)); }
 	public static void Remove(List<EventDelegate> list, Callback callback) { list.RemoveAll(d => d.m_callback == callback); }
 
-	internal static void Execute(List<EventDelegate> list)
+	public bool oneShot;
+
+	public static void Execute(List<EventDelegate> list)
 	{
-		foreach (var d in list.ToArray()) d.m_callback();
+		if (list == null) return;
+		foreach (var d in list.ToArray())
+		{
+			if (d.oneShot) list.Remove(d);
+			if (d.m_callback != null) d.m_callback();
+		}
 	}
 }

@@ -15,6 +15,8 @@ namespace PelraVan.GUI
 		CameraController _cameraController;
 
 		public CameraController CameraController { get { return _cameraController; } }
+		public static int ActiveWidth { get { return Screen.width; } }
+		public static int ActiveHeight { get { return Screen.height; } }
 
 		public IEnumerator CreateGUIByBundle<T>(Action<T> callback) where T : MonoBehaviour
 		{
