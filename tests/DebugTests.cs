@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using PelraVan.Battle;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using Xunit;
@@ -101,6 +102,36 @@ namespace PelraVan.Tests
 			Input.touchCount = 3;
 			Frames.Run(35);
 			Assert.Equal(DebugMenu.Mode.Battle, menu.NowMode);
+		}
+
+		[Fact]
+		public void DebugStatusSelect_adds_the_chosen_ailment_to_a_battle_unit_and_the_plate_shows_its_changes()
+		{
+			UsrData.BattlePlayData = new UserBattlePlayData();
+			LoadScene<BattleStage>();
+			var p1 = StageController.Instance.BattleUnitController.Units[UnitIndex.Player1];
+			SceneManager.LoadScene("DebugStatusSelect", LoadSceneMode.Additive);
+			SceneManager.LoadScene("DebugUnitStetusPlate", LoadSceneMode.Additive);
+			Frames.Step();
+			var select = GameObject.Find("DebugStatusSelect").GetComponent<DebugStatusSelect>();
+			var stepper = Part<DebugValueInt>(select, "_valuePrefab");
+			var name = Part<UILabel>(select, "_textLabel");
+			select.Setup(p1);
+			stepper.onMinus();
+			Assert.Equal("SKillDamageUp", name.text);
+			stepper.onPlus();
+			Assert.Equal("DOTDamage", name.text);
+			for (int i = 0; i < 9; i++) stepper.onPlus();
+			Assert.Equal("DEF+50%", name.text);
+			select.OnClickButton();
+			Assert.True(p1.StatusAilmentController.Exist(StatusAilment.Type.ChangeDEF));
+
+			p1.StatusAilmentController.Add(new StatusAilment(StatusAilment.Type.ChangeSPD, StatusAilment.EffectType.Absolute, -10, StatusAilment.PeriodType.Turn, 5));
+			var plate = GameObject.Find("DebugUnitStetusPlate").GetComponent<DebugUnitStetusPlate>();
+			plate.Setup("P1", p1);
+			int def = p1.Unit.DEF, spd = p1.Unit.SPD;
+			Assert.Equal("D" + def + "+" + def / 2, Part<UILabel>(plate, "_def").text);
+			Assert.Equal("S" + spd + "-10", Part<UILabel>(plate, "_spd").text);
 		}
 	}
 }

@@ -66,9 +66,9 @@ namespace PelraVan
 
             // plateに表示
             _hp.text = "H" + hp.ToString();
-            _atk.text = "A" + atk.ToString() + atkKigou + atkAdjustment;
-            _def.text = "D" + def.ToString() + defKigou + defAdjustment;
-            _spd.text = "S" + spd.ToString() + spdKigou + spdAdjustment;
+            _atk.text = "A" + atk.ToString() + atkKigou + System.Math.Abs(atkAdjustment);
+            _def.text = "D" + def.ToString() + defKigou + System.Math.Abs(defAdjustment);
+            _spd.text = "S" + spd.ToString() + spdKigou + System.Math.Abs(spdAdjustment);
         }
 
         // plateに表示

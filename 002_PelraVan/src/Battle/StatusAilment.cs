@@ -56,6 +56,9 @@ namespace PelraVan.Battle
 			public int Value { get; set; }
 			public EffectType EffectType2 { get; set; }
 			public int Value2 { get; set; }
+			public AttributeKind Attribute { get; set; }
+			public AttackType AttackType { get; set; }
+			public RaceType Race { get; set; }
 		}
 
 		/// <summary>
@@ -72,6 +75,24 @@ namespace PelraVan.Battle
 		{
 		}
 
+		public StatusAilment(Type type, EffectType effectType, int value, PeriodType periodType, int period)
+			: this(type, effectType, value, EffectType.None, 0, periodType, period)
+		{
+		}
+
+		/// <summary>
+		/// A change that holds for the given attribute, attack type and race (None: for all), given
+		/// by source (null: by none).
+		/// </summary>
+		public StatusAilment(Type type, EffectType effectType, int value, AttributeKind attribute, AttackType attackType, RaceType race, PeriodType periodType, int period, UnitBase source)
+			: this(type, effectType, value, EffectType.None, 0, periodType, period)
+		{
+			Param.Attribute = attribute;
+			Param.AttackType = attackType;
+			Param.Race = race;
+			Source = source;
+		}
+
 		public StatusAilment(Type type, EffectType effectType, int value, EffectType effectType2, int value2, PeriodType periodType, int period)
 		{
 			Param = new AilmentParam { Type = type, EffectType = effectType, Value = value, EffectType2 = effectType2, Value2 = value2 };
@@ -80,5 +101,6 @@ namespace PelraVan.Battle
 
 		public AilmentParam Param { get; private set; }
 		public PeriodParam Period { get; private set; }
+		public UnitBase Source { get; private set; }
 	}
 }
