@@ -103,6 +103,7 @@ namespace PelraVan.Tests
 		[Fact]
 		public void UseItem_counts_up_to_what_is_left_and_caps_the_success_rate()
 		{
+			UsrData.ItemCollection.Data.Clear();
 			UsrData.ItemCollection.Data.Add(new UserItemData(30001, 5));
 			var sequence = LoadScene<SequenceManager>();
 			sequence.GameData = MstData.GuruguruScoutGameCollection[1];

@@ -16,5 +16,9 @@ namespace PelraVan
 		{
 			UnityEngine.Debug.Log("[SE] " + se);
 		}
+
+		public static void StopAllSound(float fadeTime)
+		{
+		}
 	}
 }

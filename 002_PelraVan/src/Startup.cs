@@ -2,10 +2,9 @@ using UnityEngine;
 
 namespace PelraVan
 {
-	/// <summary>
-	/// The game's start-up behaviour; a battle only asks whether it exists.
-	/// </summary>
+	/// <summary>The app's start; _testSceneLaunch tells it a scene was opened from the launch screen.</summary>
 	public class Startup : MonoBehaviour
 	{
+		public static bool _testSceneLaunch = false;
 	}
 }
