@@ -133,5 +133,28 @@ namespace PelraVan.Tests
 			Assert.Equal("D" + def + "+" + def / 2, Part<UILabel>(plate, "_def").text);
 			Assert.Equal("S" + spd + "-10", Part<UILabel>(plate, "_spd").text);
 		}
+
+		[Fact]
+		public void DebugTopMenu_buttons_switch_the_menu_pages_and_open_the_property_editor()
+		{
+			var menu = StartDebugMenu(DebugMenu.Mode.TopMenu, DebugMenu.Mode.LogViewer, DebugMenu.Mode.Tutorial);
+			var top = menu.GetMenuObject(DebugMenu.Mode.TopMenu).AddComponent<DebugTopMenu>();
+			typeof(DebugTopMenu).GetField("_debugMenu", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(top, menu);
+			menu.GetMenuObject(DebugMenu.Mode.Tutorial).AddComponent<DebugTutorial>();
+			top.OnLogViewerButton();
+			Assert.True(menu.GetMenuObject(DebugMenu.Mode.LogViewer).activeSelf);
+			Assert.False(menu.GetMenuObject(DebugMenu.Mode.TopMenu).activeSelf);
+			top.OnTutorialButton();
+			Assert.True(menu.GetMenuObject(DebugMenu.Mode.Tutorial).activeSelf);
+			top.OnBookButton();
+			Assert.Equal(DebugMenu.Mode.Book, menu.NowMode);
+
+			top.OnMstDataButton();
+			Frames.Step();
+			var editor = UnityEngine.Object.FindObjectOfType<TestPropertyEditor>();
+			Assert.Same(MstData.Instance, editor.Object);
+			top.OnUsrDataButton();
+			Assert.Same(UsrData.Instance, editor.Object);
+		}
 	}
 }
