@@ -131,7 +131,7 @@ namespace PelraVan.Tests
 			var results = new List<int>();
 			Singleton<TutorialManager>.CreateInstance();
 			Run(WebAPI.DebugSkipTutorial(m_host, results.Add));
-			Assert.Equal((int)TutorialManager.TutorialProgress.End, Singleton<TutorialManager>.Instance.Progress);
+			Assert.Equal(TutorialManager.TutorialProgress.End, Singleton<TutorialManager>.Instance.NowProgress);
 			WebAPI.APIENDPOINT = "http://127.0.0.1:1/api/";
 			Run(WebAPI.DebugSkipTutorial(m_host, results.Add));
 			Assert.Equal(new[] { 0, -1 }, results);

@@ -1,10 +1,27 @@
+using System.Collections;
 using UnityEngine;
 
 namespace PelraVan
 {
-	/// <summary>The app's start; _testSceneLaunch tells it a scene was opened from the launch screen.</summary>
-	public class Startup : MonoBehaviour
+	/// <summary>
+	/// The start-up of the game's shared services; scenes started on their own wait for it through
+	/// Wait. Nothing the scenario part runs needs loading, so it is complete after its first frame.
+	/// _testSceneLaunch tells it a scene was opened from the launch screen.
+	/// </summary>
+	public class Startup : Singleton<Startup>
 	{
 		public static bool _testSceneLaunch = false;
+
+		public bool InitComplete { get; private set; }
+
+		private void Start()
+		{
+			InitComplete = true;
+		}
+
+		public IEnumerator Wait()
+		{
+			yield return new WaitUntil(() => InitComplete);
+		}
 	}
 }

@@ -155,10 +155,10 @@ namespace PelraVan
 			Save("user_tutorial_2.json", new IdList { ids = new int[] { progress } });
 		}
 
-		public static int loadTutorialProgressV2()
+		public static int loadTutorialProgressV2(int defaultProgress = 0)
 		{
 			string path = GetUserDataPath("user_tutorial_2.json");
-			return File.Exists(path) ? JsonUtility.FromJson<IdList>(File.ReadAllText(path)).ids[0] : 0;
+			return File.Exists(path) ? JsonUtility.FromJson<IdList>(File.ReadAllText(path)).ids[0] : defaultProgress;
 		}
 
 		static void Save(string fileName, object data)

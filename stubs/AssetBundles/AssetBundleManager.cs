@@ -5,11 +5,14 @@
 // named after the asset, its serialized references wired as the prefab would have them. The file
 // StreamingAssets/AssetBundles/<bundle>/<asset>, if there is one, gives the length of the prefab's
 // arrays as JSON: {"field": length, "child field": {...}}; the items are blank objects (or records
-// of them).
+// of them). A component type is a prefab too, with the extra components that <asset>.prefab names
+// per serialized field ({"field": ["Type", ...]}); a ScriptableObject is filled from <asset>.json; a
+// Texture2D is a blank texture of <asset>.png's size.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
 using UnityEngine;
@@ -29,6 +32,7 @@ namespace AssetBundles
 		internal AssetBundleLoadAssetOperation() { }
 		internal AssetBundleLoadAssetOperation(UnityEngine.Object asset) { m_asset = asset; }
 		public T GetAsset<T>() where T : UnityEngine.Object { return m_asset as T; }
+		public bool IsDone() { return true; }
 		public object Current { get { return null; } }
 		public bool MoveNext() { return false; }
 		public void Reset() { }
@@ -58,6 +62,12 @@ namespace AssetBundles
 		{
 			if (type == typeof(GameObject))
 				return LoadPrefab(assetBundleName, assetName);
+			if (typeof(Component).IsAssignableFrom(type) || typeof(ScriptableObject).IsAssignableFrom(type) || type == typeof(Texture2D))
+			{
+				string folder = Path.Combine(Path.Combine(Application.streamingAssetsPath, "AssetBundles"), assetBundleName);
+				string path = Directory.Exists(folder) ? Directory.GetFiles(folder, assetName + "*").FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == assetName || Path.GetFileName(f) == assetName) : null;
+				return new AssetBundleLoadAssetOperation(Load(path, type));
+			}
 			string dir = Path.Combine(Path.Combine(Application.streamingAssetsPath, "AssetBundles"), assetBundleName);
 			if (!s_loaded.ContainsKey(assetBundleName) && Directory.Exists(dir))
 			{
@@ -127,6 +137,42 @@ namespace AssetBundles
 				}
 				f.SetValue(c, items);
 			}
+		}
+
+		static UnityEngine.Object Load(string path, Type type)
+		{
+			if (typeof(Component).IsAssignableFrom(type)) return Prefab(path, type);
+			if (path == null) return null;
+			if (typeof(ScriptableObject).IsAssignableFrom(type) && path.EndsWith(".json"))
+			{
+				var o = (ScriptableObject)Activator.CreateInstance(type, true);
+				JsonUtility.FromJsonOverwrite(File.ReadAllText(path), o);
+				o.name = Path.GetFileNameWithoutExtension(path);
+				return o;
+			}
+			if (type == typeof(Texture2D) && path.EndsWith(".png"))
+			{
+				var b = File.ReadAllBytes(path);
+				return new Texture2D(b[16] << 24 | b[17] << 16 | b[18] << 8 | b[19], b[20] << 24 | b[21] << 16 | b[22] << 8 | b[23]) { name = Path.GetFileNameWithoutExtension(path) };
+			}
+			return null;
+		}
+
+		/// <summary>The prefab is kept inactive, out of the running scene; Instantiate gives the copy the game uses.</summary>
+		static UnityEngine.Object Prefab(string path, Type type)
+		{
+			var go = new GameObject(type.Name);
+			go.SetActive(false);
+			var c = Frames.CreateWired(go, type);
+			if (path == null || !path.EndsWith(".prefab")) return c;
+			var extras = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, List<string>>>(File.ReadAllText(path));
+			foreach (var pair in extras)
+			{
+				var target = type.GetField(pair.Key, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(c);
+				var owner = target as GameObject ?? ((Component)target).gameObject;
+				foreach (var name in pair.Value) owner.AddComponent(type.Assembly.GetType(name) ?? typeof(AssetBundleManager).Assembly.GetType(name));
+			}
+			return c;
 		}
 	}
 }

@@ -1,5 +1,6 @@
 // Stand-in for NGUI's tweens (UITweener, TweenAlpha): a tween advances with Time.deltaTime from
-// 'from' to 'to' over 'duration' seconds while it is enabled, and runs onFinished at the end.
+// 'from' to 'to' over 'duration' seconds while it is enabled, through its animationCurve if set,
+// and runs onFinished and its finish callback at the end.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -10,8 +11,12 @@ public class UITweener : MonoBehaviour
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
 	float m_factor;
 	int m_direction = 1;
+	EventDelegate.Callback m_onFinished;
+	public AnimationCurve animationCurve;
 
-	public float tweenFactor { get { return m_factor; } set { m_factor = Mathf.Clamp01(value); OnUpdate(m_factor); } }
+	public float tweenFactor { get { return m_factor; } set { m_factor = Mathf.Clamp01(value); OnUpdate(animationCurve != null ? animationCurve.Evaluate(m_factor) : m_factor); } }
+	public void SetOnFinished(EventDelegate.Callback del) { m_onFinished = del; }
+	public virtual void SetStartToCurrentValue() { }
 
 	public void PlayForward() { Play(true); }
 	public void PlayReverse() { Play(false); }
@@ -22,7 +27,7 @@ public class UITweener : MonoBehaviour
 	{
 		float step = duration > 0f ? Time.deltaTime / duration : 1f;
 		tweenFactor = m_factor + step * m_direction;
-		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f)) { enabled = false; EventDelegate.Execute(onFinished); }
+		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f)) { enabled = false; EventDelegate.Execute(onFinished); if (m_onFinished != null) m_onFinished(); }
 	}
 
 	protected virtual void OnUpdate(float factor) { }

@@ -107,7 +107,7 @@ namespace UnityEngine
 		}
 
 		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
-		Component AddComponent(Type type)
+		public Component AddComponent(Type type)
 		{
 			var c = (Component)Activator.CreateInstance(type, true);
 			c.m_gameObject = this;
@@ -136,7 +136,8 @@ namespace UnityEngine
 
 		public T GetComponent<T>() { return m_components.OfType<T>().FirstOrDefault(); }
 		public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
-		public T GetComponentInChildren<T>(bool includeInactive) { return GetComponentsInChildren<T>(includeInactive).FirstOrDefault(); }
+		/// <summary>Unity's singular form also finds the component on the object itself while it is inactive.</summary>
+		public T GetComponentInChildren<T>(bool includeInactive) { return m_components.OfType<T>().Concat(GetComponentsInChildren<T>(includeInactive)).FirstOrDefault(); }
 		public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive)
 		{
@@ -276,10 +277,19 @@ namespace UnityEngine
 		public Object[] LoadAllAssets() { return m_assets.ToArray(); }
 		public string[] GetAllAssetNames() { return m_names.ToArray(); }
 	}
-}
 
-namespace UnityEngine
-{
+	/// <summary>Art is not drawn: a texture only keeps its size.</summary>
+	public class Texture : Object
+	{
+		public int width { get; set; }
+		public int height { get; set; }
+	}
+
+	public class Texture2D : Texture
+	{
+		public Texture2D(int width, int height) { this.width = width; this.height = height; }
+	}
+
 	/// <summary>Stand-in for Unity's Animator: nothing is animated.</summary>
-	public sealed class Animator : Behaviour { }
+	public class Animator : Behaviour { }
 }

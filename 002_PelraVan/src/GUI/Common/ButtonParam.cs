@@ -8,11 +8,13 @@ namespace PelraVan.GUI.Common
 	public class ButtonParam
 	{
 		public string Label { get; private set; }
+		public Button.Color Color { get; private set; }
 		public Action OnClick { get; private set; }
 
 		public ButtonParam(string label, Button.Color color, Action onClick, string subLabel = null, bool isLock = false)
 		{
 			Label = label;
+			Color = color;
 			OnClick = onClick;
 		}
 	}
