@@ -156,5 +156,16 @@ namespace PelraVan.Tests
 			top.OnUsrDataButton();
 			Assert.Same(UsrData.Instance, editor.Object);
 		}
+
+		[Fact]
+		public void Test_scene_waits_for_Startup_then_places_the_monster_model_from_its_bundle()
+		{
+			var scene = LoadScene<Test>();
+			Assert.Null(scene.GetComponentInChildren<GurumonController>());
+			Frames.Run(2);
+			var model = scene.GetComponentInChildren<GurumonController>();
+			Assert.Equal("m007", model.name);
+			Assert.True(Singleton<Startup>.Instance.InitComplete);
+		}
 	}
 }

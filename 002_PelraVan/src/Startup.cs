@@ -5,7 +5,7 @@ namespace PelraVan
 {
 	/// <summary>
 	/// The start-up of the game's shared services; scenes started on their own wait for it through
-	/// Wait. Nothing the scenario part runs needs loading, so it is complete after its first frame.
+	/// Wait. It loads the master data at its start and is then complete.
 	/// _testSceneLaunch tells it a scene was opened from the launch screen.
 	/// </summary>
 	public class Startup : Singleton<Startup>
@@ -14,8 +14,9 @@ namespace PelraVan
 
 		public bool InitComplete { get; private set; }
 
-		private void Start()
+		private IEnumerator Start()
 		{
+			yield return MstData.FromAssetBundles();
 			InitComplete = true;
 		}
 
