@@ -117,6 +117,7 @@ namespace PelraVan.Tests
 			Assert.Equal(new[] { 0, 0, 0, 3, 0, 0, 9, 2, 0, 0, 0, 42 }, results);
 			Run(WebAPI.FriendFind(m_host, 0, (r, info) => results.Add(r)));
 			Assert.Equal(-1, results.Last());
+			TutorialManager.SKIP_TUTORIAL = false;
 		}
 
 		[Fact]
