@@ -155,7 +155,7 @@ namespace PelraVan
 			Save("user_tutorial_2.json", new IdList { ids = new int[] { progress } });
 		}
 
-		public static int loadTutorialProgressV2(int defaultProgress)
+		public static int loadTutorialProgressV2(int defaultProgress = 0)
 		{
 			string path = GetUserDataPath("user_tutorial_2.json");
 			return File.Exists(path) ? JsonUtility.FromJson<IdList>(File.ReadAllText(path)).ids[0] : defaultProgress;

@@ -18,10 +18,10 @@ public class EventDelegate
 	public static void Execute(List<EventDelegate> list)
 	{
 		if (list == null) return;
-		foreach (var del in list.ToArray())
+		foreach (var d in list.ToArray())
 		{
-			if (del.oneShot) list.Remove(del);
-			if (del.m_callback != null) del.m_callback();
+			if (d.oneShot) list.Remove(d);
+			if (d.m_callback != null) d.m_callback();
 		}
 	}
 }

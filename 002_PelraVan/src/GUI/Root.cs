@@ -11,6 +11,11 @@ namespace PelraVan.GUI
 	/// </summary>
 	public class Root : Singleton<Root>
 	{
+		[SerializeField]
+		CameraController _cameraController;
+
+		public CameraController CameraController { get { return _cameraController; } }
+
 		/// <summary>The active size in root units, here one unit a screen pixel.</summary>
 		public static int ActiveWidth { get { return Screen.width; } }
 		public static int ActiveHeight { get { return Screen.height; } }

@@ -55,7 +55,7 @@ namespace PelraVan.Tutorial
 
 		public bool IsTutorialEnd
 		{
-			get { return DISABLE_TUTORIAL || _nowProgress >= TutorialProgress.End; }
+			get { return DISABLE_TUTORIAL || SKIP_TUTORIAL || _nowProgress >= TutorialProgress.End; }
 		}
 
 		public bool IsTutorial_0
