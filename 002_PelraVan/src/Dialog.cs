@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Linq;
 using UnityEngine;
+using PelraVan.GUI;
 using PelraVan.GUI.Common;
 
 namespace PelraVan
@@ -59,6 +60,24 @@ namespace PelraVan
 			if (callback != null) {
 				callback();
 			}
+		}
+
+		/// <summary>
+		/// Shows or hides a dialog's GUI, loading it first when it is not loaded.
+		/// </summary>
+		public void Show<T>(bool show) where T : MonoBehaviour
+		{
+			T gui = GetComponentInChildren<T>(true);
+			if (gui == null) {
+				StartCoroutine(Load<T>(loaded => loaded.gameObject.SetActive(show)));
+				return;
+			}
+			gui.gameObject.SetActive(show);
+		}
+
+		public void Close<T>(Action callback, bool immediate) where T : MonoBehaviour
+		{
+			Close<T>(callback);
 		}
 
 		public void UnLoad<T>(Action callback = null) where T : MonoBehaviour

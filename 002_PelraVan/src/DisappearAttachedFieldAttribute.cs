@@ -1,10 +1,12 @@
+using System;
+
 namespace PelraVan
 {
 	/// <summary>
-	/// Marks a serialized field wired in the scene; it carries no behaviour.
+	/// Marks a serialized field that holds an object attached in the scene; it carries no logic.
 	/// </summary>
-	[System.AttributeUsage(System.AttributeTargets.Field)]
-	public class DisappearAttachedFieldAttribute : System.Attribute
+	[AttributeUsage(AttributeTargets.Field)]
+	public class DisappearAttachedFieldAttribute : Attribute
 	{
 	}
 }

@@ -1,8 +1,10 @@
-// Stand-in for the Partytrack analytics plug-in: nothing is sent; payments are only logged.
+// Stand-in for the Partytrack ad-attribution SDK: a payment report is only logged.
+using UnityEngine;
+
 public static class Partytrack
 {
 	public static void sendPayment(string itemName, int itemNum, string currency, int price)
 	{
-		UnityEngine.Debug.Log("Partytrack payment: " + itemName + " x" + itemNum + " " + price + " " + currency);
+		Debug.Log("Partytrack.sendPayment(" + itemName + ", " + itemNum + ", " + currency + ", " + price + ")");
 	}
 }

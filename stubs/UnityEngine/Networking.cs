@@ -1,5 +1,7 @@
-// Stand-in for Unity's WWW: a real HTTP request (a POST when a body is given) or a local file read.
-// The request completes in the constructor, so a run repeats exactly frame by frame.
+// Stand-in for Unity's WWW and UnityEngine.Networking (UnityWebRequest and its handlers). WWW: a
+// real HTTP request (a POST when a body is given) or a local file read, complete in the constructor,
+// so a run repeats exactly frame by frame. UnityWebRequest: likewise, a real HTTP request made by
+// Send(), which gives a finished AsyncOperation.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -8,6 +10,11 @@ using System.Text;
 
 namespace UnityEngine
 {
+	public class AsyncOperation : YieldInstruction
+	{
+		public bool isDone { get { return true; } }
+	}
+
 	public class WWW : CustomYieldInstruction, IDisposable
 	{
 		public WWW(string url) : this(url, null, null) { }
@@ -58,6 +65,85 @@ namespace UnityEngine
 		public byte[] bytes { get; private set; }
 		public string text { get { return Encoding.UTF8.GetString(bytes); } }
 		public Dictionary<string, string> responseHeaders { get; private set; }
+
+		public void Dispose() { }
+	}
+}
+
+namespace UnityEngine.Networking
+{
+	public class DownloadHandler
+	{
+		public string text { get; internal set; }
+	}
+
+	public class DownloadHandlerBuffer : DownloadHandler { }
+
+	public class UploadHandler
+	{
+		internal byte[] m_data;
+	}
+
+	public class UploadHandlerRaw : UploadHandler
+	{
+		public UploadHandlerRaw(byte[] data) { m_data = data; }
+	}
+
+	public class UnityWebRequest : IDisposable
+	{
+		public const string kHttpVerbGET = "GET";
+		public const string kHttpVerbPOST = "POST";
+
+		readonly string m_url, m_method;
+		readonly WebHeaderCollection m_headers = new WebHeaderCollection();
+
+		public UnityWebRequest(string url, string method) { m_url = url; m_method = method; }
+
+		public static UnityWebRequest Get(string url) { return new UnityWebRequest(url, kHttpVerbGET) { downloadHandler = new DownloadHandlerBuffer() }; }
+
+		public DownloadHandler downloadHandler { get; set; }
+		public UploadHandler uploadHandler { get; set; }
+		public bool isError { get; private set; }
+		public string error { get; private set; }
+		public long responseCode { get; private set; }
+
+		public void SetRequestHeader(string name, string value) { m_headers[name] = value; }
+
+		public AsyncOperation Send()
+		{
+			Run();
+			return new AsyncOperation();
+		}
+
+		void Run()
+		{
+			try
+			{
+				var request = (HttpWebRequest)WebRequest.Create(m_url);
+				request.Method = m_method;
+				foreach (string name in m_headers)
+					if (name == "Content-Type") request.ContentType = m_headers[name]; else request.Headers[name] = m_headers[name];
+				if (uploadHandler != null || m_method == kHttpVerbPOST)
+				{
+					var data = uploadHandler != null ? uploadHandler.m_data : new byte[0];
+					using (var s = request.GetRequestStream()) s.Write(data, 0, data.Length);
+				}
+				HttpWebResponse response;
+				try { response = (HttpWebResponse)request.GetResponse(); }
+				catch (WebException e) when (e.Response != null) { response = (HttpWebResponse)e.Response; }
+				using (response)
+				{
+					responseCode = (long)response.StatusCode;
+					var text = new StreamReader(response.GetResponseStream()).ReadToEnd();
+					if (downloadHandler != null) downloadHandler.text = text;
+				}
+			}
+			catch (Exception e)
+			{
+				isError = true;
+				error = e.Message;
+			}
+		}
 
 		public void Dispose() { }
 	}

@@ -1,34 +1,31 @@
+using System.Collections.Generic;
 using PelraVan;
-using UnityEngine;
 using UnityEngine.Events;
 
 namespace VelneZo.Twitter
 {
 	/// <summary>
-	/// The Twitter account of the player: the block list the server keeps, and sign-in and posting.
-	/// Sign-in and posting stand in for the service, which is not reachable here: they report failure.
+	/// Twitter link of the game: sign-in and posting through TwitterUtility, and the ids of the
+	/// Twitter users the player has blocked (kept from the game server).
 	/// </summary>
-	public class Twitter : MonoBehaviour
+	public class Twitter : Singleton<Twitter>
 	{
-		public long[] BlackListIds = new long[0];
+		/// <summary>
+		/// Base address of the Twitter service; a setting (the launch settings) points it at the
+		/// service's stand-in.
+		/// </summary>
+		public static string ServerUrl = "http://127.0.0.1:8090/";
 
-		public static Twitter Instance { get { return Singleton<Twitter>.Instance; } }
-
-		public static void CreateInstance()
-		{
-			if (!Singleton<Twitter>.ExistInstance) {
-				Singleton<Twitter>.CreateInstance();
-			}
-		}
+		public long[] BlackListIds { get; set; } = new long[0];
 
 		public void RequestToken(UnityAction<bool, string> callback)
 		{
-			callback(false, "Twitter is not reachable");
+			StartCoroutine(TwitterUtility.RequestToken(callback));
 		}
 
 		public void Post(string text, UnityAction<bool, string> callback)
 		{
-			callback(false, "Twitter is not reachable");
+			StartCoroutine(TwitterUtility.PostAPI("statuses/update", new Dictionary<string, string> { { "status", text } }, callback));
 		}
 	}
 }
