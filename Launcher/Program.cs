@@ -19,6 +19,8 @@ static class Program
 			Console.Error.WriteLine("No scene named " + scene + " in the build.");
 			return 1;
 		}
+		// A scene started on its own talks to the server the launch settings name, as after the launch screen.
+		if (scene != "TestLaunchScene") PelraVan.WebAPISettings.APIEndPointUrl = PelraVan.LaunchSettings.load().ApiEndPoint;
 		SceneManager.LoadScene(scene);
 		Frames.Run(FramesBetweenHandlers);
 		foreach (var handler in args.Skip(1))

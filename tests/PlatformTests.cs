@@ -83,6 +83,7 @@ namespace PelraVan.Tests
 		public void PhotonTest_hosts_a_room_begins_the_game_once_every_player_is_ready_and_leaves()
 		{
 			PhotonNetwork.Reset();
+			UsrData.PlayerData.UserId = 0; // as the lobby players' ids, whatever user data an earlier test loaded
 			var server = new GameServer.Server(19531).Start();
 			try
 			{
@@ -108,6 +109,7 @@ namespace PelraVan.Tests
 		public void MultiPlayManager_keeps_the_lobby_in_room_properties_and_runs_the_lockstep_rounds_as_host()
 		{
 			PhotonNetwork.Reset();
+			UsrData.PlayerData.UserId = 0; // as the lobby players' ids, whatever user data an earlier test loaded
 			WebAPI.AppCheckVersionPhotonURL = "127.0.0.1";
 			LoadScene<PelraVan.BattleStage>();
 			var sat = Singleton<SatMultiPlayManager>.Instance;

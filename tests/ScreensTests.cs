@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using PelraVan.Animation;
 using PelraVan.GuruguruScout.MiniGame;
 using PelraVan.GUI;
+using PelraVan.GUI.Quest;
 using UnityEngine;
 using Xunit;
 
@@ -15,6 +16,58 @@ namespace PelraVan.Tests
 		}
 
 		static string Label(Component root, string path) { return root.transform.Find(path).GetComponent<UILabel>().text; }
+
+		/// <summary>The game server's stand-in on a free port, as the launch settings would point at it.</summary>
+		static GameServer.Server Server()
+		{
+			var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			WebAPI.APIENDPOINT = "http://127.0.0.1:" + port + "/api/";
+			WebAPI.CryptEnabled = false;
+			UsrData.PlayerData.MonsterMax = 100;
+			UsrData.ServerTimeNow = System.DateTime.Now;
+			return new GameServer.Server(port).Start();
+		}
+
+		static T[] Listed<T>(Component gui, System.Func<T, bool> listed) where T : Component
+		{
+			return System.Linq.Enumerable.ToArray(System.Linq.Enumerable.Where(gui.GetComponentsInChildren<T>(true), listed));
+		}
+
+		static void Click(Component button) { button.gameObject.SendMessage("OnClick"); Frames.Run(3); }
+
+		[Fact]
+		public void Quest_sets_its_badges_and_Scout_lists_the_servers_quests_into_the_detail_dialog()
+		{
+			var server = Server();
+			UsrData.GetUserQuestBaseCollectionByType(QuestType.Special).Load(new[] {
+				new UserQuestBaseData { IsNew = true, StartDate = System.DateTime.Now.AddDays(-1), EndDate = System.DateTime.Now.AddDays(1) } });
+			UsrData.GetUserQuestBaseCollectionByType(QuestType.Ticket).Load(new[] { new UserQuestBaseData { IsNew = true, TicketId = 40001 } });
+			LoadScene<Quest>();
+			Frames.Run(3);
+			var quest = Singleton<Root>.Instance.GetGUIComponent<QuestGUI>();
+			Assert.True(quest.gameObject.activeSelf);
+			Assert.True(quest.transform.Find("newMarks2").gameObject.activeSelf);
+			Assert.False(quest.transform.Find("newMarks3").gameObject.activeSelf);
+			Assert.Equal(MstData.Text[TextID.Q_MR_title], MainMenu.Instance.ScreenHeaderGUI.ScreenName);
+			Click(quest.transform.Find("buttons1"));
+			var scout = Singleton<Root>.Instance.GetGUIComponent<ScoutGUI>();
+			var quests = Listed<ScoutQuestButton>(scout, b => b.QuestBaseData != null);
+			Assert.Equal(new[] { 2001, 2002 }, System.Linq.Enumerable.Select(quests, b => b.QuestBaseData.QuestBaseId));
+			Click(quests[0].Button);
+			var difficulties = Listed<DifficultyButton>(scout, b => b.DifficultyData != null);
+			Assert.Equal(new[] { 20012, 20011 }, System.Linq.Enumerable.Select(difficulties, b => b.DifficultyData.QuestData.QuestId));
+			Click(difficulties[1].DetailButton);
+			var dialog = Dialog.Instance.GetComponentInChildren<DetailDialog>(true);
+			Assert.True(dialog.gameObject.activeSelf);
+			Assert.Equal("5", Label(dialog, "staminaLabel"));
+			Click(dialog.OkButton);
+			Assert.False(dialog.gameObject.activeSelf);
+			Assert.NotNull(GameObject.Find("HelperSelect"));
+			server.Stop();
+		}
 
 		[Fact]
 		public void Reload_lands_and_resumes_the_scene_it_came_from()
@@ -30,6 +83,28 @@ namespace PelraVan.Tests
 			Assert.False(transition.TapGuardGUI.Active);
 		}
 	
+		[Fact]
+		public void Special_lists_the_open_quests_and_toggles_the_reservation_of_one_to_come()
+		{
+			var server = Server();
+			LoadScene<Special>();
+			Frames.Run(3);
+			var special = Singleton<Root>.Instance.GetGUIComponent<SpecialGUI>();
+			var quests = Listed<ScoutQuestButton>(special, b => b.QuestBaseData != null);
+			Assert.Equal(3001, Assert.Single(quests).QuestBaseData.QuestBaseId);
+			var panel = Assert.Single(special.SchedulePanelList);
+			Assert.Equal(3002, panel.PanelId);
+			Click(panel.transform.Find("button"));
+			Assert.True(panel.IsReservation);
+			Assert.True(panel.transform.Find("reservationMark").gameObject.activeSelf);
+			Click(panel.transform.Find("button"));
+			Assert.False(panel.IsReservation);
+			server.Stop();
+			MainMenu.Instance.ScreenHeaderGUI.OnBackButton();
+			Frames.Run(3);
+			Assert.NotNull(GameObject.Find("Quest"));
+		}
+
 		[Fact]
 		public void InputNumberController_strips_every_character_but_digits()
 		{
@@ -103,6 +178,7 @@ namespace PelraVan.Tests
 		[Fact]
 		public void UseItem_counts_up_to_what_is_left_and_caps_the_success_rate()
 		{
+			UsrData.ItemCollection.Data.Clear();
 			UsrData.ItemCollection.Data.Add(new UserItemData(30001, 5));
 			var sequence = LoadScene<SequenceManager>();
 			sequence.GameData = MstData.GuruguruScoutGameCollection[1];

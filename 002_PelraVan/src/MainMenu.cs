@@ -9,6 +9,8 @@ namespace PelraVan
 	{
 		public TransitionManager TransitionManager { get; private set; }
 		public HeaderFooterGUI HeaderFooterGUI = new HeaderFooterGUI();
+		public ScreenHeaderGUI ScreenHeaderGUI = new ScreenHeaderGUI();
+		public MonsterStockOverDialogController MonsterStockOverDialogController = new MonsterStockOverDialogController();
 
 		private void Awake()
 		{

@@ -48,6 +48,20 @@ namespace PelraVan
 		}
 
 		/// <summary>
+		/// The flags and arguments of the fuller forms choose the transition's effects, which this
+		/// manager does not draw.
+		/// </summary>
+		public void ChangeScene(Scene scene, bool fadeOut, bool fadeIn, bool header, object arg1 = null, object arg2 = null)
+		{
+			ChangeScene(scene);
+		}
+
+		public void BackScene(Scene scene, bool fadeOut, bool fadeIn, bool header)
+		{
+			BackScene(scene);
+		}
+
+		/// <summary>
 		/// A menu scene has been loaded (by a change or as the first scene): it is created and comes in.
 		/// </summary>
 		internal void Land(MenuBase menu)

@@ -20,5 +20,11 @@ namespace PelraVan
 		{
 			return data.Exists(q => q.IsNew && (filter == null || filter(q)));
 		}
+
+		/// <summary>The story's front: the last quest the story list holds.</summary>
+		public UserQuestBaseData GetFrontStoryQuestData()
+		{
+			return data[data.Count - 1];
+		}
 	}
 }

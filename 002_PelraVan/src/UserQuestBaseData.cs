@@ -17,6 +17,8 @@ namespace PelraVan
 		protected string startDate = "0001-01-01 00:00:00";
 		[SerializeField]
 		protected string endDate = "0001-01-01 00:00:00";
+		[SerializeField]
+		protected UserQuestData[] quest;
 
 		public UserQuestBaseData()
 		{
@@ -46,6 +48,12 @@ namespace PelraVan
 		public DateTime EndDate {
 			get{ return DateTime.Parse(endDate); }
 			set{ endDate = value.ToString("yyyy-MM-dd HH:mm:ss"); }
+		}
+
+		/// <summary>The quest's difficulties.</summary>
+		public UserQuestData[] Quest {
+			get{ return quest; }
+			set{ quest = value; }
 		}
 	}
 }

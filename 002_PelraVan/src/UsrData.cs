@@ -53,6 +53,8 @@ namespace PelraVan
 			return Get(Instance.questBase, type);
 		}
 
+		public static UserQuestBaseCollection StoryQuestBaseData { get { return GetUserQuestBaseCollectionByType(QuestType.Story); } }
+
 		public static UserQuestBaseCollection GetMultiUserQuestBaseCollectionByType(QuestType type)
 		{
 			return Get(Instance.multiQuestBase, type);

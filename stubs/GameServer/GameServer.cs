@@ -166,7 +166,9 @@ namespace GameServer
 			case "multi/getQuestList": {
 				var q = Read<QuestGetListRequest>(body);
 				int first = (int)q.QuestType * 1000 + (call.StartsWith("multi") ? 501 : 1);
-				var quests = Enumerable.Range(first, 2).Select(id => new UserQuestBaseData { QuestBaseId = id, IsNew = id == first, StartDate = DateTime.Today, EndDate = DateTime.Today.AddDays(7) });
+				// The second quest starts tomorrow; each has two difficulties.
+				var quests = Enumerable.Range(first, 2).Select(id => new UserQuestBaseData { QuestBaseId = id, IsNew = id == first, StartDate = DateTime.Today.AddDays(id - first), EndDate = DateTime.Today.AddDays(7),
+					Quest = Enumerable.Range(1, 2).Select(d => new PelraVan.UserQuestData { QuestId = id * 10 + d, QuestName = "Quest" + id, Difficulty = (QuestDifficultyKind)d, Stamina = 5 * d }).ToArray() });
 				return JsonUtility.ToJson(new QuestGetListResponse { QuestBaseData = quests.ToArray() });
 			}
 			case "friend/request":

@@ -318,7 +318,7 @@ namespace UnityEngine
 					continue;
 				}
 				var list = v as IList;
-				if (list != null && f.FieldType.IsGenericType && typeof(Object).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]))
+				if (list != null && f.FieldType.IsGenericType) // every serialized list is the copy's own (a button's onClick too)
 				{
 					var copy = (IList)Activator.CreateInstance(f.FieldType);
 					foreach (var item in list) copy.Add(item != null && map.TryGetValue(item, out mapped) ? mapped : item);

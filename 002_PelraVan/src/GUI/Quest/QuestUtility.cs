@@ -1,0 +1,50 @@
+using System;
+using UnityEngine;
+using PelraVan.GUI.Common;
+
+namespace PelraVan.GUI.Quest
+{
+	/// <summary>The checks and the detail dialog the quest lists share.</summary>
+	public static class QuestUtility
+	{
+		/// <summary>Multi play needs the Photon connection; without it the player is told so.</summary>
+		public static void ShowDialogIfCantMultiPlay(MonoBehaviour component, Action callback)
+		{
+			MultiPlayManager manager = Singleton<SatMultiPlayManager>.Instance.MultiPlayManager;
+			if (manager != null && manager.ConnectedPhoton()) {
+				callback();
+				return;
+			}
+			global::PelraVan.Dialog.Instance.Show(null, MstData.Text[TextID.Q_MR_error_txt], new ButtonParam(MstData.Text[TextID.Q_D_ok], Button.Color.Type_3, () => {
+				global::PelraVan.Dialog.Instance.Close();
+			}));
+		}
+
+		/// <summary>A quest starts only with room in the monster box.</summary>
+		public static void PlayerStatusCheckByButton(UserQuestData quest, Action callback, UserQuestBaseData baseData)
+		{
+			MainMenu.Instance.MonsterStockOverDialogController.CheckAndDialogDraw(callback);
+		}
+
+		public static void PlayerStatusCheckByDialog(UserQuestData quest, Action callback, UserQuestBaseData baseData)
+		{
+			MainMenu.Instance.MonsterStockOverDialogController.CheckAndDialogDraw(callback);
+		}
+
+		public static void DetailDialogOpenEvent(UserQuestData quest, DetailDialog dialog, Action onOk)
+		{
+			dialog.Setup(quest);
+			EventDelegate.Set(dialog.OkButton.onClick, () => onOk());
+			EventDelegate.Set(dialog.CloseButton.onClick, CloseDetailDialog);
+			global::PelraVan.Dialog.Instance.Show<DetailDialog>();
+		}
+
+		public static void CloseDetailDialog()
+		{
+			DetailDialog dialog = global::PelraVan.Dialog.Instance.GetComponentInChildren<DetailDialog>(true);
+			if (dialog != null) {
+				dialog.gameObject.SetActive(false);
+			}
+		}
+	}
+}
