@@ -106,6 +106,63 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void ChangeAge_stores_the_picked_birth_month_only_when_the_server_accepts_it()
+		{
+			UsrData.PlayerData.UserBirthDate = System.DateTime.MinValue;
+			LoadScene<ChangeAge>();
+			Frames.Run(3);
+			var gui = Singleton<Root>.Instance.GetGUIComponent<ChangeAgeGUI>();
+			var drum = Dialog.Instance.GetComponentInChildren<DrumRollDialog>(true);
+			var confirm = Dialog.Instance.GetComponentInChildren<ChangeAgeConfirmDialog>(true);
+			Click(gui.YearButton);
+			drum.YearDrum.NowCount = 2000;
+			Click(drum.OkButton);
+			Assert.False(gui.OkButton.isEnabled);
+			Click(gui.MonthButton);
+			drum.MonthDrum.NowCount = 4;
+			Click(drum.OkButton);
+			Assert.True(gui.OkButton.isEnabled);
+			Click(gui.OkButton);
+			Assert.True(confirm.gameObject.activeSelf);
+			Assert.Equal("2000", Label(confirm, "yearLabel"));
+			WebAPI.APIENDPOINT = "http://127.0.0.1:1/api/";
+			Click(confirm.OkButton);
+			Assert.Equal(System.DateTime.MinValue, UsrData.PlayerData.UserBirthDate);
+			var server = Server();
+			Click(gui.OkButton);
+			Click(confirm.OkButton);
+			server.Stop();
+			Assert.Equal(new System.DateTime(2000, 4, 1), UsrData.PlayerData.UserBirthDate);
+		}
+
+		[Fact]
+		public void PreRegist_offers_the_download_then_tells_it_is_done_and_resumes_a_pending_one()
+		{
+			SystemData.preDownloadPhase = 0;
+			LoadScene<PreRegist>();
+			Frames.Run(3);
+			var gui = Singleton<Root>.Instance.GetGUIComponent<PreRegistGUI>();
+			Assert.False(gui.DoneStamp.activeSelf);
+			Click(gui.DownloadButton);
+			Frames.Run(20);
+			Assert.IsType<Download.Param>(Singleton<SceneChanger>.Instance.PassValue);
+			Assert.NotNull(GameObject.Find("Download"));
+			SystemData.preDownloadPhase = 2;
+			LoadScene<PreRegist>();
+			Frames.Run(3);
+			gui = Singleton<Root>.Instance.GetGUIComponent<PreRegistGUI>();
+			Assert.True(gui.DoneStamp.activeSelf);
+			Click(gui.DownloadButton);
+			Assert.Contains(Log, l => l.Contains("ダウンロードは完了しています"));
+			Singleton<SceneChanger>.Instance.PassValue = null;
+			SystemData.preDownloadPhase = 1;
+			LoadScene<PreRegist>();
+			Frames.Run(20);
+			Assert.NotNull(Singleton<SceneChanger>.Instance.PassValue);
+			SystemData.preDownloadPhase = 0;
+		}
+
+		[Fact]
 		public void InputNumberController_strips_every_character_but_digits()
 		{
 			var field = LoadScene<InputNumberController>();
