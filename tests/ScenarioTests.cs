@@ -196,6 +196,31 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void Team_Start_opens_the_team_keeps_the_battles_units_and_points_at_the_team_button()
+		{
+			var root = Singleton<Root>.Instance;
+			TeamGUI gui = null;
+			root.StartCoroutine(root.CreateGUIByBundle<TeamGUI>(g => gui = g));
+			var button = gui.transform.Find("buttonLabels1").GetComponent<UILabel>();
+			button.text = MstData.Text.Format(TextID.TE_002);
+			var units = new[] { new UserUnitData(new UserMonsterData(), null) };
+			UsrData.BattlePlayData.Units = units;
+			System.IO.File.Delete(UsrData.GetUserDataPath("team.json"));
+			UsrData.saveTutorialProgressV2((int)TutorialManager.TutorialProgress.Team_Start);
+			var tutorial = Singleton<TutorialManager>.Instance;
+			Singleton<MainMenu>.CreateInstance();
+			tutorial.StartCoroutine(tutorial.RestoreTutorialProgress());
+			Frames.Run(30);
+			Assert.NotNull(GameObject.Find("Team"));
+			Assert.Same(units, UsrData.TeamData);
+			Assert.True(System.IO.File.Exists(UsrData.GetUserDataPath("team.json")));
+			Assert.Same(button, tutorial.TapAreaTarget);
+			Assert.True(tutorial.IsCursorVisible);
+			tutorial.StartCoroutine(tutorial.StartTutorialPostProcess());
+			Assert.Equal(TutorialManager.TutorialProgress.Organize_Start, tutorial.NowProgress);
+		}
+
+		[Fact]
 		public void The_service_end_dialog_closes_with_its_button()
 		{
 			CommonTitle.ShowServiceEndDialog();

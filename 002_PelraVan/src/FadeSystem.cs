@@ -16,6 +16,11 @@ namespace PelraVan
 			StartCoroutine(Fade(FadeInTime, callback));
 		}
 
+		public void StartFadeOut(Action callback)
+		{
+			StartFadeOut(FadeInTime, callback);
+		}
+
 		public void StartFadeOut(float time, Action callback)
 		{
 			StartCoroutine(Fade(time, callback));

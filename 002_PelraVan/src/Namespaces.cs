@@ -3,3 +3,5 @@ namespace MasterData { }
 namespace GameDefine { }
 namespace PelraVan.Bundle { }
 namespace PelraVan.GUI.Team.Common { }
+namespace UI.TabPane { }
+namespace UI.Library { }

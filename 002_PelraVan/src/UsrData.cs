@@ -29,6 +29,7 @@ namespace PelraVan
 		TimeSpan serverTimeOffset = TimeSpan.Zero;
 		LocalSettingsData localSettings = new LocalSettingsData();
 		UserBattlePlayData battlePlayData = new UserBattlePlayData();
+		TeamList teamData = new TeamList();
 		List<int> monsterConfirmed;
 		PreferenceDataSet preferenceData = new PreferenceDataSet();
 
@@ -40,6 +41,8 @@ namespace PelraVan
 		public static UserFriendCollection FriendPendings { get { return Instance.friendPendings; } }
 		public static LocalSettingsData LocalSettings { get { return Instance.localSettings; } }
 		public static UserBattlePlayData BattlePlayData { get { return Instance.battlePlayData; } set { Instance.battlePlayData = value; } }
+		/// <summary>The player's team, its units in order.</summary>
+		public static UserUnitData[] TeamData { get { return Instance.teamData.units; } set { Instance.teamData.units = value; } }
 
 		/// <summary>The server's clock: the device clock plus the offset last set from a server time.</summary>
 		public static DateTime ServerTimeNow
@@ -90,6 +93,11 @@ namespace PelraVan
 		public static void SaveConfirmData()
 		{
 			Save("confirm.json", new IdList { ids = MonsterConfirmed.ToArray() });
+		}
+
+		public static void SaveTeamData()
+		{
+			Save("team.json", Instance.teamData);
 		}
 
 		public static void SaveLocalSettings()
@@ -174,6 +182,12 @@ namespace PelraVan
 		class IdList
 		{
 			public int[] ids;
+		}
+
+		[Serializable]
+		class TeamList
+		{
+			public UserUnitData[] units = new UserUnitData[0];
 		}
 
 		/// <summary>The player's preferences kept on the device.</summary>
