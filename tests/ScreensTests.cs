@@ -163,6 +163,46 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void Formation_view_fills_its_popup_and_its_helper_frame_opens_member_select_and_saves_the_unit()
+		{
+			var server = Server();
+			var lent = new UserMonsterData(11, 1, 5);
+			UsrData.MonsterCollection.Data.Clear();
+			UsrData.MonsterCollection.Data.AddRange(new[] { lent, new UserMonsterData(12, 2, 3) });
+			UsrData.PlayerData.LeaderUnit_1 = 11;
+			UsrData.PlayerData.LeaderUnit_2 = 0;
+			var root = Singleton<Root>.Instance;
+			FormationGUI gui = null;
+			root.StartCoroutine(root.CreateGUIByBundle<FormationGUI>(g => gui = g));
+			gui.EntrustPopupList.items.AddRange(new string[9]);
+			gui.EntrustPopupList.value = "";
+			gui.Init();
+			Assert.Equal("\u3000\u3000\u3000" + MstData.Text.Format(TextID.T_HE_auto_008) + "\u3000\u3000\u3000", gui.EntrustPopupList.items[8]);
+			AudioDevice.Reset();
+			Click(gui.transform.Find("entrustPopupListButton"));
+			gui.EntrustPopupList.value = gui.EntrustPopupList.items[1];
+			Click(gui.transform.Find("entrustPopupListButton"));
+			gui.EntrustPopupList.value = gui.EntrustPopupList.items[1];
+			Assert.Equal(new[] { "PlaySE SE_034" }, AudioDevice.Played);
+
+			var helper = gui.HelperFrame;
+			helper.Init(false);
+			var top = helper.transform.Find("monsterIconTop").GetComponent<PelraVan.GUI.Team.Common.IconAndPlusButtonSet>();
+			Assert.Same(lent, top.MonsterData);
+			Assert.Equal(FormationGUI.FormationBaseColor[(int)lent.Attribute], (Color32)helper.transform.Find("baseColorTop").GetComponent<UISprite>().color);
+			Click(helper.transform.Find("monsterIconBottom/plusButton"));
+			var param = (MemberSelect.Param)MainMenu.Instance.TransitionManager.PassValue;
+			Assert.Equal(new[] { 0, 11, -1 }, new[] { param.monsterId, param.otherMonsterId, param.selectTeamIndex });
+			Assert.Equal(PositionKind.Bottom, param.position);
+			Assert.NotNull(GameObject.Find("MemberSelect"));
+			helper.SetData(12, false);
+			helper.SaveLeaderUnit();
+			Frames.Run(3);
+			server.Stop();
+			Assert.Equal(12, UsrData.PlayerData.LeaderUnit_2);
+		}
+
+		[Fact]
 		public void InputNumberController_strips_every_character_but_digits()
 		{
 			var field = LoadScene<InputNumberController>();

@@ -5,3 +5,7 @@ namespace PelraVan.Bundle { }
 namespace PelraVan.GUI.Team.Common { }
 namespace UI.TabPane { }
 namespace UI.Library { }
+namespace PelraVan.Scheme { }
+namespace PelraVan.GUI.Common.PlayerRank { }
+namespace PelraVan.GUI.CommonList { }
+namespace Photon { }

@@ -61,6 +61,12 @@ namespace PelraVan
 			BackScene(scene);
 		}
 
+		/// <summary>Saves the helper unit (user monster ids, 0 for none) on the server.</summary>
+		public void SaveLeaderUnit(int topMonsterId, int bottomMonsterId)
+		{
+			owner.StartCoroutine(WebAPI.MonsterSetSupportUnit(owner, topMonsterId, bottomMonsterId, null));
+		}
+
 		/// <summary>
 		/// A menu scene has been loaded (by a change or as the first scene): it is created and comes in.
 		/// </summary>

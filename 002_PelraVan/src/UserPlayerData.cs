@@ -37,6 +37,10 @@ namespace PelraVan
 		protected int gemPlatinum;
 		[SerializeField]
 		protected ScoutLevel scoutLevel = new ScoutLevel();
+		[SerializeField]
+		protected int leaderUnit_1;
+		[SerializeField]
+		protected int leaderUnit_2;
 
 		public UserPlayerData()
 		{
@@ -82,6 +86,17 @@ namespace PelraVan
 		public DateTime UserBirthDate {
 			get{ return string.IsNullOrEmpty(userBirthDate) ? DateTime.MinValue : DateTime.Parse(userBirthDate); }
 			set{ userBirthDate = value.ToString("yyyy-MM-dd"); }
+		}
+
+		/// <summary>The user monster ids of the helper unit lent to other players (top, bottom); 0 for none.</summary>
+		public int LeaderUnit_1 {
+			get{ return leaderUnit_1; }
+			set{ leaderUnit_1 = value; }
+		}
+
+		public int LeaderUnit_2 {
+			get{ return leaderUnit_2; }
+			set{ leaderUnit_2 = value; }
 		}
 
 		public int Gem_1 {

@@ -133,6 +133,27 @@ namespace PelraVan {
         }
 
         /// <summary>
+        /// Sets the helper unit lent to other players; the player's data keeps it once the server has.
+        /// </summary>
+        public static IEnumerator MonsterSetSupportUnit(MonoBehaviour component, int topMonsterId, int bottomMonsterId, Action<int> callback) {
+            Log("REQUEST: monster/setSupportUnit");
+            MonsterSetSupportUnitRequest param = new MonsterSetSupportUnitRequest();
+            param.RequestParam = new RequestParam();
+            param.TopMonsterId = topMonsterId;
+            param.BottomMonsterId = bottomMonsterId;
+            yield return component.StartCoroutine(WebAPIService.POST(APIENDPOINT + "monster/setSupportUnit", JsonUtility.ToJson(param), null, true, null));
+            int result = isError() || !JsonUtility.FromJson<MonsterSetSupportUnitResponse>(response_text).Result ? -1 : 0;
+            if (result == 0) {
+                UsrData.PlayerData.LeaderUnit_1 = topMonsterId;
+                UsrData.PlayerData.LeaderUnit_2 = bottomMonsterId;
+            }
+            if (callback != null) {
+                callback(result);
+            }
+            Log("END: monster/setSupportUnit");
+        }
+
+        /// <summary>
         /// Takes the quest result of a multi-play battle as this player's: the host's from
         /// multi/end, a guest's as the host handed it on.
         /// </summary>

@@ -171,6 +171,10 @@ namespace GameServer
 					Quest = Enumerable.Range(1, 2).Select(d => new PelraVan.UserQuestData { QuestId = id * 10 + d, QuestName = "Quest" + id, Difficulty = (QuestDifficultyKind)d, Stamina = 5 * d }).ToArray() });
 				return JsonUtility.ToJson(new QuestGetListResponse { QuestBaseData = quests.ToArray() });
 			}
+			case "monster/setSupportUnit": {
+				var q = Read<MonsterSetSupportUnitRequest>(body);
+				return JsonUtility.ToJson(new MonsterSetSupportUnitResponse { Result = q.TopMonsterId >= 0 && q.BottomMonsterId >= 0 });
+			}
 			case "friend/request":
 			case "friend/accept":
 			case "friend/reject":

@@ -391,7 +391,7 @@ namespace UnityEngine
 			c.m_gameObject = go;
 			c.name = go.name;
 			go.m_components.Add(c);
-			Wire(c, 3);
+			Wire(c, 4);
 			if (go.activeInHierarchy) Awaken(c);
 			return c;
 		}

@@ -111,13 +111,11 @@ namespace PelraVan.GUI
 			// The other slot's unit is passed along with this one so the selection screen knows
 			// both helpers.
 			int order = isTop ? this.bottomId : this.topId;
-			UserMonsterData tempData = UsrData.MonsterCollection[ id ];
-			UserMonsterData tempUser = UsrData.MonsterCollection[ order ];
 
 			// Minus one sets the selection as not tied to any team.
 			this.param.selectTeamIndex = -1;
-			this.param.monsterId	    = tempData.UserMonsterId;
-			this.param.otherMonsterId = tempUser.UserMonsterId;
+			this.param.monsterId	    = id;
+			this.param.otherMonsterId = order;
 			this.param.position        = isTop ? PositionKind.Top : PositionKind.Bottom;
 			this.param.isSelectRemove = false;
 			this.param.isFooter       = isFooter;
