@@ -203,6 +203,28 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void CrystalGachaSet_shows_prices_balloons_the_period_and_the_hours_left()
+		{
+			UsrData.ItemCollection.Data.Clear();
+			UsrData.ItemCollection.Data.Add(new UserItemData(96001, 7));
+			var set = LoadScene<CrystalGachaSet>();
+			var now = System.DateTime.Now;
+			var end = new System.DateTime(now.Year, now.Month, now.Day, now.Hour, 0, 0).AddHours(6);
+			bool tapped = false;
+			set.Init(new UserGachaData { Price = 30, GachaGemPrice = 2, DailyFree = true, ContinuousEnable = true, BalloonSingleText = "Try",
+				BalloonEnable = true, BalloonText = "SR", Banner = new[] { "banner1" }, EndDate = end }, () => tapped = true);
+			Assert.Equal(new[] { "×0", "×300", "×2", "×20", "7" }, new[] { Label(set, "singleGachaButton/priceLabel"), Label(set, "multiGachaButton/priceLabel"),
+				Label(set, "singleGemButton/priceLabel"), Label(set, "multiGemButton/priceLabel"), Label(set, "gachaGemAmount") });
+			Assert.False(set.transform.Find("singleGemButton/balloon").gameObject.activeSelf);
+			Assert.True(set.transform.Find("multiGemButton/balloon").gameObject.activeSelf);
+			Assert.Equal("Until " + end.Month + "/" + end.Day + " " + end.Hour + ":00", Label(set, "periodLabel"));
+			Assert.Equal("5 hours left", Label(set, "restTimeLabel"));
+			Click(set.transform.Find("gachaBanner/banner1"));
+			Assert.True(tapped);
+			UsrData.ItemCollection.Data.Clear();
+		}
+
+		[Fact]
 		public void InputNumberController_strips_every_character_but_digits()
 		{
 			var field = LoadScene<InputNumberController>();
