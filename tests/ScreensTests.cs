@@ -225,6 +225,33 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void MonsterIconEvolution_marks_low_charisma_keeps_not_selectable_over_selected_and_passes_taps_on()
+		{
+			var evolution = LoadScene<PelraVan.CommonList.MonsterIconEvolution>();
+			evolution.Init();
+			var label = evolution.transform.Find("_charismaLabel").GetComponent<UILabel>();
+			var color = label.color;
+			evolution.Setup(new UserMonsterData(11, 1, 5), 12, true, true, true, true);
+			Assert.Equal(new object[] { "12", Color.red }, new object[] { label.text, label.color });
+			evolution.SetSelect(true);
+			Assert.False(evolution.transform.Find("_selectContent").gameObject.activeSelf);
+			evolution.SetNotSelect(false);
+			Assert.True(evolution.transform.Find("_selectContent").gameObject.activeSelf);
+			evolution.Setup(new UserMonsterData(11, 1, 5), 12, true, false);
+			Assert.Equal(color, label.color);
+			var taps = new List<string>();
+			AudioDevice.Reset();
+			evolution.SetClickEvent(icon => taps.Add("tap"), icon => taps.Add("long"));
+			Click(evolution.transform.Find("_eventTrigger"));
+			Frames.Send(evolution.transform.Find("_longEventTrigger").GetComponent<PelraVan.CommonList.LongTapEventTrigger>(), "OnPress", true);
+			Frames.Run(20);
+			evolution.ClickEventValidity = false;
+			Click(evolution.transform.Find("_eventTrigger"));
+			Assert.Equal(new[] { "tap", "long" }, taps);
+			Assert.Equal(new[] { "PlaySE SE_001", "PlaySE SE_002" }, AudioDevice.Played);
+		}
+
+		[Fact]
 		public void InputNumberController_strips_every_character_but_digits()
 		{
 			var field = LoadScene<InputNumberController>();

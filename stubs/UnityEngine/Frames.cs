@@ -347,7 +347,7 @@ namespace UnityEngine
 				{
 					f.SetValue(c, Blank(t, f.Name, c.transform, depth));
 					var prefab = PrefabComponent(c.GetType().Name, f.Name);
-					if (prefab != null) CreateWired(((Component)f.GetValue(c)).gameObject, prefab);
+					if (prefab != null) CreateWired(f.GetValue(c) as GameObject ?? ((Component)f.GetValue(c)).gameObject, prefab);
 				}
 			}
 		}

@@ -11,6 +11,20 @@ namespace PelraVan.CommonList
 		protected UILabel bottomLabel;
 		[SerializeField]
 		protected GameObject newMark;
+		[SerializeField]
+		protected GameObject pedigreeMark;
+		[SerializeField]
+		protected GameObject regularMark;
+		[SerializeField]
+		protected GameObject lockMark;
+		[SerializeField]
+		protected GameObject upperRightMark;
+		[SerializeField]
+		protected UIButton button;
+		[SerializeField]
+		protected MonoBehaviour dragScrollView;
+
+		public readonly IconSoundController SoundController = new IconSoundController();
 
 		private MonsertIconBottomType bottomType;
 
@@ -26,6 +40,39 @@ namespace PelraVan.CommonList
 		public void SetNewMarkActive(bool active)
 		{
 			newMark.SetActive(active);
+		}
+
+		public void SetPedigreeMarkActive(bool active)
+		{
+			pedigreeMark.SetActive(active);
+		}
+
+		public void SetRegularMarkActive(bool active)
+		{
+			regularMark.SetActive(active);
+		}
+
+		public void SetLockMarkActive(bool active)
+		{
+			lockMark.SetActive(active);
+		}
+
+		/// <summary>Whether the icon's own button takes taps (off where a parent handles them).</summary>
+		public void SetEnabledButtonCollider(bool enabled)
+		{
+			button.isEnabled = enabled;
+		}
+
+		/// <summary>Whether dragging the icon scrolls the list it sits in.</summary>
+		public void SetDragScrollViewActive(bool active)
+		{
+			dragScrollView.enabled = active;
+		}
+
+		/// <summary>Shows the upper-right mark whatever the icon's state.</summary>
+		public void ForceUpperRightMark(bool force)
+		{
+			upperRightMark.SetActive(force);
 		}
 
 		/// <summary>Shows the monster's data again, as its bottom type asks (the level, or nothing).</summary>
