@@ -252,6 +252,27 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void ExchangeSelectMonsterGUI_lists_by_level_locks_the_helper_and_resorts_on_ok()
+		{
+			UsrData.MonsterCollection.Data.Clear();
+			UsrData.MonsterCollection.Data.AddRange(new[] { new UserMonsterData(11, 1, 5), new UserMonsterData(12, 2, 9), new UserMonsterData(13, 1, 7) });
+			UsrData.PlayerData.LeaderUnit_1 = 13;
+			var root = Singleton<Root>.Instance;
+			PelraVan.GUI.Team.Common.ExchangeSelectMonsterGUI gui = null;
+			root.StartCoroutine(root.CreateGUIByBundle<PelraVan.GUI.Team.Common.ExchangeSelectMonsterGUI>(g => gui = g));
+			var taps = new List<int>();
+			gui.StartCoroutine(gui.Initialize(icon => taps.Add(((PelraVan.CommonList.MonsterIcon)icon).UserMonsterData.UserMonsterId)));
+			System.Func<PelraVan.CommonList.MonsterIcon[]> icons = () => Listed<PelraVan.CommonList.MonsterIcon>(gui, i => i.UserMonsterData != null);
+			Assert.Equal(new[] { 12, 13, 11 }, System.Linq.Enumerable.Select(icons(), i => i.UserMonsterData.UserMonsterId));
+			Click(icons()[1].Button);
+			Click(icons()[0].Button);
+			Assert.Equal(new[] { 12 }, taps);
+			gui.transform.Find("dialog/sortPopup").GetComponent<UIPopupList>().value = "No";
+			Click(gui.transform.Find("dialog/okButton"));
+			Assert.Equal(new[] { 11, 13, 12 }, System.Linq.Enumerable.Select(icons(), i => i.UserMonsterData.UserMonsterId));
+		}
+
+		[Fact]
 		public void InputNumberController_strips_every_character_but_digits()
 		{
 			var field = LoadScene<InputNumberController>();

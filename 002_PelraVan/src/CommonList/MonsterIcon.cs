@@ -23,12 +23,18 @@ namespace PelraVan.CommonList
 		protected UIButton button;
 		[SerializeField]
 		protected MonoBehaviour dragScrollView;
+		[SerializeField]
+		protected LongTapEventTrigger longTap;
 
 		public readonly IconSoundController SoundController = new IconSoundController();
 
 		private MonsertIconBottomType bottomType;
 
 		public UserMonsterData UserMonsterData { get; private set; }
+		public UIButton Button { get { return button; } }
+		public LongTapEventTrigger LongTap { get { return longTap; } }
+		/// <summary>Where the monster is in use (team, helper, expedition), as far as its list marks it.</summary>
+		public IconStateTypeBit StateTypeBit { get; set; }
 
 		public void SetData(UserMonsterData data, int size, MonsertIconBottomType bottomType)
 		{
