@@ -36,13 +36,13 @@ namespace PelraVan.GUI.Quest
 			dialog.Setup(quest);
 			EventDelegate.Set(dialog.OkButton.onClick, () => onOk());
 			EventDelegate.Set(dialog.CloseButton.onClick, CloseDetailDialog);
-			global::PelraVan.Dialog.Instance.Show<DetailDialog>();
+			dialog.gameObject.SetActive(true);
 		}
 
+		/// <summary>Closes every detail dialog loaded (a screen that keeps its own after it closes leaves one behind).</summary>
 		public static void CloseDetailDialog()
 		{
-			DetailDialog dialog = global::PelraVan.Dialog.Instance.GetComponentInChildren<DetailDialog>(true);
-			if (dialog != null) {
+			foreach (DetailDialog dialog in global::PelraVan.Dialog.Instance.GetComponentsInChildren<DetailDialog>(true)) {
 				dialog.gameObject.SetActive(false);
 			}
 		}
