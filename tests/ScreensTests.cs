@@ -84,6 +84,41 @@ namespace PelraVan.Tests
 		}
 	
 		[Fact]
+		public void Quest_enters_a_room_only_with_Photon_and_a_four_character_key_and_back_ends_Photon()
+		{
+			var server = Server();
+			PhotonNetwork.Reset();
+			WebAPI.AppCheckVersionPhotonURL = "127.0.0.1";
+			UsrData.LocalSettings.IsMultiKey = true;
+			UsrData.LocalSettings.MultiKey = "12";
+			LoadScene<Quest>();
+			Frames.Run(3);
+			var quest = Singleton<Root>.Instance.GetGUIComponent<QuestGUI>();
+			var enter = quest.transform.Find("buttons8");
+			Click(enter);
+			Assert.Contains("Log: [Dialog]  " + MstData.Text[TextID.Q_MR_error_txt] + " [" + MstData.Text[TextID.Q_D_ok] + "]", Log);
+			var sat = Singleton<SatMultiPlayManager>.Instance;
+			sat.StartCoroutine(sat.Initialize());
+			sat.MultiPlayManager.StartPhoton("me");
+			Frames.Run(3);
+			Click(enter);
+			Assert.Contains("Log: [Dialog]  " + MstData.Text[TextID.Q_D_txt] + " [" + MstData.Text[TextID.Q_D_ok] + "]", Log);
+			Assert.Null(GameObject.Find("LeaderSelection"));
+			quest.transform.Find("multiKeyInput").GetComponent<UIInput>().value = "1234";
+			Click(enter);
+			Assert.Equal(MultiMode.Client, QuestSelectingData.SelectMultiMode);
+			Assert.NotNull(GameObject.Find("LeaderSelection"));
+			MainMenu.Instance.TransitionManager.BackScene(Scene.Quest);
+			Frames.Run(3);
+			MainMenu.Instance.ScreenHeaderGUI.OnBackButton();
+			Frames.Run(3);
+			Assert.False(sat.MultiPlayManager.ConnectedPhoton());
+			Assert.NotNull(GameObject.Find("Home"));
+			Assert.Equal("1234", UsrData.LocalSettings.MultiKey);
+			server.Stop();
+		}
+
+		[Fact]
 		public void Special_lists_the_open_quests_and_toggles_the_reservation_of_one_to_come()
 		{
 			var server = Server();
