@@ -67,6 +67,10 @@ namespace PelraVan.Tests
 			Assert.False(dialog.gameObject.activeSelf);
 			Assert.NotNull(GameObject.Find("HelperSelect"));
 			server.Stop();
+			MainMenu.Instance.TransitionManager.ChangeScene(Scene.Scout);
+			Frames.Run(6);
+			Assert.Null(GameObject.Find("Scout"));
+			Assert.NotNull(GameObject.Find("Quest"));
 		}
 
 		[Fact]
