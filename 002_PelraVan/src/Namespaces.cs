@@ -3,3 +3,9 @@ namespace MasterData { }
 namespace GameDefine { }
 namespace PelraVan.Bundle { }
 namespace PelraVan.GUI.Team.Common { }
+namespace UI.TabPane { }
+namespace UI.Library { }
+namespace PelraVan.Scheme { }
+namespace PelraVan.GUI.Common.PlayerRank { }
+namespace PelraVan.GUI.CommonList { }
+namespace Photon { }

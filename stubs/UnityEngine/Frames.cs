@@ -319,7 +319,7 @@ namespace UnityEngine
 					continue;
 				}
 				var list = v as IList;
-				if (list != null && f.FieldType.IsGenericType && typeof(Object).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]))
+				if (list != null && f.FieldType.IsGenericType) // every serialized list is the copy's own (a button's onClick too)
 				{
 					var copy = (IList)Activator.CreateInstance(f.FieldType);
 					foreach (var item in list) copy.Add(item != null && map.TryGetValue(item, out mapped) ? mapped : item);
@@ -349,7 +349,7 @@ namespace UnityEngine
 				{
 					f.SetValue(c, Blank(t, f.Name, c.transform, depth));
 					var prefab = PrefabComponent(c.GetType().Name, f.Name);
-					if (prefab != null) CreateWired(((Component)f.GetValue(c)).gameObject, prefab);
+					if (prefab != null) CreateWired(f.GetValue(c) as GameObject ?? ((Component)f.GetValue(c)).gameObject, prefab);
 				}
 			}
 		}
@@ -393,7 +393,7 @@ namespace UnityEngine
 			c.m_gameObject = go;
 			c.name = go.name;
 			go.m_components.Add(c);
-			Wire(c, 3);
+			Wire(c, 4);
 			if (go.activeInHierarchy) Awaken(c);
 			return c;
 		}
