@@ -1,5 +1,6 @@
 // Stand-in for NGUI's tweens (UITweener, TweenAlpha): a tween advances with Time.deltaTime from
-// 'from' to 'to' over 'duration' seconds while it is enabled.
+// 'from' to 'to' over 'duration' seconds while it is enabled, then runs its onFinished list.
+using System.Collections.Generic;
 using UnityEngine;
 
 public abstract class UITweener : MonoBehaviour
@@ -19,10 +20,11 @@ public abstract class UITweener : MonoBehaviour
 	{
 		float step = duration > 0f ? Time.deltaTime / duration : 1f;
 		tweenFactor = m_factor + step * m_direction;
-		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f)) enabled = false;
+		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f)) { enabled = false; EventDelegate.Execute(onFinished); }
 	}
 
 	protected abstract void OnUpdate(float factor);
+	public List<EventDelegate> onFinished = new List<EventDelegate>();
 }
 
 public class TweenAlpha : UITweener

@@ -314,7 +314,7 @@ namespace UnityEngine
 					continue;
 				}
 				var list = v as IList;
-				if (list != null && f.FieldType.IsGenericType && typeof(Object).IsAssignableFrom(f.FieldType.GetGenericArguments()[0]))
+				if (list != null && f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>))
 				{
 					var copy = (IList)Activator.CreateInstance(f.FieldType);
 					foreach (var item in list) copy.Add(item != null && map.TryGetValue(item, out mapped) ? mapped : item);
@@ -340,6 +340,7 @@ namespace UnityEngine
 				if (t.IsArray && IsReference(t.GetElementType())) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsReference(t.GetGenericArguments()[0])) f.SetValue(c, Activator.CreateInstance(t));
 				else if (IsReference(t)) f.SetValue(c, Blank(t, f.Name, c.transform, depth));
+				else if (t == typeof(AnimationCurve)) f.SetValue(c, new AnimationCurve());
 			}
 		}
 

@@ -1,0 +1,10 @@
+// Stand-in for NGUI's UIButton: a click runs its onClick list while the button is enabled.
+using System.Collections.Generic;
+using UnityEngine;
+
+public class UIButton : MonoBehaviour
+{
+	public List<EventDelegate> onClick = new List<EventDelegate>();
+	public bool isEnabled { get; set; } = true;
+	void OnClick() { if (isEnabled) EventDelegate.Execute(onClick); }
+}
