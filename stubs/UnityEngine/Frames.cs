@@ -327,7 +327,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Fills each null serialized reference of the component (a GameObject, a Component, or an
-		/// array or list of them) with a blank object, as the scene or prefab would have wired it.
+		/// array or list of them) with a blank object, as the scene or prefab would have wired it;
+		/// arrays are empty unless the prefab's shape gives their length.
 		/// </summary>
 		static void Wire(Component c, int depth)
 		{
@@ -337,11 +338,38 @@ namespace UnityEngine
 				if (f.IsInitOnly || f.IsNotSerialized || f.GetValue(c) != null) continue;
 				if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) continue;
 				var t = f.FieldType;
-				if (t.IsArray && IsReference(t.GetElementType())) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
+				var shape = Shape(c, f);
+				var same = (shape as string ?? "").StartsWith("=") ? Fields(c.GetType()).First(x => x.Name == ((string)shape).Substring(1)).GetValue(c) : null;
+				if (t.IsArray)
+				{
+					var e = t.GetElementType();
+					var arr = Array.CreateInstance(e, same != null ? 1 : shape is long && IsReference(e) ? (int)(long)shape : 0);
+					for (int i = 0; i < arr.Length; i++) arr.SetValue(same ?? Blank(e, f.Name + i, c.transform, depth), i);
+					f.SetValue(c, arr);
+				}
+				else if (same != null) f.SetValue(c, same);
+				else if (shape is string) f.SetValue(c, Blank(AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == (string)shape && t.IsAssignableFrom(x)), f.Name, c.transform, depth));
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsReference(t.GetGenericArguments()[0])) f.SetValue(c, Activator.CreateInstance(t));
 				else if (IsReference(t)) f.SetValue(c, Blank(t, f.Name, c.transform, depth));
 				else if (t == typeof(AnimationCurve)) f.SetValue(c, new AnimationCurve());
 			}
+		}
+
+		static Dictionary<string, object> s_shapes;
+
+		/// <summary>
+		/// The prefab's shape where a blank would not do (StreamingAssets/Prefabs.json, keys "Class.field"):
+		/// a number is an array's length, a name an abstract field's type, "=field" the same object as that field.
+		/// </summary>
+		static object Shape(Component c, FieldInfo f)
+		{
+			if (s_shapes == null)
+			{
+				var path = System.IO.Path.Combine(Application.streamingAssetsPath, "Prefabs.json");
+				s_shapes = System.IO.File.Exists(path) ? Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, object>>(System.IO.File.ReadAllText(path)) : new Dictionary<string, object>();
+			}
+			object v;
+			return s_shapes.TryGetValue(c.GetType().Name + "." + f.Name, out v) ? v : null;
 		}
 
 		static bool IsReference(Type t)

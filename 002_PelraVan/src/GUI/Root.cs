@@ -33,5 +33,20 @@ namespace PelraVan.GUI
 		{
 			return GetComponentInChildren<T>(true);
 		}
+
+		/// <summary>
+		/// A GUI held in a scene of the named bundle ([SceneName] classes): put under the root, kept
+		/// across scene loads, only when isDontDestroy; else it stays in the current scene.
+		/// </summary>
+		public IEnumerator CreateGUIByBundle<T>(Action<T> callback, string bundleName, bool isDontDestroy) where T : MonoBehaviour
+		{
+			AssetBundleLoadAssetOperation operation = AssetBundleManager.LoadAssetAsync(bundleName, typeof(T).Name, typeof(GameObject));
+			yield return operation;
+			GameObject gui = operation.GetAsset<GameObject>();
+			if (isDontDestroy) {
+				gui.transform.SetParent(transform, false);
+			}
+			callback(gui.GetComponent<T>());
+		}
 	}
 }
