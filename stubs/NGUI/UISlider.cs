@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UISlider: it holds its value (0..1) and its foreground widget.
+// Stand-in for NGUI's UISlider: holds its value between 0 and 1.
 using UnityEngine;
 
 public class UISlider : MonoBehaviour

@@ -1,4 +1,4 @@
-// Stand-in for NGUI's UISprite: a widget that holds its sprite name; nothing is drawn.
+// Stand-in for NGUI's UISprite: holds the name of the sprite it shows.
 public class UISprite : UIWidget
 {
 	public string spriteName { get; set; }

@@ -1,11 +1,13 @@
 // Stand-in for NGUI's tweens (UITweener, TweenAlpha): a tween advances with Time.deltaTime from
-// 'from' to 'to' over 'duration' seconds while it is enabled, then runs its onFinished list.
+// 'from' to 'to' over 'duration' seconds while it is enabled, and runs onFinished at the end.
 using System.Collections.Generic;
 using UnityEngine;
 
-public abstract class UITweener : MonoBehaviour
+public class UITweener : MonoBehaviour
 {
 	public float duration = 1f;
+	public int tweenGroup;
+	public List<EventDelegate> onFinished = new List<EventDelegate>();
 	float m_factor;
 	int m_direction = 1;
 
@@ -23,8 +25,7 @@ public abstract class UITweener : MonoBehaviour
 		if ((m_direction > 0 && m_factor >= 1f) || (m_direction < 0 && m_factor <= 0f)) { enabled = false; EventDelegate.Execute(onFinished); }
 	}
 
-	protected abstract void OnUpdate(float factor);
-	public List<EventDelegate> onFinished = new List<EventDelegate>();
+	protected virtual void OnUpdate(float factor) { }
 }
 
 public class TweenAlpha : UITweener
