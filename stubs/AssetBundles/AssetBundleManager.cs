@@ -1,6 +1,7 @@
 // Stand-in for the asset-bundle manager the game calls (namespace AssetBundles): nothing is
 // downloaded. A GameObject asset is a GUI prefab: a blank object carrying the game's behaviour
 // named after the asset, its serialized references wired as the prefab would have them.
+// BundleVersion is the game's addition (the version of the resources in use).
 using System;
 using System.Collections;
 using UnityEngine;
@@ -20,6 +21,9 @@ namespace AssetBundles
 
 	public static class AssetBundleManager
 	{
+		/// <summary>The version of the resources in use (the game's addition).</summary>
+		public static string BundleVersion = "";
+
 		public static AssetBundleLoadAssetOperation LoadAssetAsync(string assetBundleName, string assetName, Type type)
 		{
 			var behaviour = type == typeof(GameObject) ? SceneManager.RootType(assetName) : null;
