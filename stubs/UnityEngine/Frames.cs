@@ -348,7 +348,11 @@ namespace UnityEngine
 					f.SetValue(c, arr);
 				}
 				else if (same != null) f.SetValue(c, same);
-				else if (shape is string) f.SetValue(c, Blank(AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == (string)shape && t.IsAssignableFrom(x)), f.Name, c.transform, depth));
+				else if (shape is string)
+				{
+					var b = Blank(AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == (string)shape && (t == typeof(GameObject) ? typeof(Component) : t).IsAssignableFrom(x)), f.Name, c.transform, depth);
+					f.SetValue(c, t == typeof(GameObject) ? ((Component)b).gameObject : b);
+				}
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsReference(t.GetGenericArguments()[0])) f.SetValue(c, Activator.CreateInstance(t));
 				else if (IsReference(t)) f.SetValue(c, Blank(t, f.Name, c.transform, depth));
 				else if (t == typeof(AnimationCurve)) f.SetValue(c, new AnimationCurve());
@@ -359,7 +363,7 @@ namespace UnityEngine
 
 		/// <summary>
 		/// The prefab's shape where a blank would not do (StreamingAssets/Prefabs.json, keys "Class.field"):
-		/// a number is an array's length, a name an abstract field's type, "=field" the same object as that field.
+		/// a number is an array's length, a name the component a field's object carries, "=field" the same object as that field.
 		/// </summary>
 		static object Shape(Component c, FieldInfo f)
 		{
