@@ -23,6 +23,8 @@ namespace PelraVan
 		protected bool friendRegistered;
 		[SerializeField]
 		protected string userBirthDate;
+		[SerializeField]
+		protected int gem_1, gem_2, gem_3, gem_4, gem_5, gemPlatinum;
 
 		public UserPlayerData()
 		{
@@ -69,5 +71,12 @@ namespace PelraVan
 			get{ return string.IsNullOrEmpty(userBirthDate) ? DateTime.MinValue : DateTime.Parse(userBirthDate); }
 			set{ userBirthDate = value.ToString("yyyy-MM-dd"); }
 		}
+
+		public int Gem_1 { get{ return gem_1; } set{ gem_1 = value; } }
+		public int Gem_2 { get{ return gem_2; } set{ gem_2 = value; } }
+		public int Gem_3 { get{ return gem_3; } set{ gem_3 = value; } }
+		public int Gem_4 { get{ return gem_4; } set{ gem_4 = value; } }
+		public int Gem_5 { get{ return gem_5; } set{ gem_5 = value; } }
+		public int GemPlatinum { get{ return gemPlatinum; } set{ gemPlatinum = value; } }
 	}
 }
