@@ -3,9 +3,15 @@
 // named after the asset, its serialized references wired as the prefab would have them. The file
 // StreamingAssets/AssetBundles/<bundle>/<asset>, if there is one, gives the length of the prefab's
 // arrays as JSON: {"field": length, "child field": {...}}.
-// BundleVersion is the game's addition (the version of the resources in use).
+// BundleVersion is the game's addition (the version of the resources in use). Another asset is a file
+// StreamingAssets/AssetBundles/<bundle>/<asset>[.ext], loaded at once: a ScriptableObject is filled from
+// JSON; a Texture2D is a blank texture of the PNG's size; a component type is a blank GameObject
+// carrying that component, wired as the prefab would be, with the extra components that
+// <asset>.prefab names per serialized field ({"field": ["Type", ...]}).
 using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Reflection;
 using Newtonsoft.Json.Linq;
@@ -18,6 +24,7 @@ namespace AssetBundles
 	{
 		readonly UnityEngine.Object m_asset;
 		internal AssetBundleLoadAssetOperation(UnityEngine.Object asset) { m_asset = asset; }
+		public bool IsDone() { return true; }
 		public T GetAsset<T>() where T : UnityEngine.Object { return m_asset as T; }
 		public object Current { get { return null; } }
 		public bool MoveNext() { return false; }
@@ -31,7 +38,13 @@ namespace AssetBundles
 
 		public static AssetBundleLoadAssetOperation LoadAssetAsync(string assetBundleName, string assetName, Type type)
 		{
-			var behaviour = type == typeof(GameObject) ? SceneManager.RootType(assetName) : null;
+			if (type != typeof(GameObject))
+			{
+				string dir = Path.Combine(Path.Combine(Application.streamingAssetsPath, "AssetBundles"), assetBundleName);
+				string path = Directory.Exists(dir) ? Directory.GetFiles(dir, assetName + "*").FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == assetName || Path.GetFileName(f) == assetName) : null;
+				return new AssetBundleLoadAssetOperation(Load(path, type));
+			}
+			var behaviour = SceneManager.RootType(assetName);
 			if (behaviour == null)
 			{
 				Debug.LogWarning("No asset " + assetName + " in bundle " + assetBundleName);
@@ -63,5 +76,43 @@ namespace AssetBundles
 				f.SetValue(c, items);
 			}
 		}
+
+		static UnityEngine.Object Load(string path, Type type)
+		{
+			if (typeof(Component).IsAssignableFrom(type)) return Prefab(path, type);
+			if (path == null) return null;
+			if (typeof(ScriptableObject).IsAssignableFrom(type) && path.EndsWith(".json"))
+			{
+				var o = (ScriptableObject)Activator.CreateInstance(type, true);
+				JsonUtility.FromJsonOverwrite(File.ReadAllText(path), o);
+				o.name = Path.GetFileNameWithoutExtension(path);
+				return o;
+			}
+			if (type == typeof(Texture2D) && path.EndsWith(".png"))
+			{
+				var b = File.ReadAllBytes(path);
+				return new Texture2D(b[16] << 24 | b[17] << 16 | b[18] << 8 | b[19], b[20] << 24 | b[21] << 16 | b[22] << 8 | b[23]) { name = Path.GetFileNameWithoutExtension(path) };
+			}
+			return null;
+		}
+
+		/// <summary>The prefab is kept inactive, out of the running scene; Instantiate gives the copy the game uses.</summary>
+		static UnityEngine.Object Prefab(string path, Type type)
+		{
+			var go = new GameObject(type.Name);
+			go.SetActive(false);
+			var c = Frames.CreateWired(go, type);
+			if (path == null || !path.EndsWith(".prefab")) return c;
+			var extras = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, List<string>>>(File.ReadAllText(path));
+			foreach (var pair in extras)
+			{
+				var target = type.GetField(pair.Key, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).GetValue(c);
+				var owner = target as GameObject ?? ((Component)target).gameObject;
+				foreach (var name in pair.Value) owner.AddComponent(type.Assembly.GetType(name) ?? typeof(AssetBundleManager).Assembly.GetType(name));
+			}
+			return c;
+		}
+
+		public static void UnloadAssetBundle(string assetBundleName) { }
 	}
 }

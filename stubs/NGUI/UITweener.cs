@@ -1,5 +1,5 @@
 // Stand-in for NGUI's tweens (UITweener, TweenAlpha): a tween advances with Time.deltaTime from
-// 'from' to 'to' over 'duration' seconds while it is enabled, and runs onFinished at the end.
+// 'from' to 'to' over 'duration' seconds while it is enabled, through its animationCurve if set, and runs onFinished at the end.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -11,7 +11,8 @@ public class UITweener : MonoBehaviour
 	float m_factor;
 	int m_direction = 1;
 
-	public float tweenFactor { get { return m_factor; } set { m_factor = Mathf.Clamp01(value); OnUpdate(m_factor); } }
+	public AnimationCurve animationCurve;
+	public float tweenFactor { get { return m_factor; } set { m_factor = Mathf.Clamp01(value); OnUpdate(animationCurve != null ? animationCurve.Evaluate(m_factor) : m_factor); } }
 
 	public void PlayForward() { Play(true); }
 	public void PlayReverse() { Play(false); }
@@ -26,6 +27,8 @@ public class UITweener : MonoBehaviour
 	}
 
 	protected virtual void OnUpdate(float factor) { }
+	public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
+	public virtual void SetStartToCurrentValue() { }
 }
 
 public class TweenAlpha : UITweener

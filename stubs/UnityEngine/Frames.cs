@@ -355,7 +355,7 @@ namespace UnityEngine
 				}
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsReference(t.GetGenericArguments()[0])) f.SetValue(c, Activator.CreateInstance(t));
 				else if (IsReference(t)) f.SetValue(c, Blank(t, f.Name, c.transform, depth));
-				else if (t == typeof(AnimationCurve)) f.SetValue(c, new AnimationCurve());
+				else if (t == typeof(AnimationCurve)) f.SetValue(c, AnimationCurve.Linear(0, 0, 1, 1));
 			}
 		}
 

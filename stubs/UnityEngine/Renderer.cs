@@ -1,5 +1,5 @@
 // Stand-in for Unity's rendering and animation components (Renderer, Material, Animator,
-// AnimationCurve, Collider2D): they hold their values; nothing is drawn or animated on screen.
+// Collider2D): they hold their values; nothing is drawn or animated on screen.
 namespace UnityEngine
 {
 	public class Material : Object
@@ -27,13 +27,6 @@ namespace UnityEngine
 		public float speed { get; set; } = 1f;
 		public void Play(string stateName, int layer, float normalizedTime) { m_start = Time.time - normalizedTime; }
 		public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) { return new AnimatorStateInfo { normalizedTime = (Time.time - m_start) * speed }; }
-	}
-
-	/// <summary>The curve's keys are set in the prefab, which is not here: it reads as a one-second ramp from 0 to 1.</summary>
-	[System.Serializable]
-	public class AnimationCurve
-	{
-		public float Evaluate(float time) { return Mathf.Clamp01(time); }
 	}
 
 	public class Collider2D : Behaviour { }
