@@ -1,3 +1,4 @@
+using System.Linq;
 using PelraVan.GUI;
 using UnityEngine;
 using Xunit;
@@ -38,6 +39,42 @@ namespace PelraVan.Tests
 			Assert.Equal(0f, shadow.transform.position.y);
 			shadow.show(0f);
 			Assert.Equal(1f, shadow.color.a);
+		}
+
+		[Fact]
+		public void Damage_popups_pool_per_type_colour_by_compatibility_and_call_back_once_all_end()
+		{
+			AudioDevice.Reset();
+			DamageGUI gui = null;
+			var root = Singleton<Root>.Instance;
+			root.StartCoroutine(root.CreateGUIByBundle<DamageGUI>(g => gui = g, "gui/battle/scenes", false));
+			gui.PreLoadPopups(1);
+			gui.SpawnPopup(DamageGUI.Type.DAMAGE_ENEMY, new Vector2(10, 20), 120, 150);
+			gui.SpawnPopup(DamageGUI.Type.DAMAGE_ENEMY, Vector2.zero, 5, 100);
+			Assert.Contains("Warning: 同時に出せるポップアップ上限数を超えたため呼び出し無効", Log);
+			var popup = gui.GetComponentsInChildren<DamagePopup>().Single(p => p.name.EndsWith("(3)"));
+			var labels = popup.GetComponentsInChildren<UILabel>(true);
+			Assert.Equal(new[] { false, true, false }, labels.Take(3).Select(l => l.enabled));
+			Assert.Equal("120", labels[1].text);
+			Assert.Equal(new Vector3(10, 20, 0), popup.transform.localPosition);
+			Assert.Empty(AudioDevice.Played);
+
+			int done = 0;
+			gui.SpawnPopup(() => done++, new DamageGUI.PopupParam(DamageGUI.Type.DAMAGE_CRITICAL_PLAYER, Vector2.zero, 7, 50));
+			Assert.Equal(new[] { "PlaySE SE_505" }, AudioDevice.Played);
+			Assert.Equal(2, gui.ActiveCount);
+			Frames.Run(20);
+			Assert.Equal(0, done);
+			Frames.Run(20);
+			Assert.Equal(1, done);
+			Assert.Equal(0, gui.ActiveCount);
+			gui.SpawnPopup(DamageGUI.Type.DAMAGE_ENEMY, Vector2.zero, 8, 80);
+			Assert.Equal(new[] { false, false, true }, labels.Take(3).Select(l => l.enabled));
+
+			LoadScene<DamageGUITest2>();
+			Frames.Run(100);
+			Assert.InRange(Object.FindObjectOfType<DamageGUI>().ActiveCount, 1, 3);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
 		}
 	}
 }

@@ -14,7 +14,13 @@ namespace UnityEngine
 		readonly int m_id = ++s_nextId;
 		internal bool m_destroyed;
 
-		public string name { get; set; }
+		string m_name;
+		/// <summary>A component's name is its object's.</summary>
+		public string name
+		{
+			get { var c = this as Component; return c != null && c.m_gameObject != null ? c.m_gameObject.name : m_name; }
+			set { var c = this as Component; if (c != null && c.m_gameObject != null) c.m_gameObject.name = value; else m_name = value; }
+		}
 
 		public int GetInstanceID() { return m_id; }
 		public override int GetHashCode() { return m_id; }
