@@ -11,6 +11,10 @@ namespace PelraVan.GUI
 	/// </summary>
 	public class Root : Singleton<Root>
 	{
+		/// <summary>The active size in root units, here one unit a screen pixel.</summary>
+		public static int ActiveWidth { get { return Screen.width; } }
+		public static int ActiveHeight { get { return Screen.height; } }
+
 		public IEnumerator CreateGUIByBundle<T>(Action<T> callback) where T : MonoBehaviour
 		{
 			BundleNameAttribute bundle = (BundleNameAttribute)Attribute.GetCustomAttribute(typeof(T), typeof(BundleNameAttribute));
