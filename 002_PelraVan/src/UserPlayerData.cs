@@ -25,6 +25,8 @@ namespace PelraVan
 		protected string userBirthDate;
 		[SerializeField]
 		protected int gem_1, gem_2, gem_3, gem_4, gem_5, gemPlatinum;
+		[SerializeField]
+		protected ScoutLevel scoutLevel = new ScoutLevel();
 
 		public UserPlayerData()
 		{
@@ -78,5 +80,6 @@ namespace PelraVan
 		public int Gem_4 { get{ return gem_4; } set{ gem_4 = value; } }
 		public int Gem_5 { get{ return gem_5; } set{ gem_5 = value; } }
 		public int GemPlatinum { get{ return gemPlatinum; } set{ gemPlatinum = value; } }
+		public ScoutLevel ScoutLevel { get{ return scoutLevel; } set{ scoutLevel = value; } }
 	}
 }
