@@ -1,4 +1,5 @@
 using System.Linq;
+using PelraVan.Battle;
 using PelraVan.GUI;
 using UnityEngine;
 using Xunit;
@@ -75,6 +76,45 @@ namespace PelraVan.Tests
 			Frames.Run(100);
 			Assert.InRange(Object.FindObjectOfType<DamageGUI>().ActiveCount, 1, 3);
 			Assert.DoesNotContain(Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		}
+
+		[Fact]
+		public void Pause_stops_the_turns_not_online_nor_over_a_scenario_or_a_clear_and_retires_through_the_stage()
+		{
+			var stage = LoadScene<BattleStage>();
+			var pause = new GameObject("pause").AddComponent<PauseMenu>();
+			var menu = stage.QuestMenuDialogController;
+			var buttons = menu.GetComponentsInChildren<UIButton>(true);
+			var manager = Singleton<BattleManager>.Instance;
+			pause.OnPause();
+			int turn = manager.ActionController.Turn;
+			Frames.Run(5);
+			Assert.True(GameTimer.pause);
+			Assert.Equal(turn, manager.ActionController.Turn);
+			Assert.True(menu.transform.Find("_content").gameObject.activeSelf);
+			Frames.Send(buttons[0], "OnClick", null);
+			Assert.False(StageController.Instance.Pause || GameTimer.pause);
+			Assert.False(menu.transform.Find("_content").gameObject.activeSelf);
+
+			BattleStage.IsOnline = true;
+			pause.OnPause();
+			BattleStage.IsOnline = false;
+			Assert.False(StageController.Instance.Pause);
+			Frames.Send(buttons[1], "OnClick", null);
+			Frames.Run(3);
+			Assert.True(manager.IsRetire);
+			Assert.Equal(turn + 1, manager.ActionController.Turn);
+
+			stage.IsScenarioPlaying = true;
+			pause.Close();
+			pause.OnPause();
+			Assert.False(GameTimer.pause);
+			stage.IsScenarioPlaying = false;
+			LoadScene<BattleStage>();
+			Frames.Run(10);
+			Assert.True(BattleStage.Instance.IsGameClear);
+			pause.OnPause();
+			Assert.False(GameTimer.pause);
 		}
 	}
 }

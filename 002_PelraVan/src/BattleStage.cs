@@ -63,5 +63,20 @@ namespace PelraVan
 		{
 			return UserMonsterData.CreateData(MstData.MonsterCollection.Data.Find(m => m.MonsterBaseId == monsterBaseId).MonsterId, 1);
 		}
+
+		// What the battle's display reads: the stage now, its pause menu, and giving up.
+		public static BattleStage Instance { get; private set; }
+		public static bool ExistInstance { get { return Instance != null; } }
+		public static bool IsOnline { get; set; }
+		public bool IsScenarioPlaying { get; set; }
+		public bool IsGameClear { get { return Singleton<BattleManager>.ExistInstance && Singleton<BattleManager>.Instance.IsGameClear; } }
+		public QuestMenuDialogController QuestMenuDialogController { get { return _questMenuDialogController; } }
+		[SerializeField]
+		QuestMenuDialogController _questMenuDialogController = null;
+
+		void Awake() { Instance = this; }
+
+		/// <summary>Gives the battle up: its turns stop and it ends as retired.</summary>
+		public void BattleRetire() { Singleton<BattleManager>.Instance.Retire(); }
 	}
 }

@@ -21,6 +21,9 @@ namespace PelraVan
 
 		public static bool ExistInstance {
 			get {
+				if (instance == null) {
+					instance = FindObjectOfType<T>();
+				}
 				return instance != null;
 			}
 		}

@@ -24,5 +24,8 @@ namespace PelraVan
 			PlayerHPController = new PlayerHPController(units.PlayerUnits.Values.ToList());
 			MainCamera = new UnitCamera();
 		}
+
+		// What the battle's display sets: the pause menu stops the turns.
+		public bool Pause { get; set; }
 	}
 }

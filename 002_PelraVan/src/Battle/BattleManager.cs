@@ -70,7 +70,10 @@ namespace PelraVan.Battle
 			BattleUnitController units = StageController.Instance.BattleUnitController;
 			// The first turn begins on the frame after the start.
 			yield return null;
-			while (units.PlayerUnits.Count > 0 && units.EnemyUnits.Count > 0) {
+			while (units.PlayerUnits.Count > 0 && units.EnemyUnits.Count > 0 && !IsRetire) {
+				while (StageController.Instance.Pause) {
+					yield return null;
+				}
 				ActionController.Turn++;
 				Debug.Log("[Battle] Turn " + ActionController.Turn);
 				foreach (var unit in units.Units.Values.ToList()) {
@@ -137,5 +140,12 @@ namespace PelraVan.Battle
 
 		readonly List<ExecuteSkillParam> _skills = new List<ExecuteSkillParam>();
 		readonly CandidateSkillFactory _candidateSkillFactory = new CandidateSkillFactory();
+
+		// What the battle's display reads: how the battle stands, and giving it up.
+		public bool IsRetire { get; private set; }
+		public bool IsGameOver { get { return !IsBattleStart && ActionController != null && !IsRetire && StageController.Instance.BattleUnitController.PlayerUnits.Count == 0; } }
+		public bool IsHalfWayGameOver { get { return IsBattleStart && StageController.Instance.BattleUnitController.PlayerUnits.Count == 0; } }
+		public bool IsGameClear { get { return ActionController != null && StageController.Instance.BattleUnitController.EnemyUnits.Count == 0; } }
+		public void Retire() { IsRetire = true; Debug.Log("[Battle] Retire"); }
 	}
 }
