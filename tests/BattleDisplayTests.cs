@@ -1,6 +1,8 @@
 using System.Linq;
 using PelraVan.Battle;
 using PelraVan.GUI;
+using PelraVan.GUI.Dialog;
+using PelraVan.ActionSelect;
 using UnityEngine;
 using Xunit;
 
@@ -115,6 +117,47 @@ namespace PelraVan.Tests
 			Assert.True(BattleStage.Instance.IsGameClear);
 			pause.OnPause();
 			Assert.False(GameTimer.pause);
+		}
+
+		[Fact]
+		public void Action_menu_loads_shows_for_a_unit_goes_back_and_hides_and_a_column_keeps_its_states()
+		{
+			var column = LoadScene<ActionCollumn>();
+			int clicked = 0;
+			var attack = new ActionCollumn.ActionTypeEvent(ActionType.Attack, c => clicked++, true, true);
+			column.Init(new ActionCollumn.Param(1, attack, null, null, true));
+			Frames.Send(column.GetComponentInChildren<UIEventTrigger>(), "OnClick", null);
+			Assert.Equal(1, clicked);
+			Assert.True(column.PossibleSelect && column.IsSelect && column.SelectGrayed);
+			Assert.True(column.transform.Find("_grayedContent").gameObject.activeSelf);
+			Assert.Equal("Attack", column.GetComponentInChildren<UISprite>().spriteName);
+			column.Setup(new ActionCollumn.Param(2, new ActionCollumn.ActionTypeEvent(ActionType.None, null, false, false), null, null, false));
+			Assert.False(column.PossibleSelect);
+			Assert.True(column.transform.Find("_noneContent").gameObject.activeSelf);
+			column.Setup(new ActionCollumn.Param(1, attack, null, null, false));
+			Assert.True(column.PossibleSelect);
+			Assert.False(column.transform.Find("_noneContent").gameObject.activeSelf || column.transform.Find("_selectedContent").gameObject.activeSelf);
+
+			LoadScene<BattleStage>();
+			var unit = StageController.Instance.BattleUnitController.GetUnitBase(UnitIndex.Player1);
+			var showData = BattleActionListUtility.GetShowData(new ActionSelectMenuData { PlayerUnit = unit }, null, null, null);
+			Assert.Equal(new[] { ActionType.Attack, ActionType.Defence, ActionType.Rest, ActionType.Charge, ActionType.Skill }, showData.ActionTypeList);
+			Assert.Equal(ActionWindowShowType.BeforeSelect, showData.GetShowWindowType());
+
+			var controller = new GameObject("menu").AddComponent<ActionMenuDialogController>();
+			controller.StartCoroutine(controller.Load());
+			Frames.Step();
+			int back = 0, closed = 0;
+			controller.Show(unit, null, c => { }, () => closed++, () => back++);
+			var dialog = Singleton<Dialog>.Instance.GetComponentInChildren<ActionMenuDialog>();
+			Assert.True(dialog.gameObject.activeSelf);
+			Assert.False(dialog.transform.Find("multiMark").gameObject.activeSelf);
+			Frames.Send(dialog.GetComponentInChildren<UIButton>(), "OnClick", null);
+			Frames.Send(Singleton<Dialog>.Instance.BackPanel.EventListener, "OnClick", null);
+			Assert.Equal(2, back);
+			controller.Hide();
+			Assert.Equal(1, closed);
+			Assert.False(dialog.gameObject.activeSelf || Singleton<Dialog>.Instance.BackPanel.EventListener.gameObject.activeSelf);
 		}
 	}
 }

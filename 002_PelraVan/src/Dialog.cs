@@ -79,5 +79,49 @@ namespace PelraVan
 				callback();
 			}
 		}
+
+		/// <summary>
+		/// The panel behind a screen dialog shown with it; a tap on it runs the dialog's back button.
+		/// </summary>
+		public class BackPanelGUI
+		{
+			public UIEventListener EventListener { get; set; }
+		}
+
+		private BackPanelGUI backPanel;
+
+		public BackPanelGUI BackPanel {
+			get {
+				if (backPanel == null) {
+					GameObject panel = new GameObject("BackPanel");
+					panel.transform.SetParent(transform, false);
+					panel.SetActive(false);
+					backPanel = new BackPanelGUI { EventListener = panel.AddComponent<UIEventListener>() };
+				}
+				return backPanel;
+			}
+		}
+
+		public void Show<T>(bool useBackPanel) where T : GUI.Dialog.Base
+		{
+			T dialog = GetComponentInChildren<T>(true);
+			dialog.gameObject.SetActive(true);
+			dialog.Show(0);
+			BackPanel.EventListener.gameObject.SetActive(useBackPanel);
+			if (useBackPanel) {
+				BackPanel.EventListener.onClick = go => dialog.BackButtonEvent();
+			}
+		}
+
+		/// <summary>
+		/// Closes the screen dialog through its own Close; the back panel goes too unless kept.
+		/// </summary>
+		public void Close<T>(Action callback, bool keepBackPanel) where T : GUI.Dialog.Base
+		{
+			T dialog = GetComponentInChildren<T>(true);
+			BackPanel.EventListener.gameObject.SetActive(keepBackPanel);
+			dialog.Close(callback);
+			dialog.gameObject.SetActive(false);
+		}
 	}
 }

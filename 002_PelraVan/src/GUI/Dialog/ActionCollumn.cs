@@ -191,8 +191,8 @@ namespace PelraVan.GUI.Dialog
 			}
 			else
 			{
-				// Runs while _noneMode is still true from before, so the value only goes into the
-				// saved field; the collider is not turned back on here.
+				// None mode ends first, so the saved value goes back onto the collider.
+				_noneMode = false;
 				this.PossibleSelect = _beforePossibleSelect;
 			}
 
