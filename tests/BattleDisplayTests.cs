@@ -4,6 +4,7 @@ using PelraVan.GUI;
 using PelraVan.GUI.Dialog;
 using PelraVan.ActionSelect;
 using UnityEngine;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 namespace PelraVan.Tests
@@ -158,6 +159,39 @@ namespace PelraVan.Tests
 			controller.Hide();
 			Assert.Equal(1, closed);
 			Assert.False(dialog.gameObject.activeSelf || Singleton<Dialog>.Instance.BackPanel.EventListener.gameObject.activeSelf);
+		}
+
+		[Fact]
+		public void HUD_follows_the_team_hp_and_the_drops_and_the_auto_button_waits_for_the_tutorial_end()
+		{
+			LoadScene<BattleStage>();
+			SceneManager.LoadScene("PlayerHPGauge", LoadSceneMode.Additive);
+			SceneManager.LoadScene("DropCounterGUIController", LoadSceneMode.Additive);
+			Frames.Run(60);
+			var team = StageController.Instance.PlayerHPController;
+			var hp = Object.FindObjectOfType<PlayerHPGauge>().GetComponentsInChildren<UILabel>();
+			Assert.Equal(new[] { team.NowHp.ToString(), team.MaxHp.ToString() }, new[] { hp[0].text, hp[1].text });
+			Assert.True(team.NowHp < team.MaxHp);
+			var gems = StageController.Instance.GemCounter;
+			Assert.Equal(new[] { 2, 1, 3 }, new[] { gems.Count(Gem.GemType.Fire), gems.Count(Gem.GemType.Forest), gems.TotalCount() });
+			Assert.Equal(100, StageController.Instance.DropItemCounter.Count(DropCounterGUIController.DropItemType.Gold));
+			Assert.Equal("3", Object.FindObjectOfType<DropCounterGUIController>().GetComponentInChildren<UILabel>().text);
+
+			int clicks = 0;
+			var auto = LoadScene<BattleAutoButtonController>();
+			auto.Init(new EventDelegate(() => clicks++));
+			var button = auto.GetComponentInChildren<UIButton>();
+			Frames.Send(button, "OnClick", null);
+			Assert.Equal(0, clicks);
+			Tutorial.TutorialManager.DISABLE_TUTORIAL = true;
+			try {
+				auto = LoadScene<BattleAutoButtonController>();
+				auto.Init(new EventDelegate(() => clicks++));
+				Frames.Send(auto.GetComponentInChildren<UIButton>(), "OnClick", null);
+				Assert.Equal(1, clicks);
+			} finally {
+				Tutorial.TutorialManager.DISABLE_TUTORIAL = false;
+			}
 		}
 	}
 }

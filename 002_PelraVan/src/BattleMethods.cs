@@ -68,6 +68,14 @@ namespace PelraVan
         }
 
         /// <summary>
+        /// The transform's position in GUI root units, as the UI camera shows it (the one camera here).
+        /// </summary>
+        public static UnityEngine.Vector2 GetNGUIPositionByUICamera(this UnityEngine.Transform transform)
+        {
+            return GetNGUIPositionFromCamera(transform, UnityEngine.Camera.main);
+        }
+
+        /// <summary>
         /// ポジションを現在のカメラ基準の座標から取得し直す
         /// (NGUIPositionをUnityEngine.Transformの座標から取得したUnityEngine.ScreenPointの位置へ変更する)
         /// </summary>

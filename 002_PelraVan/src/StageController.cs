@@ -1,4 +1,5 @@
 using System.Linq;
+using PelraVan.Battle;
 
 namespace PelraVan
 {
@@ -23,9 +24,31 @@ namespace PelraVan
 			PartyController = new PartyController();
 			PlayerHPController = new PlayerHPController(units.PlayerUnits.Values.ToList());
 			MainCamera = new UnitCamera();
+			PartyController.Unit = units.PlayerUnits.Values.Select(u => new PartyController.PartyUnit { Top = u.UnitController.transform }).ToArray();
+			foreach (var enemy in units.EnemyUnits.Values) {
+				enemy.OnDead += Drop;
+			}
 		}
 
-		// What the battle's display sets: the pause menu stops the turns.
+		// What the battle's display reads and sets: the drops counted, and the pause menu stops the turns.
 		public bool Pause { get; set; }
+		public GemCounter GemCounter { get; } = new GemCounter();
+		public DropItemCounter DropItemCounter { get; } = new DropItemCounter();
+
+		/// <summary>
+		/// A defeated enemy's drops: gems by type, gold as gold, anything else as a normal item.
+		/// </summary>
+		void Drop(EnemyUnit enemy)
+		{
+			UserQuestEncountData encount = ((DoubleUnit)enemy.Unit).Encount;
+			foreach (UserQuestDropData drop in encount.DropData ?? new UserQuestDropData[0]) {
+				Gem.GemType gem = DropCounterGUIController.QuestDropTypeToGemType(drop);
+				if (gem != Gem.GemType.Null) {
+					GemCounter.Add(gem, drop.Amount);
+				} else {
+					DropItemCounter.Add(drop.Type == PresentType.Gold ? DropCounterGUIController.DropItemType.Gold : DropCounterGUIController.DropItemType.NormalItem, drop.Amount);
+				}
+			}
+		}
 	}
 }
