@@ -141,7 +141,8 @@ namespace PelraVan.Battle
 		readonly List<ExecuteSkillParam> _skills = new List<ExecuteSkillParam>();
 		readonly CandidateSkillFactory _candidateSkillFactory = new CandidateSkillFactory();
 
-		// What the battle's display reads: how the battle stands, and giving it up.
+		// What the battle's display reads: how the battle stands, the supports' combo, and giving it up.
+		public SupportManager SupportManager { get; } = new SupportManager();
 		public bool IsRetire { get; private set; }
 		public bool IsGameOver { get { return !IsBattleStart && ActionController != null && !IsRetire && StageController.Instance.BattleUnitController.PlayerUnits.Count == 0; } }
 		public bool IsHalfWayGameOver { get { return IsBattleStart && StageController.Instance.BattleUnitController.PlayerUnits.Count == 0; } }
