@@ -193,5 +193,42 @@ namespace PelraVan.Tests
 				Tutorial.TutorialManager.DISABLE_TUTORIAL = false;
 			}
 		}
+
+		[Fact]
+		public void Combo_counts_the_supports_with_milestone_effects_by_tier_and_shows_99_from_100_up()
+		{
+			MstData.FromAssetBundles().MoveNext();
+			Combo combo = null;
+			var root = Singleton<Root>.Instance;
+			// The prefab carries its panel on its root.
+			root.StartCoroutine(root.CreateGUIByBundle<Combo>(g => (combo = g).gameObject.AddComponent<UIPanel>(), "gui/battle/scenes", false));
+			Frames.Step();
+			var supports = new SupportManager();
+			combo.SetComboManager(supports);
+			var effect = combo.transform.Find("textEffectAnim").gameObject;
+			var particles = combo.GetComponentsInChildren<ParticleSystem>(true).Skip(1).ToArray();
+			System.Func<int, string> digits = tier => combo.transform.Find("textEffectLabel10" + tier).GetComponent<UILabel>().text + combo.transform.Find("textEffectLabel01" + tier).GetComponent<UILabel>().text;
+			supports.reciveSupport(true, true, UnitIndex.Player1, false);
+			Assert.True(effect.activeSelf && particles[0].isPlaying);
+			Assert.Equal("1", digits(0));
+			for (int i = 2; i <= 9; i++) supports.reciveSupport(true, true, UnitIndex.Player1, false);
+			Assert.Equal("1", digits(0));
+			Assert.Equal("9", combo.transform.Find("number").GetComponent<UILabel>().text);
+			supports.reciveSupport(true, true, UnitIndex.Player1, false);
+			Assert.Equal("10", digits(0));
+			for (int i = 11; i <= 30; i++) supports.reciveSupport(true, true, UnitIndex.Player1, false);
+			Assert.True(particles[1].isPlaying && !particles[2].isPlaying);
+			Assert.Equal("30", digits(1));
+			for (int i = 31; i <= 100; i++) supports.reciveSupport(true, true, UnitIndex.Player1, false);
+			Assert.Equal("99", digits(2));
+			Assert.True(combo.transform.Find("comboObject").gameObject.activeSelf);
+			supports.reciveSupport(false, true, UnitIndex.Player1, false);
+			Assert.False(combo.transform.Find("comboObject").gameObject.activeSelf);
+
+			var gauge = combo.GetComponentInChildren<ComboTimeLimitGauge>();
+			gauge.Max = 3f;
+			gauge.Now = 1.5f;
+			Assert.Equal(0.5f, gauge.GetComponentInChildren<UISlider>().value);
+		}
 	}
 }
