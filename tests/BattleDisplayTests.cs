@@ -230,5 +230,46 @@ namespace PelraVan.Tests
 			gauge.Now = 1.5f;
 			Assert.Equal(0.5f, gauge.GetComponentInChildren<UISlider>().value);
 		}
+
+		[Fact]
+		public void Support_balloons_show_the_highest_entry_and_time_out_and_the_guides_follow_totter_and_tumble()
+		{
+			LoadScene<BattleStage>();
+			SceneManager.LoadScene("OperationGuideGUI", LoadSceneMode.Additive);
+			Frames.Step();
+			var guide = Object.FindObjectOfType<OperationGuideGUI>();
+			var units = StageController.Instance.BattleUnitController;
+			guide.Setup(units.PlayerUnits.Values.Select(u => u.UnitController).ToArray());
+			var balloon = guide.GetComponentsInChildren<BattleSupportBalloonManager>().First(b => b.name == "_balloonPrefab(Clone)");
+			System.Func<string> shown = () => string.Join(",", balloon.transform.Find("_buttonNode").GetComponentsInChildren<SupportControlButton>().Select(b => b.name));
+			guide.ShowSupportButton(BattleSupportTypeBit.TUMBLE, 0);
+			guide.ShowSupportButton(BattleSupportTypeBit.BATTLE_SUCCESS, 0);
+			Assert.Equal("_tumblePrefab(Clone)", shown());
+			guide.ShowSupportButton(BattleSupportTypeBit.SUPPORT_JUST, 0, 0.5f);
+			Assert.Equal("_supportJustPrefab(Clone)", shown());
+			Frames.Run(20);
+			Assert.Equal("_tumblePrefab(Clone)", shown());
+			guide.HideSupportButton(BattleSupportTypeBit.TUMBLE, 0);
+			Assert.Equal("_battleSuccessPrefab(Clone)", shown());
+			guide.NoneSupportButtons();
+			Assert.Equal("_nonePrefabs(Clone)", shown());
+
+			var p1 = units.GetUnitBase(UnitIndex.Player1);
+			var tap = guide.transform.Find("TapGuides0").gameObject;
+			var swipe = guide.transform.Find("SwipeGuides0").gameObject;
+			guide.ShowGuide(p1, StatusAilment.Type.Totter);
+			Assert.True(swipe.activeSelf && swipe.GetComponent<TweenAlpha>().enabled);
+			Assert.Equal(p1.UnitController.transform.position.x, swipe.transform.localPosition.x);
+			p1.StatusAilmentController.Add(new StatusAilment(StatusAilment.Type.Tumble, StatusAilment.PeriodType.Turn, 2));
+			tap.GetComponent<TweenAlpha>().tweenFactor = 1f;
+			guide.ShowGuide(p1, StatusAilment.Type.Tumble);
+			Assert.True(tap.activeSelf && !swipe.activeSelf);
+			Assert.Equal(0f, tap.GetComponent<TweenAlpha>().tweenFactor);
+			Assert.Equal("_tumblePrefab(Clone)", shown());
+			p1.StatusAilmentController.Remove(a => a.Param.Type == StatusAilment.Type.Tumble);
+			Frames.Step();
+			Assert.False(tap.activeSelf);
+			Assert.Equal("_nonePrefabs(Clone)", shown());
+		}
 	}
 }

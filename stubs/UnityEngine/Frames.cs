@@ -343,16 +343,13 @@ namespace UnityEngine
 				if (t.IsArray)
 				{
 					var e = t.GetElementType();
-					var arr = Array.CreateInstance(e, same != null ? 1 : shape is long && IsReference(e) ? (int)(long)shape : 0);
-					for (int i = 0; i < arr.Length; i++) arr.SetValue(same ?? Blank(e, f.Name + i, c.transform, depth), i);
+					var names = shape as Newtonsoft.Json.Linq.JArray;
+					var arr = Array.CreateInstance(e, same != null ? 1 : names != null ? names.Count : shape is long && IsReference(e) ? (int)(long)shape : 0);
+					for (int i = 0; i < arr.Length; i++) arr.SetValue(same ?? (names != null ? Carrying((string)names[i], e, f.Name + i, c.transform, depth) : Blank(e, f.Name + i, c.transform, depth)), i);
 					f.SetValue(c, arr);
 				}
 				else if (same != null) f.SetValue(c, same);
-				else if (shape is string)
-				{
-					var b = Blank(AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == (string)shape && (t == typeof(GameObject) ? typeof(Component) : t).IsAssignableFrom(x)), f.Name, c.transform, depth);
-					f.SetValue(c, t == typeof(GameObject) ? ((Component)b).gameObject : b);
-				}
+				else if (shape is string) f.SetValue(c, Carrying((string)shape, t, f.Name, c.transform, depth));
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsReference(t.GetGenericArguments()[0])) f.SetValue(c, Activator.CreateInstance(t));
 				else if (IsReference(t)) f.SetValue(c, Blank(t, f.Name, c.transform, depth));
 				else if (t == typeof(AnimationCurve)) f.SetValue(c, AnimationCurve.Linear(0, 0, 1, 1));
@@ -363,7 +360,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// The prefab's shape where a blank would not do (StreamingAssets/Prefabs.json, keys "Class.field"):
-		/// a number is an array's length, a name the component a field's object carries, "=field" the same object as that field.
+		/// a number is an array's length, a name the component a field's object carries (a list of names: one
+		/// object each), "=field" the same object as that field.
 		/// </summary>
 		static object Shape(Component c, FieldInfo f)
 		{
@@ -374,6 +372,13 @@ namespace UnityEngine
 			}
 			object v;
 			return s_shapes.TryGetValue(c.GetType().Name + "." + f.Name, out v) ? v : null;
+		}
+
+		/// <summary>A blank object carrying the named component, as the field's type (the object or the component).</summary>
+		static object Carrying(string component, Type t, string name, Transform parent, int depth)
+		{
+			var b = (Component)Blank(AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == component && (t == typeof(GameObject) ? typeof(Component) : t).IsAssignableFrom(x)), name, parent, depth);
+			return t == typeof(GameObject) ? (object)b.gameObject : b;
 		}
 
 		static bool IsReference(Type t)

@@ -96,25 +96,25 @@ namespace PelraVan.GUI
 			Vector2 pos = StageController.Instance.PartyController.Unit[player_id].Top.GetNGUIPositionByUICamera();
 
 			switch( type ){
-			// A totter shows the swipe guide and restarts the tap guide's fade.
+			// A totter shows the swipe guide and restarts its fade.
 			case PelraVan.Battle.StatusAilment.Type.Totter:
 				SwipeGuides[player_id].transform.localPosition = pos;
 				SwipeGuides[player_id].SetActive( true );
 
-				TweenAlpha alphaTweener = TapGuides[player_id].GetComponent<TweenAlpha>();
+				TweenAlpha alphaTweener = SwipeGuides[player_id].GetComponent<TweenAlpha>();
 				alphaTweener.ResetToBeginning();
 				alphaTweener.PlayForward();
 
 				break;
 
-			// A tumble shows the tap guide, hides the swipe guide and registers a check whose
-			// callbacks toggle the tap guide with the support button's visibility.
+			// A tumble shows the tap guide and restarts its fade, hides the swipe guide and registers
+			// a check whose callbacks toggle the tap guide with the support button's visibility.
 			case PelraVan.Battle.StatusAilment.Type.Tumble:
 				TapGuides[player_id].transform.localPosition = pos;
 				TapGuides[player_id].SetActive( true );
 				SwipeGuides[player_id].SetActive( false );
 				
-				TweenAlpha alphaTweener2 = SwipeGuides[player_id].GetComponent<TweenAlpha>();
+				TweenAlpha alphaTweener2 = TapGuides[player_id].GetComponent<TweenAlpha>();
 				alphaTweener2.ResetToBeginning();
 				alphaTweener2.PlayForward();
 
