@@ -75,6 +75,10 @@ namespace PelraVan.Tests
 			gui.SpawnPopup(DamageGUI.Type.DAMAGE_ENEMY, Vector2.zero, 8, 80);
 			Assert.Equal(new[] { false, false, true }, labels.Take(3).Select(l => l.enabled));
 
+			LoadScene<BattleStage>();
+			Frames.Run(2);
+			Assert.Equal(Log.Count(l => l.StartsWith("Log: [Popup]")) - Log.Count(l => l.Contains("上限数")) + 1, Object.FindObjectOfType<DamageGUI>().ActiveCount);
+
 			LoadScene<DamageGUITest2>();
 			Frames.Run(100);
 			Assert.InRange(Object.FindObjectOfType<DamageGUI>().ActiveCount, 1, 3);
@@ -200,8 +204,7 @@ namespace PelraVan.Tests
 			MstData.FromAssetBundles().MoveNext();
 			Combo combo = null;
 			var root = Singleton<Root>.Instance;
-			// The prefab carries its panel on its root.
-			root.StartCoroutine(root.CreateGUIByBundle<Combo>(g => (combo = g).gameObject.AddComponent<UIPanel>(), "gui/battle/scenes", false));
+			root.StartCoroutine(root.CreateGUIByBundle<Combo>(g => combo = g, "gui/battle/scenes", false));
 			Frames.Step();
 			var supports = new SupportManager();
 			combo.SetComboManager(supports);

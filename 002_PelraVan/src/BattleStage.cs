@@ -44,6 +44,9 @@ namespace PelraVan
 			var manager = gameObject.AddComponent<BattleManager>();
 			manager.TargetManager = _targetManager;
 			manager.BattleGUI = _battleGUI;
+			// The battle's display: a damage popup of each kind for each unit at once, and the supports' combo.
+			yield return StartCoroutine(Singleton<GUI.Root>.Instance.CreateGUIByBundle<GUI.DamageGUI>(gui => { gui.PreLoadPopups(units.Units.Count); manager.DamageGUI = gui; }, "gui/battle/scenes", false));
+			yield return StartCoroutine(Singleton<GUI.Root>.Instance.CreateGUIByBundle<GUI.Combo>(gui => gui.SetComboManager(manager.SupportManager), "gui/battle/scenes", false));
 			manager.BattleStart();
 		}
 

@@ -361,18 +361,25 @@ namespace UnityEngine
 		/// <summary>
 		/// The prefab's shape where a blank would not do (StreamingAssets/Prefabs.json, keys "Class.field"):
 		/// a number is an array's length, a name the component a field's object carries (a list of names: one
-		/// object each), "=field" the same object as that field.
+		/// object each), "=field" the same object as that field; "Class" alone lists the root's other components.
 		/// </summary>
+		static Dictionary<string, object> Shapes
+		{
+			get
+			{
+				if (s_shapes != null) return s_shapes;
+				var path = System.IO.Path.Combine(Application.streamingAssetsPath, "Prefabs.json");
+				return s_shapes = System.IO.File.Exists(path) ? Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, object>>(System.IO.File.ReadAllText(path)) : new Dictionary<string, object>();
+			}
+		}
+
 		static object Shape(Component c, FieldInfo f)
 		{
-			if (s_shapes == null)
-			{
-				var path = System.IO.Path.Combine(Application.streamingAssetsPath, "Prefabs.json");
-				s_shapes = System.IO.File.Exists(path) ? Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, object>>(System.IO.File.ReadAllText(path)) : new Dictionary<string, object>();
-			}
 			object v;
-			return s_shapes.TryGetValue(c.GetType().Name + "." + f.Name, out v) ? v : null;
+			return Shapes.TryGetValue(c.GetType().Name + "." + f.Name, out v) ? v : null;
 		}
+
+		static Type Named(string name) { return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == name); }
 
 		/// <summary>A blank object carrying the named component, as the field's type (the object or the component).</summary>
 		static object Carrying(string component, Type t, string name, Transform parent, int depth)
@@ -410,6 +417,9 @@ namespace UnityEngine
 			go.m_components.Add(c);
 			Wire(c, 3);
 			if (go.activeInHierarchy) Awaken(c);
+			object others;
+			if (Shapes.TryGetValue(type.Name, out others))
+				foreach (string name in (Newtonsoft.Json.Linq.JArray)others) go.AddComponent(Named(name));
 			return c;
 		}
 	}

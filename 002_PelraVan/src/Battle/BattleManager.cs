@@ -56,6 +56,9 @@ namespace PelraVan.Battle
 			foreach (var p in popups) {
 				Debug.Log(string.Format("[Popup] {0} {1} (compatibility {2})", p.type, p.number, p.compatibility));
 			}
+			if (DamageGUI != null) {
+				DamageGUI.SpawnPopup(null, popups);
+			}
 		}
 
 		public void ShowTutorialDialog(int id)
@@ -143,6 +146,7 @@ namespace PelraVan.Battle
 
 		// What the battle's display reads: how the battle stands, the supports' combo, and giving it up.
 		public SupportManager SupportManager { get; } = new SupportManager();
+		public GUI.DamageGUI DamageGUI { get; set; }
 		public bool IsRetire { get; private set; }
 		public bool IsGameOver { get { return !IsBattleStart && ActionController != null && !IsRetire && StageController.Instance.BattleUnitController.PlayerUnits.Count == 0; } }
 		public bool IsHalfWayGameOver { get { return IsBattleStart && StageController.Instance.BattleUnitController.PlayerUnits.Count == 0; } }
