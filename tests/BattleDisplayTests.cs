@@ -180,6 +180,7 @@ namespace PelraVan.Tests
 			Assert.Equal(new[] { 2, 1, 3 }, new[] { gems.Count(Gem.GemType.Fire), gems.Count(Gem.GemType.Forest), gems.TotalCount() });
 			Assert.Equal(100, StageController.Instance.DropItemCounter.Count(DropCounterGUIController.DropItemType.Gold));
 			Assert.Equal("3", Object.FindObjectOfType<DropCounterGUIController>().GetComponentInChildren<UILabel>().text);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 
 			int clicks = 0;
 			var auto = LoadScene<BattleAutoButtonController>();
@@ -249,8 +250,9 @@ namespace PelraVan.Tests
 			guide.ShowSupportButton(BattleSupportTypeBit.BATTLE_SUCCESS, 0);
 			Assert.Equal("_tumblePrefab(Clone)", shown());
 			guide.ShowSupportButton(BattleSupportTypeBit.SUPPORT_JUST, 0, 0.5f);
+			Frames.Run(9);
 			Assert.Equal("_supportJustPrefab(Clone)", shown());
-			Frames.Run(20);
+			Frames.Run(11);
 			Assert.Equal("_tumblePrefab(Clone)", shown());
 			guide.HideSupportButton(BattleSupportTypeBit.TUMBLE, 0);
 			Assert.Equal("_battleSuccessPrefab(Clone)", shown());

@@ -263,6 +263,7 @@ namespace UnityEngine
 			foreach (var c in source.m_components.Skip(1))
 			{
 				var copy = (Component)MemberwiseCopy(c);
+				Fresh(copy);
 				copy.m_gameObject = clone;
 				clone.m_components.Add(copy);
 				map[c] = copy;
@@ -274,6 +275,18 @@ namespace UnityEngine
 				cc.transform.localPosition = child.localPosition;
 			}
 			return clone;
+		}
+
+		/// <summary>As Unity's copy: a field of the game's that is not serialized starts as in a new object.</summary>
+		static void Fresh(Component copy)
+		{
+			object fresh = null;
+			foreach (var f in Fields(copy.GetType()))
+			{
+				if (f.DeclaringType.Assembly == typeof(Frames).Assembly || f.IsStatic) continue;
+				if ((f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && !f.IsNotSerialized && !f.IsInitOnly) continue;
+				f.SetValue(copy, f.GetValue(fresh ?? (fresh = Activator.CreateInstance(copy.GetType(), true))));
+			}
 		}
 
 		static void ActivateTree(GameObject go)
