@@ -110,6 +110,7 @@ namespace PelraVan.Tests
 			Frames.Send(buttons[1], "OnClick", null);
 			Frames.Run(3);
 			Assert.True(manager.IsRetire);
+			Assert.Contains(Log, l => l.EndsWith("the team retires"));
 			Assert.Equal(turn + 1, manager.ActionController.Turn);
 
 			stage.IsScenarioPlaying = true;

@@ -106,7 +106,7 @@ namespace PelraVan.Battle
 				yield return null;
 			}
 			IsBattleStart = false;
-			Debug.Log(string.Format("[Battle] End after {0} turns: {1}", ActionController.Turn, units.PlayerUnits.Count > 0 ? "the team wins" : "the team is defeated"));
+			Debug.Log(string.Format("[Battle] End after {0} turns: {1}", ActionController.Turn, IsRetire ? "the team retires" : units.PlayerUnits.Count > 0 ? "the team wins" : "the team is defeated"));
 		}
 
 		/// <summary>
