@@ -184,6 +184,7 @@ namespace PelraVan.Tests
 			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 
 			int clicks = 0;
+			Tutorial.TutorialManager.SKIP_TUTORIAL = false;
 			var auto = LoadScene<BattleAutoButtonController>();
 			auto.Init(new EventDelegate(() => clicks++));
 			var button = auto.GetComponentInChildren<UIButton>();

@@ -6,6 +6,10 @@ namespace PelraVan
 	/// </summary>
 	public class Download
 	{
+		/// <summary>The launch screen's flags: a local CDN and test tiles.</summary>
+		public static bool _forceLocalCDN = false;
+		public static bool _forceTestTile = false;
+
 		public enum NextDownload
 		{
 			downloadPreRegist,

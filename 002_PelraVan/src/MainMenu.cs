@@ -8,6 +8,7 @@ namespace PelraVan
 	public class MainMenu : Singleton<MainMenu>
 	{
 		public TransitionManager TransitionManager { get; private set; }
+		public HeaderFooterGUI HeaderFooterGUI = new HeaderFooterGUI();
 
 		private void Awake()
 		{

@@ -11,6 +11,9 @@ namespace PelraVan
 	{
 		public bool InitComplete { get; private set; }
 
+		/// <summary>Set when a scene was opened from the launch screen.</summary>
+		public static bool _testSceneLaunch = false;
+
 		private void Start()
 		{
 			InitComplete = true;

@@ -8,7 +8,8 @@
 // StreamingAssets/AssetBundles/<bundle>/<asset>[.ext], loaded at once: a ScriptableObject is filled from
 // JSON; a Texture2D is a blank texture of the PNG's size; a component type is a blank GameObject
 // carrying that component, wired as the prefab would be, with the extra components that
-// <asset>.prefab names per serialized field ({"field": ["Type", ...]}).
+// <asset>.prefab names per serialized field ({"field": ["Type", ...]}). A bundle is also loaded as the
+// folder's files (GetLoadedAssetBundle), named "assets/<bundle's first folder>/<file path>" as they were built.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -21,6 +22,12 @@ using UnityEngine.SceneManagement;
 
 namespace AssetBundles
 {
+	public class LoadedAssetBundle
+	{
+		public AssetBundle m_AssetBundle;
+		public LoadedAssetBundle(AssetBundle assetBundle) { m_AssetBundle = assetBundle; }
+	}
+
 	public class AssetBundleLoadAssetOperation : IEnumerator
 	{
 		readonly UnityEngine.Object m_asset;
@@ -32,13 +39,49 @@ namespace AssetBundles
 		public void Reset() { }
 	}
 
+	public class AssetBundleLoadManifestOperation : AssetBundleLoadAssetOperation
+	{
+		internal AssetBundleLoadManifestOperation() : base(null) { }
+	}
+
+	public static class Utility
+	{
+		public static string GetPlatformName() { return "Android"; }
+	}
+
 	public static class AssetBundleManager
 	{
+		static readonly Dictionary<string, LoadedAssetBundle> s_loaded = new Dictionary<string, LoadedAssetBundle>();
+
+		public static void SetDevelopmentAssetBundleServer() { }
+
+		public static AssetBundleLoadManifestOperation Initialize() { return new AssetBundleLoadManifestOperation(); }
+
+		public static LoadedAssetBundle GetLoadedAssetBundle(string assetBundleName, out string error)
+		{
+			LoadedAssetBundle bundle;
+			error = s_loaded.TryGetValue(assetBundleName, out bundle) ? null : "AssetBundle " + assetBundleName + " is not loaded";
+			return bundle;
+		}
+
 		/// <summary>The version of the resources in use (the game's addition).</summary>
 		public static string BundleVersion = "";
 
 		public static AssetBundleLoadAssetOperation LoadAssetAsync(string assetBundleName, string assetName, Type type)
 		{
+			string bundleDir = Path.Combine(Path.Combine(Application.streamingAssetsPath, "AssetBundles"), assetBundleName ?? "");
+			if (assetBundleName != null && !s_loaded.ContainsKey(assetBundleName) && Directory.Exists(bundleDir))
+			{
+				var bundle = new AssetBundle { name = assetBundleName };
+				string prefix = "assets/" + assetBundleName.Split('/')[0] + "/";
+				foreach (var entry in Directory.GetFiles(bundleDir, "*", SearchOption.AllDirectories))
+				{
+					string rel = entry.Substring(bundleDir.Length + 1).Replace('\\', '/');
+					bundle.m_names.Add(prefix + rel);
+					bundle.m_assets.Add(new TextAsset { name = Path.GetFileName(rel), bytes = File.ReadAllBytes(entry) });
+				}
+				s_loaded[assetBundleName] = new LoadedAssetBundle(bundle);
+			}
 			if (type != typeof(GameObject))
 			{
 				string dir = Path.Combine(Path.Combine(Application.streamingAssetsPath, "AssetBundles"), assetBundleName);
@@ -125,6 +168,6 @@ namespace AssetBundles
 			return c;
 		}
 
-		public static void UnloadAssetBundle(string assetBundleName) { }
+		public static void UnloadAssetBundle(string assetBundleName) { s_loaded.Remove(assetBundleName); }
 	}
 }

@@ -53,9 +53,14 @@ namespace PelraVan.Tutorial
 			get { return _nowProgress; }
 		}
 
+		public int Progress
+		{
+			get { return (int)_nowProgress; }
+		}
+
 		public bool IsTutorialEnd
 		{
-			get { return DISABLE_TUTORIAL || _nowProgress >= TutorialProgress.End; }
+			get { return DISABLE_TUTORIAL || SKIP_TUTORIAL || _nowProgress >= TutorialProgress.End; }
 		}
 
 		public bool IsTutorial_0
