@@ -44,6 +44,9 @@ namespace PelraVan
 			var manager = gameObject.AddComponent<BattleManager>();
 			manager.TargetManager = _targetManager;
 			manager.BattleGUI = _battleGUI;
+			// The battle's display: a damage popup of each kind for each unit at once, and the supports' combo.
+			yield return StartCoroutine(Singleton<GUI.Root>.Instance.CreateGUIByBundle<GUI.DamageGUI>(gui => { gui.PreLoadPopups(units.Units.Count); manager.DamageGUI = gui; }, "gui/battle/scenes", false));
+			yield return StartCoroutine(Singleton<GUI.Root>.Instance.CreateGUIByBundle<GUI.Combo>(gui => gui.SetComboManager(manager.SupportManager), "gui/battle/scenes", false));
 			manager.BattleStart();
 		}
 
@@ -81,7 +84,6 @@ namespace PelraVan
 		public static bool IsHost { get { return UsrData.BattlePlayData.PlayMode != MultiMode.Client; } }
 
 		public void BattleGameover() { BattleEnd("game over"); }
-		public void BattleRetire() { BattleEnd("retired"); }
 		public void BattleResult() { BattleEnd("the team wins"); }
 		public void OnHostDisconnect() { BattleEnd("the host left"); }
 		public void OnPhotonDisconnect() { Debug.Log("[Battle] Disconnected from the session"); }
@@ -97,5 +99,16 @@ namespace PelraVan
 				Destroy(Singleton<BattleManager>.Instance);
 			}
 		}
+
+		// What the battle's display reads: the stage now, its pause menu, and giving up.
+		public static bool IsOnline { get; set; }
+		public bool IsScenarioPlaying { get; set; }
+		public bool IsGameClear { get { return Singleton<BattleManager>.ExistInstance && Singleton<BattleManager>.Instance.IsGameClear; } }
+		public QuestMenuDialogController QuestMenuDialogController { get { return _questMenuDialogController; } }
+		[SerializeField]
+		QuestMenuDialogController _questMenuDialogController = null;
+
+		/// <summary>Gives the battle up: its turns stop and it ends as retired.</summary>
+		public void BattleRetire() { Singleton<BattleManager>.Instance.Retire(); }
 	}
 }

@@ -15,9 +15,17 @@ namespace PelraVan
 	{
 		private GameObject common;
 
+		public string Title { get; private set; }
+		public string Text { get; private set; }
+		public ButtonParam[] Buttons { get; private set; }
+		public bool IsOpen { get { return common != null; } }
+
 		public void Show(string title, string text, params ButtonParam[] buttons)
 		{
 			Close();
+			Title = title;
+			Text = text;
+			Buttons = buttons;
 			common = new GameObject("CommonDialog");
 			common.transform.SetParent(transform, false);
 			common.AddComponent<UILabel>().text = text;
@@ -61,24 +69,6 @@ namespace PelraVan
 			}
 		}
 
-		/// <summary>
-		/// Shows or hides a dialog's GUI, loading it first when it is not loaded.
-		/// </summary>
-		public void Show<T>(bool show) where T : MonoBehaviour
-		{
-			T gui = GetComponentInChildren<T>(true);
-			if (gui == null) {
-				StartCoroutine(Load<T>(loaded => loaded.gameObject.SetActive(show)));
-				return;
-			}
-			gui.gameObject.SetActive(show);
-		}
-
-		public void Close<T>(Action callback, bool immediate) where T : MonoBehaviour
-		{
-			Close<T>(callback);
-		}
-
 		public void UnLoad<T>(Action callback = null) where T : MonoBehaviour
 		{
 			T dialog = GetComponentInChildren<T>(true);
@@ -87,6 +77,68 @@ namespace PelraVan
 			}
 			if (callback != null) {
 				callback();
+			}
+		}
+
+		/// <summary>
+		/// The panel behind a screen dialog shown with it; a tap on it runs the dialog's back button.
+		/// </summary>
+		public class BackPanelGUI
+		{
+			public UIEventListener EventListener { get; set; }
+		}
+
+		private BackPanelGUI backPanel;
+
+		public BackPanelGUI BackPanel {
+			get {
+				if (backPanel == null) {
+					GameObject panel = new GameObject("BackPanel");
+					panel.transform.SetParent(transform, false);
+					panel.SetActive(false);
+					backPanel = new BackPanelGUI { EventListener = panel.AddComponent<UIEventListener>() };
+				}
+				return backPanel;
+			}
+		}
+
+		/// <summary>
+		/// Shows a dialog's GUI (loaded first when it is not) with the back panel behind it when asked;
+		/// a screen dialog (GUI.Dialog.Base) plays its own show, and a tap on the panel runs its back button.
+		/// </summary>
+		public void Show<T>(bool useBackPanel) where T : MonoBehaviour
+		{
+			T gui = GetComponentInChildren<T>(true);
+			if (gui == null) {
+				StartCoroutine(Load<T>(loaded => Show<T>(useBackPanel)));
+				return;
+			}
+			gui.gameObject.SetActive(true);
+			GUI.Dialog.Base dialog = gui as GUI.Dialog.Base;
+			if (dialog != null) {
+				dialog.Show(0);
+			}
+			BackPanel.EventListener.gameObject.SetActive(useBackPanel);
+			if (useBackPanel && dialog != null) {
+				BackPanel.EventListener.onClick = go => dialog.BackButtonEvent();
+			}
+		}
+
+		/// <summary>
+		/// Closes the dialog (a screen dialog through its own Close); the back panel goes too unless kept.
+		/// </summary>
+		public void Close<T>(Action callback, bool keepBackPanel) where T : MonoBehaviour
+		{
+			T gui = GetComponentInChildren<T>(true);
+			BackPanel.EventListener.gameObject.SetActive(keepBackPanel);
+			GUI.Dialog.Base dialog = gui as GUI.Dialog.Base;
+			if (dialog != null) {
+				dialog.Close(callback);
+			} else if (callback != null) {
+				callback();
+			}
+			if (gui != null) {
+				gui.gameObject.SetActive(false);
 			}
 		}
 	}

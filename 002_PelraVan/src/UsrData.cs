@@ -165,6 +165,7 @@ namespace PelraVan
 			Save("user_tutorial_2.json", new IdList { ids = new int[] { progress } });
 		}
 
+		/// <summary>The saved progress, or defaultProgress while none is saved.</summary>
 		public static int loadTutorialProgressV2(int defaultProgress = 0)
 		{
 			string path = GetUserDataPath("user_tutorial_2.json");

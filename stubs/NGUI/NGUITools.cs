@@ -1,4 +1,4 @@
-// Stand-in for NGUI's NGUITools: AddChild copies a prefab under a parent.
+// Stand-in for NGUI's NGUITools: AddChild copies a prefab under a parent; SetActive switches an object.
 using UnityEngine;
 
 public static class NGUITools
@@ -7,6 +7,10 @@ public static class NGUITools
 	{
 		var go = Object.Instantiate(prefab);
 		go.transform.SetParent(parent.transform, false);
+		go.transform.localPosition = Vector3.zero;
+		go.layer = parent.layer;
 		return go;
 	}
+
+	public static void SetActive(GameObject go, bool state) { go.SetActive(state); }
 }

@@ -5,4 +5,5 @@ public class UISlider : MonoBehaviour
 {
 	float m_value;
 	public float value { get { return m_value; } set { m_value = Mathf.Clamp01(value); } }
+	public UIWidget foregroundWidget;
 }

@@ -11,8 +11,8 @@ public class UITweener : MonoBehaviour
 	public List<EventDelegate> onFinished = new List<EventDelegate>();
 	float m_factor;
 	int m_direction = 1;
-	public AnimationCurve animationCurve;
 
+	public AnimationCurve animationCurve;
 	public float tweenFactor { get { return m_factor; } set { m_factor = Mathf.Clamp01(value); OnUpdate(animationCurve != null ? animationCurve.Evaluate(m_factor) : m_factor); } }
 	public void SetOnFinished(EventDelegate.Callback del) { EventDelegate.Set(onFinished, del); }
 	public virtual void SetStartToCurrentValue() { }

@@ -63,9 +63,13 @@ namespace UnityEngine
 
 		public static int FrameCount { get; private set; }
 
+		/// <summary>A coroutine that ran during a frame waits for the next frame; one started between frames runs in the next.</summary>
+		static bool s_inStep;
+
 		/// <summary>Runs one frame: pending loads, Start, Update, coroutines, LateUpdate, OnGUI, end of frame.</summary>
 		public static void Step()
 		{
+			s_inStep = true;
 			while (Pending.Count > 0) Pending.Dequeue()();
 			var behaviours = Live().ToArray();
 			foreach (var b in behaviours) if (Runs(b)) StartIfNeeded(b);
@@ -77,6 +81,7 @@ namespace UnityEngine
 			RunCoroutines(true);
 			Time.Advance();
 			FrameCount++;
+			s_inStep = false;
 		}
 
 		public static void Run(int frames) { for (int i = 0; i < frames; i++) Step(); }
@@ -87,6 +92,7 @@ namespace UnityEngine
 			foreach (var go in GameObject.s_all.ToArray()) go.DestroyAll();
 			s_coroutines.Clear();
 			Pending.Clear();
+			s_inStep = false;
 			Time.Reset();
 			Random.Reset();
 			Input.touchCount = 0;
@@ -212,7 +218,7 @@ namespace UnityEngine
 		static void Advance(Coroutine co, bool resumed)
 		{
 			co.Waiting = null;
-			co.Frame = FrameCount;
+			co.Frame = s_inStep ? FrameCount : -1;
 			while (co.Stack.Count > 0)
 			{
 				var top = co.Stack.Peek();
@@ -268,6 +274,7 @@ namespace UnityEngine
 			foreach (var c in source.m_components.Skip(1))
 			{
 				var copy = (Component)MemberwiseCopy(c);
+				Fresh(copy);
 				copy.m_gameObject = clone;
 				clone.m_components.Add(copy);
 				map[c] = copy;
@@ -279,6 +286,18 @@ namespace UnityEngine
 				cc.transform.localPosition = child.localPosition;
 			}
 			return clone;
+		}
+
+		/// <summary>As Unity's copy: a field of the game's that is not serialized starts as in a new object.</summary>
+		static void Fresh(Component copy)
+		{
+			object fresh = null;
+			foreach (var f in Fields(copy.GetType()))
+			{
+				if (f.DeclaringType.Assembly == typeof(Frames).Assembly || f.IsStatic) continue;
+				if ((f.IsPublic || f.IsDefined(typeof(SerializeField), true)) && !f.IsNotSerialized && !f.IsInitOnly) continue;
+				f.SetValue(copy, f.GetValue(fresh ?? (fresh = Activator.CreateInstance(copy.GetType(), true))));
+			}
 		}
 
 		static void ActivateTree(GameObject go)
@@ -343,7 +362,18 @@ namespace UnityEngine
 				if (f.IsInitOnly || f.IsNotSerialized || f.GetValue(c) != null) continue;
 				if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) continue;
 				var t = f.FieldType;
-				if (t.IsArray && (IsReference(t.GetElementType()) || t.GetElementType().IsSerializable)) f.SetValue(c, Array.CreateInstance(t.GetElementType(), 0));
+				var shape = Shape(c, f);
+				var same = (shape as string ?? "").StartsWith("=") ? Fields(c.GetType()).First(x => x.Name == ((string)shape).Substring(1)).GetValue(c) : null;
+				if (t.IsArray)
+				{
+					var e = t.GetElementType();
+					var names = shape as Newtonsoft.Json.Linq.JArray;
+					var arr = Array.CreateInstance(e, same != null ? 1 : names != null ? names.Count : shape is long && IsReference(e) ? (int)(long)shape : 0);
+					for (int i = 0; i < arr.Length; i++) arr.SetValue(same ?? (names != null ? Carrying((string)names[i], e, f.Name + i, c.transform, depth) : Blank(e, f.Name + i, c.transform, depth)), i);
+					f.SetValue(c, arr);
+				}
+				else if (same != null) f.SetValue(c, same);
+				else if (shape is string) f.SetValue(c, Carrying((string)shape, t, f.Name, c.transform, depth));
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsReference(t.GetGenericArguments()[0])) f.SetValue(c, Activator.CreateInstance(t));
 				else if (IsReference(t))
 				{
@@ -351,7 +381,40 @@ namespace UnityEngine
 					var prefab = PrefabComponent(c.GetType().Name, f.Name);
 					if (prefab != null) CreateWired(f.GetValue(c) as GameObject ?? ((Component)f.GetValue(c)).gameObject, prefab);
 				}
+				else if (t == typeof(AnimationCurve)) f.SetValue(c, AnimationCurve.Linear(0, 0, 1, 1));
 			}
+		}
+
+		static Dictionary<string, object> s_shapes;
+
+		/// <summary>
+		/// The prefab's shape where a blank would not do (StreamingAssets/Prefabs.json, keys "Class.field"):
+		/// a number is an array's length, a name the component a field's object carries (a list of names: one
+		/// object each), "=field" the same object as that field; "Class" alone lists the root's other components.
+		/// </summary>
+		static Dictionary<string, object> Shapes
+		{
+			get
+			{
+				if (s_shapes != null) return s_shapes;
+				var path = System.IO.Path.Combine(Application.streamingAssetsPath, "Prefabs.json");
+				return s_shapes = System.IO.File.Exists(path) ? Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, object>>(System.IO.File.ReadAllText(path)) : new Dictionary<string, object>();
+			}
+		}
+
+		static object Shape(Component c, FieldInfo f)
+		{
+			object v;
+			return Shapes.TryGetValue(c.GetType().Name + "." + f.Name, out v) ? v : null;
+		}
+
+		static Type Named(string name) { return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == name); }
+
+		/// <summary>A blank object carrying the named component, as the field's type (the object or the component).</summary>
+		static object Carrying(string component, Type t, string name, Transform parent, int depth)
+		{
+			var b = (Component)Blank(AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == component && (t == typeof(GameObject) ? typeof(Component) : t).IsAssignableFrom(x)), name, parent, depth);
+			return t == typeof(GameObject) ? (object)b.gameObject : b;
 		}
 
 		/// <summary>
@@ -395,6 +458,9 @@ namespace UnityEngine
 			go.m_components.Add(c);
 			Wire(c, 4);
 			if (go.activeInHierarchy) Awaken(c);
+			object others;
+			if (Shapes.TryGetValue(type.Name, out others))
+				foreach (string name in (Newtonsoft.Json.Linq.JArray)others) go.AddComponent(Named(name));
 			return c;
 		}
 	}

@@ -56,6 +56,9 @@ namespace PelraVan.Battle
 			foreach (var p in popups) {
 				Debug.Log(string.Format("[Popup] {0} {1} (compatibility {2})", p.type, p.number, p.compatibility));
 			}
+			if (DamageGUI != null) {
+				DamageGUI.SpawnPopup(null, popups);
+			}
 		}
 
 		public void ShowTutorialDialog(int id)
@@ -70,7 +73,10 @@ namespace PelraVan.Battle
 			BattleUnitController units = StageController.Instance.BattleUnitController;
 			// The first turn begins on the frame after the start.
 			yield return null;
-			while (units.PlayerUnits.Count > 0 && units.EnemyUnits.Count > 0) {
+			while (units.PlayerUnits.Count > 0 && units.EnemyUnits.Count > 0 && !IsRetire) {
+				while (StageController.Instance.Pause) {
+					yield return null;
+				}
 				ActionController.Turn++;
 				Debug.Log("[Battle] Turn " + ActionController.Turn);
 				foreach (var unit in units.Units.Values.ToList()) {
@@ -100,7 +106,7 @@ namespace PelraVan.Battle
 				yield return null;
 			}
 			IsBattleStart = false;
-			Debug.Log(string.Format("[Battle] End after {0} turns: {1}", ActionController.Turn, units.PlayerUnits.Count > 0 ? "the team wins" : "the team is defeated"));
+			Debug.Log(string.Format("[Battle] End after {0} turns: {1}", ActionController.Turn, IsRetire ? "the team retires" : units.PlayerUnits.Count > 0 ? "the team wins" : "the team is defeated"));
 		}
 
 		/// <summary>
@@ -174,5 +180,13 @@ namespace PelraVan.Battle
 
 		SupportManager _supportManager;
 		readonly GemManager _gemManager = new GemManager();
+
+		// What the battle's display reads: how the battle stands, the supports' combo, and giving it up.
+		public GUI.DamageGUI DamageGUI { get; set; }
+		public bool IsRetire { get; private set; }
+		public bool IsGameOver { get { return !IsBattleStart && ActionController != null && !IsRetire && StageController.Instance.BattleUnitController.PlayerUnits.Count == 0; } }
+		public bool IsHalfWayGameOver { get { return IsBattleStart && StageController.Instance.BattleUnitController.PlayerUnits.Count == 0; } }
+		public bool IsGameClear { get { return ActionController != null && StageController.Instance.BattleUnitController.EnemyUnits.Count == 0; } }
+		public void Retire() { IsRetire = true; Debug.Log("[Battle] Retire"); }
 	}
 }

@@ -53,6 +53,11 @@ namespace PelraVan.Tutorial
 			get { return _nowProgress; }
 		}
 
+		public int Progress
+		{
+			get { return (int)_nowProgress; }
+		}
+
 		public bool IsTutorialEnd
 		{
 			get { return DISABLE_TUTORIAL || SKIP_TUTORIAL || _nowProgress >= TutorialProgress.End; }

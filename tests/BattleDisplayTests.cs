@@ -1,0 +1,282 @@
+using System.Linq;
+using PelraVan.Battle;
+using PelraVan.GUI;
+using PelraVan.GUI.Dialog;
+using PelraVan.ActionSelect;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+namespace PelraVan.Tests
+{
+	public class BattleDisplayTests : Game
+	{
+		[Fact]
+		public void Widgets_slider_gauge_rolls_switcher_cross_fades_shadow_fades_and_stays_grounded()
+		{
+			var gauge = LoadScene<SliderGaugeController>();
+			int finished = 0;
+			gauge.OnFinished = () => finished++;
+			gauge.MaxNumber = 200;
+			gauge.NowNumber = 1;
+			Frames.Run(40);
+			var slider = gauge.GetComponentInChildren<UISlider>();
+			Assert.Equal(0.01f, slider.value);
+			Assert.Equal(1, gauge.MovingNumber);
+			Assert.Equal(1, finished);
+
+			var switcher = LoadScene<LowerStatusSwitcher>();
+			var fades = switcher.GetComponentsInChildren<TweenAlpha>(true);
+			Frames.Send(switcher.GetComponentInChildren<UIEventTrigger>(), "OnClick", null);
+			Frames.Run(40);
+			Assert.False(switcher.IsMainStatus);
+			Assert.Equal(new[] { 0f, 1f }, new[] { fades[0].tweenFactor, fades[1].tweenFactor });
+
+			var shadow = LoadScene<shadow>();
+			var ground = new GameObject("unit");
+			ground.transform.position = new Vector3(0, 2, 0);
+			shadow.transform.SetParent(ground.transform);
+			shadow.transform.position = new Vector3(1, 3, 0);
+			shadow.hide();
+			Frames.Run(20);
+			Assert.Equal(0f, shadow.color.a);
+			Assert.Equal(0f, shadow.transform.position.y);
+			shadow.show(0f);
+			Assert.Equal(1f, shadow.color.a);
+		}
+
+		[Fact]
+		public void Damage_popups_pool_per_type_colour_by_compatibility_and_call_back_once_all_end()
+		{
+			AudioDevice.Reset();
+			DamageGUI gui = null;
+			var root = Singleton<Root>.Instance;
+			root.StartCoroutine(root.CreateGUIByBundle<DamageGUI>(g => gui = g, "gui/battle/scenes", false));
+			gui.PreLoadPopups(1);
+			gui.SpawnPopup(DamageGUI.Type.DAMAGE_ENEMY, new Vector2(10, 20), 120, 150);
+			gui.SpawnPopup(DamageGUI.Type.DAMAGE_ENEMY, Vector2.zero, 5, 100);
+			Assert.Contains("Warning: 同時に出せるポップアップ上限数を超えたため呼び出し無効", Log);
+			var popup = gui.GetComponentsInChildren<DamagePopup>().Single(p => p.name.EndsWith("(3)"));
+			var labels = popup.GetComponentsInChildren<UILabel>(true);
+			Assert.Equal(new[] { false, true, false }, labels.Take(3).Select(l => l.enabled));
+			Assert.Equal("120", labels[1].text);
+			Assert.Equal(new Vector3(10, 20, 0), popup.transform.localPosition);
+			Assert.Empty(AudioDevice.Played);
+
+			int done = 0;
+			gui.SpawnPopup(() => done++, new DamageGUI.PopupParam(DamageGUI.Type.DAMAGE_CRITICAL_PLAYER, Vector2.zero, 7, 50));
+			Assert.Equal(new[] { "PlaySE SE_505" }, AudioDevice.Played);
+			Assert.Equal(2, gui.ActiveCount);
+			Frames.Run(20);
+			Assert.Equal(0, done);
+			Frames.Run(20);
+			Assert.Equal(1, done);
+			Assert.Equal(0, gui.ActiveCount);
+			gui.SpawnPopup(DamageGUI.Type.DAMAGE_ENEMY, Vector2.zero, 8, 80);
+			Assert.Equal(new[] { false, false, true }, labels.Take(3).Select(l => l.enabled));
+
+			LoadScene<BattleStage>();
+			Frames.Run(2);
+			Assert.Equal(Log.Count(l => l.StartsWith("Log: [Popup]")) - Log.Count(l => l.Contains("上限数")) + 1, Object.FindObjectOfType<DamageGUI>().ActiveCount);
+
+			LoadScene<DamageGUITest2>();
+			Frames.Run(100);
+			Assert.InRange(Object.FindObjectOfType<DamageGUI>().ActiveCount, 1, 3);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception") || l.StartsWith("Error"));
+		}
+
+		[Fact]
+		public void Pause_stops_the_turns_not_online_nor_over_a_scenario_or_a_clear_and_retires_through_the_stage()
+		{
+			var stage = LoadScene<BattleStage>();
+			var pause = new GameObject("pause").AddComponent<PauseMenu>();
+			var menu = stage.QuestMenuDialogController;
+			var buttons = menu.GetComponentsInChildren<UIButton>(true);
+			var manager = Singleton<BattleManager>.Instance;
+			pause.OnPause();
+			int turn = manager.ActionController.Turn;
+			Frames.Run(5);
+			Assert.True(GameTimer.pause);
+			Assert.Equal(turn, manager.ActionController.Turn);
+			Assert.True(menu.transform.Find("_content").gameObject.activeSelf);
+			Frames.Send(buttons[0], "OnClick", null);
+			Assert.False(StageController.Instance.Pause || GameTimer.pause);
+			Assert.False(menu.transform.Find("_content").gameObject.activeSelf);
+
+			BattleStage.IsOnline = true;
+			pause.OnPause();
+			BattleStage.IsOnline = false;
+			Assert.False(StageController.Instance.Pause);
+			Frames.Send(buttons[1], "OnClick", null);
+			Frames.Run(3);
+			Assert.True(manager.IsRetire);
+			Assert.Contains(Log, l => l.EndsWith("the team retires"));
+			Assert.Equal(turn + 1, manager.ActionController.Turn);
+
+			stage.IsScenarioPlaying = true;
+			pause.Close();
+			pause.OnPause();
+			Assert.False(GameTimer.pause);
+			stage.IsScenarioPlaying = false;
+			LoadScene<BattleStage>();
+			Frames.Run(10);
+			Assert.True(BattleStage.Instance.IsGameClear);
+			pause.OnPause();
+			Assert.False(GameTimer.pause);
+		}
+
+		[Fact]
+		public void Action_menu_loads_shows_for_a_unit_goes_back_and_hides_and_a_column_keeps_its_states()
+		{
+			var column = LoadScene<ActionCollumn>();
+			int clicked = 0;
+			var attack = new ActionCollumn.ActionTypeEvent(ActionType.Attack, c => clicked++, true, true);
+			column.Init(new ActionCollumn.Param(1, attack, null, null, true));
+			Frames.Send(column.GetComponentInChildren<UIEventTrigger>(), "OnClick", null);
+			Assert.Equal(1, clicked);
+			Assert.True(column.PossibleSelect && column.IsSelect && column.SelectGrayed);
+			Assert.True(column.transform.Find("_grayedContent").gameObject.activeSelf);
+			Assert.Equal("Attack", column.GetComponentInChildren<UISprite>().spriteName);
+			column.Setup(new ActionCollumn.Param(2, new ActionCollumn.ActionTypeEvent(ActionType.None, null, false, false), null, null, false));
+			Assert.False(column.PossibleSelect);
+			Assert.True(column.transform.Find("_noneContent").gameObject.activeSelf);
+			column.Setup(new ActionCollumn.Param(1, attack, null, null, false));
+			Assert.True(column.PossibleSelect);
+			Assert.False(column.transform.Find("_noneContent").gameObject.activeSelf || column.transform.Find("_selectedContent").gameObject.activeSelf);
+
+			LoadScene<BattleStage>();
+			var unit = StageController.Instance.BattleUnitController.GetUnitBase(UnitIndex.Player1);
+			var showData = BattleActionListUtility.GetShowData(new ActionSelectMenuData { PlayerUnit = unit }, null, null, null);
+			Assert.Equal(new[] { ActionType.Attack, ActionType.Defence, ActionType.Rest, ActionType.Charge, ActionType.Skill }, showData.ActionTypeList);
+			Assert.Equal(ActionWindowShowType.BeforeSelect, showData.GetShowWindowType());
+
+			var controller = new GameObject("menu").AddComponent<ActionMenuDialogController>();
+			controller.StartCoroutine(controller.Load());
+			Frames.Step();
+			int back = 0, closed = 0;
+			controller.Show(unit, null, c => { }, () => closed++, () => back++);
+			var dialog = Singleton<Dialog>.Instance.GetComponentInChildren<ActionMenuDialog>();
+			Assert.True(dialog.gameObject.activeSelf);
+			Assert.False(dialog.transform.Find("multiMark").gameObject.activeSelf);
+			Frames.Send(dialog.GetComponentInChildren<UIButton>(), "OnClick", null);
+			Frames.Send(Singleton<Dialog>.Instance.BackPanel.EventListener, "OnClick", null);
+			Assert.Equal(2, back);
+			controller.Hide();
+			Assert.Equal(1, closed);
+			Assert.False(dialog.gameObject.activeSelf || Singleton<Dialog>.Instance.BackPanel.EventListener.gameObject.activeSelf);
+		}
+
+		[Fact]
+		public void HUD_follows_the_team_hp_and_the_drops_and_the_auto_button_waits_for_the_tutorial_end()
+		{
+			LoadScene<BattleStage>();
+			SceneManager.LoadScene("PlayerHPGauge", LoadSceneMode.Additive);
+			SceneManager.LoadScene("DropCounterGUIController", LoadSceneMode.Additive);
+			Frames.Run(60);
+			var team = StageController.Instance.PlayerHPController;
+			var hp = Object.FindObjectOfType<PlayerHPGauge>().GetComponentsInChildren<UILabel>();
+			Assert.Equal(new[] { team.NowHp.ToString(), team.MaxHp.ToString() }, new[] { hp[0].text, hp[1].text });
+			Assert.True(team.NowHp < team.MaxHp);
+			var gems = StageController.Instance.GemCounter;
+			Assert.Equal(new[] { 2, 1, 3 }, new[] { gems.Count(Gem.GemType.Fire), gems.Count(Gem.GemType.Forest), gems.TotalCount() });
+			Assert.Equal(100, StageController.Instance.DropItemCounter.Count(DropCounterGUIController.DropItemType.Gold));
+			Assert.Equal("3", Object.FindObjectOfType<DropCounterGUIController>().GetComponentInChildren<UILabel>().text);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
+
+			int clicks = 0;
+			Tutorial.TutorialManager.SKIP_TUTORIAL = false;
+			var auto = LoadScene<BattleAutoButtonController>();
+			auto.Init(new EventDelegate(() => clicks++));
+			var button = auto.GetComponentInChildren<UIButton>();
+			Frames.Send(button, "OnClick", null);
+			Assert.Equal(0, clicks);
+			Tutorial.TutorialManager.DISABLE_TUTORIAL = true;
+			try {
+				auto = LoadScene<BattleAutoButtonController>();
+				auto.Init(new EventDelegate(() => clicks++));
+				Frames.Send(auto.GetComponentInChildren<UIButton>(), "OnClick", null);
+				Assert.Equal(1, clicks);
+			} finally {
+				Tutorial.TutorialManager.DISABLE_TUTORIAL = false;
+			}
+		}
+
+		[Fact]
+		public void Combo_counts_the_supports_with_milestone_effects_by_tier_and_shows_99_from_100_up()
+		{
+			MstData.FromAssetBundles().MoveNext();
+			Combo combo = null;
+			var root = Singleton<Root>.Instance;
+			root.StartCoroutine(root.CreateGUIByBundle<Combo>(g => combo = g, "gui/battle/scenes", false));
+			Frames.Step();
+			var supports = new SupportManager();
+			combo.SetComboManager(supports);
+			var effect = combo.transform.Find("textEffectAnim").gameObject;
+			var particles = combo.GetComponentsInChildren<ParticleSystem>(true).Skip(1).ToArray();
+			System.Func<int, string> digits = tier => combo.transform.Find("textEffectLabel10" + tier).GetComponent<UILabel>().text + combo.transform.Find("textEffectLabel01" + tier).GetComponent<UILabel>().text;
+			supports.reciveSupport(true, true, UnitIndex.Player1, false);
+			Assert.True(effect.activeSelf && particles[0].isPlaying);
+			Assert.Equal("1", digits(0));
+			for (int i = 2; i <= 9; i++) supports.reciveSupport(true, true, UnitIndex.Player1, false);
+			Assert.Equal("1", digits(0));
+			Assert.Equal("9", combo.transform.Find("number").GetComponent<UILabel>().text);
+			supports.reciveSupport(true, true, UnitIndex.Player1, false);
+			Assert.Equal("10", digits(0));
+			for (int i = 11; i <= 30; i++) supports.reciveSupport(true, true, UnitIndex.Player1, false);
+			Assert.True(particles[1].isPlaying && !particles[2].isPlaying);
+			Assert.Equal("30", digits(1));
+			for (int i = 31; i <= 100; i++) supports.reciveSupport(true, true, UnitIndex.Player1, false);
+			Assert.Equal("99", digits(2));
+			Assert.True(combo.transform.Find("comboObject").gameObject.activeSelf);
+			supports.reciveSupport(false, true, UnitIndex.Player1, false);
+			Assert.False(combo.transform.Find("comboObject").gameObject.activeSelf);
+
+			var gauge = combo.GetComponentInChildren<ComboTimeLimitGauge>();
+			gauge.Max = 3f;
+			gauge.Now = 1.5f;
+			Assert.Equal(0.5f, gauge.GetComponentInChildren<UISlider>().value);
+		}
+
+		[Fact]
+		public void Support_balloons_show_the_highest_entry_and_time_out_and_the_guides_follow_totter_and_tumble()
+		{
+			LoadScene<BattleStage>();
+			SceneManager.LoadScene("OperationGuideGUI", LoadSceneMode.Additive);
+			Frames.Step();
+			var guide = Object.FindObjectOfType<OperationGuideGUI>();
+			var units = StageController.Instance.BattleUnitController;
+			guide.Setup(units.PlayerUnits.Values.Select(u => u.UnitController).ToArray());
+			var balloon = guide.GetComponentsInChildren<BattleSupportBalloonManager>().First(b => b.name == "_balloonPrefab(Clone)");
+			System.Func<string> shown = () => string.Join(",", balloon.transform.Find("_buttonNode").GetComponentsInChildren<SupportControlButton>().Select(b => b.name));
+			guide.ShowSupportButton(BattleSupportTypeBit.TUMBLE, 0);
+			guide.ShowSupportButton(BattleSupportTypeBit.BATTLE_SUCCESS, 0);
+			Assert.Equal("_tumblePrefab(Clone)", shown());
+			guide.ShowSupportButton(BattleSupportTypeBit.SUPPORT_JUST, 0, 0.5f);
+			Frames.Run(9);
+			Assert.Equal("_supportJustPrefab(Clone)", shown());
+			Frames.Run(11);
+			Assert.Equal("_tumblePrefab(Clone)", shown());
+			guide.HideSupportButton(BattleSupportTypeBit.TUMBLE, 0);
+			Assert.Equal("_battleSuccessPrefab(Clone)", shown());
+			guide.NoneSupportButtons();
+			Assert.Equal("_nonePrefabs(Clone)", shown());
+
+			var p1 = units.GetUnitBase(UnitIndex.Player1);
+			var tap = guide.transform.Find("TapGuides0").gameObject;
+			var swipe = guide.transform.Find("SwipeGuides0").gameObject;
+			guide.ShowGuide(p1, StatusAilment.Type.Totter);
+			Assert.True(swipe.activeSelf && swipe.GetComponent<TweenAlpha>().enabled);
+			Assert.Equal(p1.UnitController.transform.position.x, swipe.transform.localPosition.x);
+			p1.StatusAilmentController.Add(new StatusAilment(StatusAilment.Type.Tumble, StatusAilment.PeriodType.Turn, 2));
+			tap.GetComponent<TweenAlpha>().tweenFactor = 1f;
+			guide.ShowGuide(p1, StatusAilment.Type.Tumble);
+			Assert.True(tap.activeSelf && !swipe.activeSelf);
+			Assert.Equal(0f, tap.GetComponent<TweenAlpha>().tweenFactor);
+			Assert.Equal("_tumblePrefab(Clone)", shown());
+			p1.StatusAilmentController.Remove(a => a.Param.Type == StatusAilment.Type.Tumble);
+			Frames.Step();
+			Assert.False(tap.activeSelf);
+			Assert.Equal("_nonePrefabs(Clone)", shown());
+		}
+	}
+}
