@@ -264,6 +264,22 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void MonsterStatus_shows_an_empty_slot_or_the_monsters_cost_temperament_and_colour()
+		{
+			var status = LoadScene<MonsterStatus>();
+			status.MonsterStatusUpdate(new UserMonsterData());
+			Assert.False(status.transform.Find("status").gameObject.activeSelf);
+			Assert.True(status.transform.Find("unSelected").gameObject.activeSelf);
+			var monster = UserMonsterData.CreateData(1, 1);
+			status.MonsterStatusUpdate(monster);
+			Assert.True(status.transform.Find("status").gameObject.activeSelf);
+			Assert.False(status.transform.Find("unSelected").gameObject.activeSelf);
+			Assert.Equal("5", status.transform.Find("cost").GetComponent<UILabel>().text);
+			Assert.Equal(monster.Temperament.ToString(), status.transform.Find("temperament").GetComponent<UISprite>().spriteName);
+			Assert.Equal((Color)FormationGUI.FormationBaseColor[(int)monster.Attribute], status.transform.Find("baseColor").GetComponent<UISprite>().color);
+		}
+
+		[Fact]
 		public void MonsterIconEvolution_marks_low_charisma_keeps_not_selectable_over_selected_and_passes_taps_on()
 		{
 			var evolution = LoadScene<PelraVan.CommonList.MonsterIconEvolution>();
