@@ -31,6 +31,24 @@ namespace PelraVan.Tests
 			return GameObject.Find(typeof(T).Name).GetComponent<T>();
 		}
 
+		protected static int FreePort()
+		{
+			var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			probe.Start();
+			int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			return port;
+		}
+
+		/// <summary>The game server's stand-in on a free port, WebAPI pointed at it as the launch settings would.</summary>
+		protected static GameServer.Server StartServer()
+		{
+			int port = FreePort();
+			WebAPI.APIENDPOINT = "http://127.0.0.1:" + port + "/api/";
+			WebAPI.CryptEnabled = false;
+			return new GameServer.Server(port).Start();
+		}
+
 		public void Dispose()
 		{
 			Application.logMessageReceived -= OnLog;

@@ -45,17 +45,6 @@ namespace PelraVan.Tests
 			Assert.Equal(new[] { "dialog1" }, ran);
 		}
 
-		static GameServer.Server StartServer()
-		{
-			var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			WebAPI.APIENDPOINT = "http://127.0.0.1:" + port + "/api/";
-			WebAPI.CryptEnabled = false;
-			return new GameServer.Server(port).Start();
-		}
-
 		static void RunUntil(Func<bool> done)
 		{
 			for (int i = 0; i < 500 && !done(); i++) { Frames.Step(); System.Threading.Thread.Sleep(10); }

@@ -17,18 +17,12 @@ namespace PelraVan.Tests
 
 		static string Label(Component root, string path) { return root.transform.Find(path).GetComponent<UILabel>().text; }
 
-		/// <summary>The game server's stand-in on a free port, as the launch settings would point at it.</summary>
+		/// <summary>The game server's stand-in, and a player with room in the monster box.</summary>
 		static GameServer.Server Server()
 		{
-			var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			WebAPI.APIENDPOINT = "http://127.0.0.1:" + port + "/api/";
-			WebAPI.CryptEnabled = false;
 			UsrData.PlayerData.MonsterMax = 100;
 			UsrData.ServerTimeNow = System.DateTime.Now;
-			return new GameServer.Server(port).Start();
+			return StartServer();
 		}
 
 		static T[] Listed<T>(Component gui, System.Func<T, bool> listed) where T : Component

@@ -23,15 +23,6 @@ namespace PelraVan.Tests
 			m_host = new GameObject("host").AddComponent<MainMenu>();
 		}
 
-		static int FreePort()
-		{
-			var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			probe.Start();
-			int port = ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
-			probe.Stop();
-			return port;
-		}
-
 		public new void Dispose() { m_server.Stop(); base.Dispose(); }
 
 		void Run(IEnumerator call)
