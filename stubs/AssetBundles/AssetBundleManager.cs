@@ -1,10 +1,8 @@
 // Stand-in for the AssetBundleManager sample the game loads its assets with: nothing is downloaded;
 // an asset is a file StreamingAssets/AssetBundles/<bundle>/<asset>[.ext], loaded at once.
 // A GameObject asset named after one of the game's behaviours is a GUI prefab: a blank object
-// carrying that behaviour, wired as the prefab would be; the file <asset> (no extension), if there is
-// one, gives the length of the prefab's arrays as JSON: {"field": length, "child field": {...}}.
-// A component type asked for directly is a blank prefab carrying it, with the extra components that
-// <asset>.prefab names per serialized field ({"field": ["Type", ...]}). A ScriptableObject is filled
+// carrying that behaviour; a component type asked for directly is a blank prefab carrying it; both
+// wired as the prefab would be (Frames, StreamingAssets/Prefabs.json). A ScriptableObject is filled
 // from JSON; a Texture2D is a blank texture of the PNG's size; a TextAsset holds the file's bytes.
 // A loaded bundle also lists all its files, named "assets/<bundle's first folder>/<file path>" as
 // they were built (GetLoadedAssetBundle).
@@ -13,8 +11,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using Newtonsoft.Json.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -81,7 +77,7 @@ namespace AssetBundles
 				s_loaded[assetBundleName] = new LoadedAssetBundle(bundle);
 			}
 			var behaviour = type == typeof(GameObject) ? SceneManager.RootType(assetName) : null;
-			if (behaviour != null) return new AssetBundleLoadAssetOperation(GUIPrefab(Path.Combine(dir, assetName), assetName, behaviour));
+			if (behaviour != null) return new AssetBundleLoadAssetOperation(GUIPrefab(assetName, behaviour));
 			string path = Directory.Exists(dir) && !assetName.Contains("/") ? Directory.GetFiles(dir, assetName + "*").FirstOrDefault(f => Path.GetFileNameWithoutExtension(f) == assetName || Path.GetFileName(f) == assetName) : null;
 			var asset = Load(path, type);
 			if (asset == null && type != typeof(TextAsset)) Debug.LogWarning("No asset " + assetName + " in bundle " + assetBundleName);
@@ -92,7 +88,7 @@ namespace AssetBundles
 
 		static UnityEngine.Object Load(string path, Type type)
 		{
-			if (typeof(Component).IsAssignableFrom(type)) return Prefab(path, type);
+			if (typeof(Component).IsAssignableFrom(type)) return Prefab(type);
 			if (path == null) return null;
 			if (typeof(ScriptableObject).IsAssignableFrom(type) && path.EndsWith(".json"))
 			{
@@ -111,59 +107,20 @@ namespace AssetBundles
 		}
 
 		/// <summary>The prefab is kept inactive, out of the running scene; Instantiate gives the copy the game uses.</summary>
-		static UnityEngine.Object Prefab(string path, Type type)
+		static UnityEngine.Object Prefab(Type type)
 		{
 			var go = new GameObject(type.Name);
 			go.SetActive(false);
-			var c = Frames.CreateWired(go, type);
-			if (path == null || !path.EndsWith(".prefab")) return c;
-			var extras = Newtonsoft.Json.JsonConvert.DeserializeObject<Dictionary<string, List<string>>>(File.ReadAllText(path));
-			foreach (var pair in extras)
-			{
-				var target = type.GetField(pair.Key, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(c);
-				var owner = target as GameObject ?? ((Component)target).gameObject;
-				foreach (var name in pair.Value) owner.AddComponent(type.Assembly.GetType(name) ?? typeof(AssetBundleManager).Assembly.GetType(name));
-			}
-			return c;
+			return Frames.CreateWired(go, type);
 		}
 
-		static GameObject GUIPrefab(string file, string assetName, Type behaviour)
+		static GameObject GUIPrefab(string assetName, Type behaviour)
 		{
 			var prefab = new GameObject(assetName);
 			prefab.SetActive(false);
-			var root = Frames.CreateWired(prefab, behaviour);
-			if (File.Exists(file)) Fill(root, JObject.Parse(File.ReadAllText(file)));
+			Frames.CreateWired(prefab, behaviour);
 			prefab.SetActive(true);
 			return prefab;
-		}
-
-		static object Blank(Type type, string name, Transform parent)
-		{
-			var go = new GameObject(name);
-			go.transform.SetParent(parent, false);
-			return type == typeof(GameObject) ? (object)go : Frames.CreateWired(go, type);
-		}
-
-		static void Fill(Component c, JObject lengths)
-		{
-			foreach (var p in lengths.Properties())
-			{
-				FieldInfo f = null;
-				for (var t = c.GetType(); f == null && t != null; t = t.BaseType)
-					f = t.GetField(p.Name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-				if (p.Value.Type == JTokenType.Object) { Fill((Component)f.GetValue(c), (JObject)p.Value); continue; }
-				var type = f.FieldType.GetElementType();
-				var items = Array.CreateInstance(type, (int)p.Value);
-				for (int i = 0; i < items.Length; i++)
-				{
-					var item = typeof(Component).IsAssignableFrom(type) || type == typeof(GameObject) ? Blank(type, p.Name + i, c.transform) : Activator.CreateInstance(type, true);
-					if (!(item is UnityEngine.Object))
-						foreach (var sf in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-							sf.SetValue(item, Blank(sf.FieldType, p.Name + i + sf.Name, c.transform));
-					items.SetValue(item, i);
-				}
-				f.SetValue(c, items);
-			}
 		}
 	}
 }

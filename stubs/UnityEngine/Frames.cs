@@ -359,16 +359,16 @@ namespace UnityEngine
 			if (depth <= 0) return;
 			foreach (var f in Fields(c.GetType()))
 			{
-				if (f.IsInitOnly || f.IsNotSerialized || f.GetValue(c) != null) continue;
+				var shape = Shape(f);
+				if (f.IsInitOnly || f.IsNotSerialized || (f.GetValue(c) != null && shape == null)) continue;
 				if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) continue;
 				var t = f.FieldType;
-				var shape = Shape(c, f);
+				var names = shape as Newtonsoft.Json.Linq.JArray;
 				var same = (shape as string ?? "").StartsWith("=") ? Fields(c.GetType()).First(x => x.Name == ((string)shape).Substring(1)).GetValue(c) : null;
 				if (t.IsArray)
 				{
 					var e = t.GetElementType();
-					var names = shape as Newtonsoft.Json.Linq.JArray;
-					var arr = Array.CreateInstance(e, same != null ? 1 : names != null ? names.Count : shape is long && IsReference(e) ? (int)(long)shape : 0);
+					var arr = Array.CreateInstance(e, same != null ? 1 : names != null ? names.Count : shape is long ? (int)(long)shape : 0);
 					for (int i = 0; i < arr.Length; i++) arr.SetValue(same ?? (names != null ? Carrying((string)names[i], e, f.Name + i, c.transform, depth) : Blank(e, f.Name + i, c.transform, depth)), i);
 					f.SetValue(c, arr);
 				}
@@ -378,8 +378,7 @@ namespace UnityEngine
 				else if (IsReference(t))
 				{
 					f.SetValue(c, Blank(t, f.Name, c.transform, depth));
-					var prefab = PrefabComponent(c.GetType().Name, f.Name);
-					if (prefab != null) CreateWired(f.GetValue(c) as GameObject ?? ((Component)f.GetValue(c)).gameObject, prefab);
+					if (names != null) Carry(f.GetValue(c) as GameObject ?? ((Component)f.GetValue(c)).gameObject, names);
 				}
 				else if (t == typeof(AnimationCurve)) f.SetValue(c, AnimationCurve.Linear(0, 0, 1, 1));
 			}
@@ -388,9 +387,12 @@ namespace UnityEngine
 		static Dictionary<string, object> s_shapes;
 
 		/// <summary>
-		/// The prefab's shape where a blank would not do (StreamingAssets/Prefabs.json, keys "Class.field"):
-		/// a number is an array's length, a name the component a field's object carries (a list of names: one
-		/// object each), "=field" the same object as that field; "Class" alone lists the root's other components.
+		/// The prefab's or scene's shape where a blank would not do (StreamingAssets/Prefabs.json, keys
+		/// "Class.field", Class the one declaring the field; the file overrides the field's initial value):
+		/// a number is an array's length (of blank objects, or of records whose references are blank objects),
+		/// a name the component a field's object carries, "=field" the same object as that field; a list of
+		/// names is one object each for an array, and the other components of a single field's object, as
+		/// "Class" alone lists the other components of a root carrying Class.
 		/// </summary>
 		static Dictionary<string, object> Shapes
 		{
@@ -402,10 +404,10 @@ namespace UnityEngine
 			}
 		}
 
-		static object Shape(Component c, FieldInfo f)
+		static object Shape(FieldInfo f)
 		{
 			object v;
-			return Shapes.TryGetValue(c.GetType().Name + "." + f.Name, out v) ? v : null;
+			return Shapes.TryGetValue(f.DeclaringType.Name + "." + f.Name, out v) ? v : null;
 		}
 
 		static Type Named(string name) { return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == name); }
@@ -417,18 +419,6 @@ namespace UnityEngine
 			return t == typeof(GameObject) ? (object)b.gameObject : b;
 		}
 
-		/// <summary>
-		/// The component a scene's prefab reference carries, from StreamingAssets/Scenes/&lt;Scene&gt;.json
-		/// ({"field": "ComponentClass"}), where the scene's wiring needs more than a blank object.
-		/// </summary>
-		static Type PrefabComponent(string scene, string field)
-		{
-			var path = System.IO.Path.Combine(System.IO.Path.Combine(Application.streamingAssetsPath, "Scenes"), scene + ".json");
-			if (!System.IO.File.Exists(path)) return null;
-			var name = (string)Newtonsoft.Json.Linq.JObject.Parse(System.IO.File.ReadAllText(path))[field];
-			return name == null ? null : SceneManagement.SceneManager.RootType(name);
-		}
-
 		static bool IsReference(Type t)
 		{
 			return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.IsGenericTypeDefinition);
@@ -436,6 +426,13 @@ namespace UnityEngine
 
 		static object Blank(Type t, string name, Transform parent, int depth)
 		{
+			if (!typeof(Object).IsAssignableFrom(t))
+			{
+				var record = Activator.CreateInstance(t, true);
+				foreach (var rf in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+					if (IsReference(rf.FieldType)) rf.SetValue(record, Blank(rf.FieldType, name + rf.Name, parent, depth));
+				return record;
+			}
 			var go = new GameObject(name);
 			go.transform.SetParent(parent, false);
 			if (t == typeof(GameObject)) return go;
@@ -459,9 +456,10 @@ namespace UnityEngine
 			Wire(c, 4);
 			if (go.activeInHierarchy) Awaken(c);
 			object others;
-			if (Shapes.TryGetValue(type.Name, out others))
-				foreach (string name in (Newtonsoft.Json.Linq.JArray)others) go.AddComponent(Named(name));
+			if (Shapes.TryGetValue(type.Name, out others)) Carry(go, (Newtonsoft.Json.Linq.JArray)others);
 			return c;
 		}
+
+		static void Carry(GameObject go, Newtonsoft.Json.Linq.JArray names) { foreach (string name in names) CreateWired(go, Named(name)); }
 	}
 }
