@@ -15,17 +15,9 @@ namespace PelraVan
 	{
 		private GameObject common;
 
-		public string Title { get; private set; }
-		public string Text { get; private set; }
-		public ButtonParam[] Buttons { get; private set; }
-		public bool IsOpen { get { return common != null; } }
-
 		public void Show(string title, string text, params ButtonParam[] buttons)
 		{
 			Close();
-			Title = title;
-			Text = text;
-			Buttons = buttons;
 			common = new GameObject("CommonDialog");
 			common.transform.SetParent(transform, false);
 			common.AddComponent<UILabel>().text = text;

@@ -1,9 +1,7 @@
-// Stand-in for NGUI's UIWrapContent: re-uses a scroll view's items; nothing scrolls here, so sorting only counts.
+// Stand-in for NGUI's UIWrapContent: re-uses a scroll view's items; nothing scrolls here, so there is nothing to sort.
 using UnityEngine;
 
 public class UIWrapContent : MonoBehaviour
 {
-	public int Sorted { get; private set; }
-
-	public void SortBasedOnScrollMovement() { Sorted++; }
+	public void SortBasedOnScrollMovement() { }
 }

@@ -22,7 +22,6 @@ namespace UnityEngine
 			set { var c = this as Component; if (c != null && c.m_gameObject != null) c.m_gameObject.name = value; else m_name = value; }
 		}
 
-		public int GetInstanceID() { return m_id; }
 		public override int GetHashCode() { return m_id; }
 		public override bool Equals(object other) { return ReferenceEquals(this, other); }
 		public override string ToString() { return name + " (" + GetType().FullName + ")"; }
@@ -201,7 +200,6 @@ namespace UnityEngine
 					Frames.Send(this, value ? "OnEnable" : "OnDisable", null);
 			}
 		}
-		public bool isActiveAndEnabled { get { return m_enabled && gameObject != null && gameObject.activeInHierarchy; } }
 	}
 
 	public class MonoBehaviour : Behaviour
