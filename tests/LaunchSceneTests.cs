@@ -71,6 +71,28 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void Photon_button_checks_the_version_on_the_chosen_server_so_PhotonTest_connects()
+		{
+			PhotonNetwork.Reset();
+			WebAPI.AppCheckVersionPhotonURL = null;
+			var server = StartServer();
+			try
+			{
+				var scene = Start();
+				Field<UrlInput>("m_ApiEndPoint").GetComponentInChildren<InputField>().text = WebAPI.APIENDPOINT;
+				WebAPI.APIENDPOINT = "";
+				Frames.Send(scene, "onSelectTestPhoton", null);
+				Frames.Run(3);
+				Assert.Equal("PhotonTest", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+				GUILayout.Press("StartPhoton");
+				Frames.Run(3);
+			}
+			finally { server.Stop(); }
+			Assert.True(PhotonNetwork.connectedAndReady);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
+		}
+
+		[Fact]
 		public void Property_editor_lists_edits_refuses_bad_text_opens_nested_objects_and_saves()
 		{
 			var data = new UserBattlePlayData();

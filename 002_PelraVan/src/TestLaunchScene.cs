@@ -335,6 +335,16 @@ public class TestLaunchScene : MonoBehaviour
 	}
 
 	public void onSelectTestPhoton () {
+		StartCoroutine(testPhoton());
+	}
+
+	private IEnumerator testPhoton()
+	{
+		// PhotonTest connects to the Photon server that app/checkVersion names, so the check runs
+		// first, on the server chosen here.
+		WebAPISettings.APIEndPointUrl = m_ApiEndPoint.Value;
+		yield return WebAPI.AppCheckVersion( this );
+
 		SaveSettingsAndLaunch("PhotonTest");
 	}
 
