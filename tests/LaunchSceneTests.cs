@@ -93,6 +93,24 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void Twitter_buttons_reach_the_sign_in_service_the_launch_settings_name()
+		{
+			using (var service = new StandIn.TwitterService("YOUR_TWITTER_CONSUMER_KEY", "YOUR_TWITTER_CONSUMER_SECRET"))
+			{
+				Directory.CreateDirectory(Application.persistentDataPath + "/settings");
+				File.WriteAllText(Application.persistentDataPath + "/settings/launch_settings.json",
+					File.ReadAllText(Application.streamingAssetsPath + "/LaunchSettings.json").Replace("http://127.0.0.1:8932/", service.Url));
+				var scene = Start();
+				Frames.Send(scene, "onTwitterAuth", null);
+				Frames.Send(scene, "onTwitterPost", null);
+				Frames.Run(3);
+				Assert.Contains("Log: Application.OpenURL " + service.Url + "oauth/authorize?oauth_token=request1", Log);
+				Assert.Equal(new[] { "POST /oauth/request_token", "POST /1.1/statuses/update.json" }, service.Requests);
+				Assert.Contains(Log, l => l.StartsWith("Log: Twitter Post: False") && l.Contains("Bad Authentication data"));
+			}
+		}
+
+		[Fact]
 		public void Property_editor_lists_edits_refuses_bad_text_opens_nested_objects_and_saves()
 		{
 			var data = new UserBattlePlayData();

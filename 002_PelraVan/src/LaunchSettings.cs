@@ -37,6 +37,7 @@ namespace PelraVan
 		public UrlInput.KeyValueList AssetBundleURLList = new UrlInput.KeyValueList();
 		public string ApiEndPoint;
 		public string AssetBundleEndPoint;
+		public string TwitterServerUrl = VelneZo.Twitter.Twitter.ServerUrl;
 		public bool Encryption;
 		public int InvitationID = -1;
 		public int AssetBundleBranchValue;

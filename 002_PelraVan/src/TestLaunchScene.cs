@@ -162,6 +162,7 @@ public class TestLaunchScene : MonoBehaviour
 
 			m_CryptionOption.isOn = m_LaunchSettings.Encryption;
 			WebAPI.CryptEnabled = m_LaunchSettings.Encryption;
+			VelneZo.Twitter.Twitter.ServerUrl = m_LaunchSettings.TwitterServerUrl;
 
 			m_LabelBundleID.text = Application.bundleIdentifier;
 			m_LabelLoginToken.text = "LOGINTOKEN: " + SystemData.LoginToken;

@@ -1,6 +1,7 @@
 // Stand-in for the game server: answers the API calls WebAPI makes on http://127.0.0.1:<port>/,
 // in the shapes the client reads, from the request and a small state per session token. Bodies are
-// plain JSON, or enciphered with the game's own cipher when the request came enciphered.
+// plain JSON, or enciphered with the game's own cipher when the request came enciphered. The
+// program also starts the Twitter sign-in service's stand-in (StandIn.TwitterService) beside it.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -35,13 +36,16 @@ namespace GameServer
 
 		static int Main(string[] args)
 		{
-			int port;
-			if (args.Length != 1 || !int.TryParse(args[0], out port)) {
-				Console.Error.WriteLine("usage: GameServer <port>");
+			int port, twitterPort = 0;
+			if (args.Length < 1 || args.Length > 2 || !int.TryParse(args[0], out port) || args.Length == 2 && !int.TryParse(args[1], out twitterPort)) {
+				Console.Error.WriteLine("usage: GameServer <port> [<Twitter port>, default port + 1]");
 				return 1;
 			}
 			new Server(port).Start();
 			Console.WriteLine("Game server on http://127.0.0.1:" + port + "/api/");
+			// The game's consumer key and secret (TwitterUtility's).
+			var twitter = new StandIn.TwitterService("YOUR_TWITTER_CONSUMER_KEY", "YOUR_TWITTER_CONSUMER_SECRET", args.Length == 2 ? twitterPort : port + 1);
+			Console.WriteLine("Twitter sign-in service on " + twitter.Url);
 			Thread.Sleep(Timeout.Infinite);
 			return 0;
 		}

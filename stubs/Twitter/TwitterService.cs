@@ -1,4 +1,5 @@
-// Stand-in for the Twitter sign-in service and API (OAuth 1.0a), answering on 127.0.0.1. Each
+// Stand-in for the Twitter sign-in service and API (OAuth 1.0a), answering on 127.0.0.1 (on the
+// port given, or a free one; the game server stand-in's program starts one beside it). Each
 // request's HMAC-SHA1 signature is checked with the consumer secret (and the access token's secret
 // on the API); it issues request tokens, access tokens for a signed-in request token (any verifier)
 // and answers statuses/update and list GETs. An unknown access token gets the expired-token error 89.
@@ -26,11 +27,11 @@ namespace StandIn
 		/// <summary>"METHOD path" of each request answered.</summary>
 		public readonly List<string> Requests = new List<string>();
 
-		public TwitterService(string consumerKey, string consumerSecret)
+		public TwitterService(string consumerKey, string consumerSecret, int port = 0)
 		{
 			m_consumerKey = consumerKey;
 			m_consumerSecret = consumerSecret;
-			var probe = new TcpListener(IPAddress.Loopback, 0);
+			var probe = new TcpListener(IPAddress.Loopback, port);
 			probe.Start();
 			Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
 			probe.Stop();

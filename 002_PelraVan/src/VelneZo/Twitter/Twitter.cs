@@ -11,10 +11,10 @@ namespace VelneZo.Twitter
 	public class Twitter : Singleton<Twitter>
 	{
 		/// <summary>
-		/// Base address of the Twitter service; a setting (the launch settings) points it at the
-		/// service's stand-in.
+		/// Base address of the Twitter service; the launch screen sets it from the launch settings
+		/// (TwitterServerUrl), which point it at the service's stand-in.
 		/// </summary>
-		public static string ServerUrl = "http://127.0.0.1:8090/";
+		public static string ServerUrl = "http://127.0.0.1:8932/";
 
 		public long[] BlackListIds { get; set; } = new long[0];
 
