@@ -96,6 +96,34 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void Completed_charges_add_their_products_prices_to_the_months_total()
+		{
+			Run(WebAPI.BillingSetChargeRatingInfo(m_host, 2001, 4, r => { }));
+			Run(BillingHelper.ChargeBegin(m_host, "crystal_100", (e, c) => { }));
+			Run(WebAPI.BillingChargeEnd(m_host, 1, "purchase", ""));
+			Run(WebAPI.BillingChargeEnd(m_host, 1, "purchase", "signature"));
+			Run(BillingHelper.ChargeBegin(m_host, "crystal_daily", (e, c) => { }));
+			Run(WebAPI.BillingChargeEnd(m_host, 2, "purchase", "signature"));
+			Run(WebAPI.BillingGetProductList(m_host));
+			Assert.Equal(240, BillingHelper.ChargeMoneyTotal);
+		}
+
+		[Fact]
+		public void A_client_without_a_session_is_given_one_with_a_state_of_its_own()
+		{
+			WebAPI.mSessionToken = "";
+			Run(WebAPI.BillingSetChargeRatingInfo(m_host, 2001, 4, r => { }));
+			string first = WebAPI.mSessionToken;
+			WebAPI.mSessionToken = "";
+			Run(WebAPI.BillingGetProductList(m_host));
+			Assert.Equal(0, BillingHelper.BirthYear);
+			Assert.NotEqual(first, WebAPI.mSessionToken);
+			WebAPI.mSessionToken = first;
+			Run(WebAPI.BillingGetProductList(m_host));
+			Assert.Equal(2001, BillingHelper.BirthYear);
+		}
+
+		[Fact]
 		public void Friend_calls_keep_the_lists_and_the_pending_count()
 		{
 			Singleton<TutorialManager>.CreateInstance().UpdateNowWorkingProgress(TutorialManager.TutorialProgress.End);

@@ -1,5 +1,6 @@
 // Stand-in for the game server: answers the API calls WebAPI makes on http://127.0.0.1:<port>/,
-// in the shapes the client reads, from the request and a small state per session token. Bodies are
+// in the shapes the client reads, from the request and a small state per session token (a client
+// without one is given a new token). Bodies are
 // plain JSON, or enciphered with the game's own cipher when the request came enciphered. The
 // program also starts the Twitter sign-in service's stand-in (StandIn.TwitterService) beside it.
 using System;
@@ -20,8 +21,9 @@ namespace GameServer
 		/// <summary>What the server keeps of one player.</summary>
 		class Player
 		{
-			public int BirthYear, BirthMonth, ChargeMoneyTotal, NextTranId = 1;
-			public HashSet<int> OpenTransactions = new HashSet<int>();
+			public int BirthYear, BirthMonth, ChargeMoneyTotal, ChargeMonth, NextTranId = 1;
+			/// <summary>The product each open transaction charges for.</summary>
+			public Dictionary<int, string> OpenTransactions = new Dictionary<int, string>();
 			public List<long> BlackList = new List<long>();
 			public List<int> Friends = new List<int>(), Pending = new List<int>();
 		}
@@ -31,8 +33,13 @@ namespace GameServer
 		readonly Dictionary<string, Player> m_players = new Dictionary<string, Player>();
 		readonly HttpListener m_listener = new HttpListener();
 		readonly int m_port;
+		readonly MstBillingProductCollection m_products = new MstBillingProductCollection();
 
-		public Server(int port) { m_port = port; }
+		public Server(int port)
+		{
+			m_port = port;
+			m_products.LoadJson(SimpleJSON.JSON.Parse(File.ReadAllText(Path.Combine(Application.streamingAssetsPath, "MasterData/BillingProductCollection.json"))));
+		}
 
 		static int Main(string[] args)
 		{
@@ -74,6 +81,8 @@ namespace GameServer
 			string[] path = context.Request.Url.AbsolutePath.Trim('/').Split('/');
 			string call = path.Length >= 2 ? path[path.Length - 2] + "/" + path[path.Length - 1] : "";
 			string token = context.Request.Headers["X-Gurumonj-sessiontoken"] ?? "";
+			// A client with no session gets a new one, which it sends on its later calls.
+			if (token == "") context.Response.Headers["X-Gurumonj-sessiontoken"] = token = Guid.NewGuid().ToString("N");
 			Player player;
 			if (!m_players.TryGetValue(token, out player)) m_players[token] = player = new Player();
 			int status = 200;
@@ -129,7 +138,7 @@ namespace GameServer
 			case "billing/getProductList":
 				Read<BillingGetProductListRequest>(body);
 				return JsonUtility.ToJson(new BillingGetProductListResponse {
-					ChargeMoneyTotal = p.ChargeMoneyTotal, BirthYear = p.BirthYear, BirthMonth = p.BirthMonth,
+					ChargeMoneyTotal = ChargedThisMonth(p), BirthYear = p.BirthYear, BirthMonth = p.BirthMonth,
 					AgeLimitList = new[] { new BillingAgeLimit { Age = 16, Limit = 5000 }, new BillingAgeLimit { Age = 20, Limit = 10000 } },
 				});
 			case "billing/setChargeRatingInfo": {
@@ -144,13 +153,18 @@ namespace GameServer
 				// No age registered: code 1, the purchase may not begin.
 				if (p.BirthYear == 0) return JsonUtility.ToJson(new BillingChargeBeginResponse { Code = 1 });
 				int tranId = p.NextTranId++;
-				p.OpenTransactions.Add(tranId);
+				p.OpenTransactions[tranId] = q.ProductId;
 				return JsonUtility.ToJson(new BillingChargeBeginResponse { Code = 0, TranId = tranId });
 			}
 			case "billing/chargeEnd": {
 				var q = Read<BillingChargeEndRequest>(body);
-				int code = !p.OpenTransactions.Contains(q.TranId) ? 2 : string.IsNullOrEmpty(q.PurchaseData) || string.IsNullOrEmpty(q.DataSignature) ? 4 : 0;
-				if (code == 0) p.OpenTransactions.Remove(q.TranId);
+				string productId;
+				int code = !p.OpenTransactions.TryGetValue(q.TranId, out productId) ? 2 : string.IsNullOrEmpty(q.PurchaseData) || string.IsNullOrEmpty(q.DataSignature) ? 4 : 0;
+				if (code == 0) {
+					p.OpenTransactions.Remove(q.TranId);
+					var product = m_products.Data.Find(b => b.ProductId == productId);
+					p.ChargeMoneyTotal = ChargedThisMonth(p) + (product != null ? product.Price : 0);
+				}
 				return JsonUtility.ToJson(new BillingChargeEndResponse { Code = code });
 			}
 			case "billing/getChargeInfo":
@@ -223,6 +237,14 @@ namespace GameServer
 			}
 			}
 			return null;
+		}
+
+		/// <summary>What the player was charged this month; the total starts again in a new month.</summary>
+		static int ChargedThisMonth(Player p)
+		{
+			int month = DateTime.Now.Year * 12 + DateTime.Now.Month;
+			if (p.ChargeMonth != month) { p.ChargeMonth = month; p.ChargeMoneyTotal = 0; }
+			return p.ChargeMoneyTotal;
 		}
 
 		static UserFriendInfo Friend(int id) { return new UserFriendInfo { UserId = id, Name = "Player" + id }; }
