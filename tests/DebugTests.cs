@@ -162,7 +162,7 @@ namespace PelraVan.Tests
 		{
 			var scene = LoadScene<Test>();
 			Assert.Null(scene.GetComponentInChildren<GurumonController>());
-			Frames.Run(2);
+			Frames.Run(3);
 			var model = scene.GetComponentInChildren<GurumonController>();
 			Assert.Equal("m007", model.name);
 			Assert.True(Singleton<Startup>.Instance.InitComplete);

@@ -163,7 +163,7 @@ namespace PelraVan.Tests
 			var listener = se.gameObject.AddComponent<AnimationSoundEventListener>();
 			Singleton<Startup>.CreateInstance();
 			se.PlaySE(SOUND.SE.SE_034);
-			Frames.Step();
+			Frames.Run(2);
 			se.PlaySE(SOUND.SE.SE_505);
 			listener.PlaySE(SOUND.SE.SE_306);
 			listener.PlaySEExcludeMode(SOUND.SE.SE_307);
@@ -196,26 +196,23 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
-		public void Team_Start_opens_the_team_keeps_the_battles_units_and_points_at_the_team_button()
+		public void A_scene_waiting_for_Startup_continues_the_saved_Team_step_and_points_at_the_TE_002_button()
 		{
-			var root = Singleton<Root>.Instance;
-			TeamGUI gui = null;
-			root.StartCoroutine(root.CreateGUIByBundle<TeamGUI>(g => gui = g));
-			var button = gui.transform.Find("buttonLabels1").GetComponent<UILabel>();
-			button.text = MstData.Text.Format(TextID.TE_002);
 			var units = new[] { new UserUnitData(new UserMonsterData(), null) };
 			UsrData.BattlePlayData.Units = units;
 			System.IO.File.Delete(UsrData.GetUserDataPath("team.json"));
 			UsrData.saveTutorialProgressV2((int)TutorialManager.TutorialProgress.Team_Start);
+			LoadScene<ChangeAge>();
+			Frames.Run(60);
 			var tutorial = Singleton<TutorialManager>.Instance;
-			Singleton<MainMenu>.CreateInstance();
-			tutorial.StartCoroutine(tutorial.RestoreTutorialProgress());
-			Frames.Run(30);
+			Assert.Null(GameObject.Find("ChangeAge"));
 			Assert.NotNull(GameObject.Find("Team"));
 			Assert.Same(units, UsrData.TeamData);
 			Assert.True(System.IO.File.Exists(UsrData.GetUserDataPath("team.json")));
-			Assert.Same(button, tutorial.TapAreaTarget);
+			Assert.Same(Singleton<Root>.Instance.GetGUIComponent<TeamGUI>().GetButton("Organize"), tutorial.TapAreaTarget);
+			Assert.Equal(MstData.Text[TextID.TE_002], ((UILabel)tutorial.TapAreaTarget).text);
 			Assert.True(tutorial.IsCursorVisible);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 			tutorial.StartCoroutine(tutorial.StartTutorialPostProcess());
 			Assert.Equal(TutorialManager.TutorialProgress.Organize_Start, tutorial.NowProgress);
 		}

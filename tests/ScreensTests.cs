@@ -143,7 +143,7 @@ namespace PelraVan.Tests
 		{
 			UsrData.PlayerData.UserBirthDate = System.DateTime.MinValue;
 			LoadScene<ChangeAge>();
-			Frames.Run(3);
+			Frames.Run(4);
 			var gui = Singleton<Root>.Instance.GetGUIComponent<ChangeAgeGUI>();
 			var drum = Dialog.Instance.GetComponentInChildren<DrumRollDialog>(true);
 			var confirm = Dialog.Instance.GetComponentInChildren<ChangeAgeConfirmDialog>(true);
@@ -173,7 +173,7 @@ namespace PelraVan.Tests
 		{
 			SystemData.preDownloadPhase = 0;
 			LoadScene<PreRegist>();
-			Frames.Run(3);
+			Frames.Run(4);
 			var gui = Singleton<Root>.Instance.GetGUIComponent<PreRegistGUI>();
 			Assert.False(gui.DoneStamp.activeSelf);
 			Click(gui.DownloadButton);

@@ -17,6 +17,7 @@ namespace PelraVan
 		private IEnumerator Start()
 		{
 			yield return MstData.FromAssetBundles();
+			yield return CommonTitle.ScenarioAndTutorialManagerInit();
 			InitComplete = true;
 		}
 
