@@ -14,7 +14,6 @@ namespace PelraVan.Tests
 	{
 		readonly ScenarioManager manager;
 		readonly CommandController controller;
-		readonly CharaContainer container;
 		bool ended;
 
 		public ScenarioTests()
@@ -22,8 +21,6 @@ namespace PelraVan.Tests
 			AudioDevice.Reset();
 			manager = Singleton<ScenarioManager>.CreateInstance();
 			controller = manager.GetComponent<CommandController>();
-			container = new GameObject("Charas").AddComponent<CharaContainer>();
-			container.transform.parent = Singleton<Root>.Instance.transform;
 		}
 
 		void Play(string name)
@@ -51,7 +48,7 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
-		public void Skip_mode_runs_through_and_plays_only_the_last_BGM_when_the_skip_ends()
+		public void Skip_mode_runs_through_and_replays_the_BGM_calls_in_the_scripts_order_when_the_skip_ends()
 		{
 			Play("CommandSample");
 			manager.IsSkipMode = true;
@@ -61,6 +58,16 @@ namespace PelraVan.Tests
 			Assert.Equal(new[] { "StopBGM fadeOut 0.1", "PlayBGM BGM_102 volume 1 fadeOut 0.1 fadeIn 1" }, AudioDevice.Played);
 			Assert.False(manager.IsSkipMode);
 			Assert.False(manager.IsAutoMode);
+		}
+
+		[Fact]
+		public void A_missing_script_goes_on_to_the_controller_which_reports_the_null_chunk()
+		{
+			Play("NoSuchScript");
+			Frames.Run(2);
+			Assert.Contains("Error: nullなチャンクが渡されました", Log);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
+			Assert.False(controller.IsPlaying);
 		}
 
 		[Fact]
@@ -78,7 +85,7 @@ namespace PelraVan.Tests
 		public void Background_and_chara_commands_load_show_fade_shake_and_hide()
 		{
 			var hero = new GameObject("Hero");
-			hero.transform.parent = container.transform;
+			hero.transform.parent = Singleton<Root>.Instance.GetGUIComponent<CharaContainer>().transform;
 			var panel = hero.AddComponent<UIPanel>();
 			hero.AddComponent<CharaAnim>();
 			Play("CommandSample");
@@ -105,7 +112,7 @@ namespace PelraVan.Tests
 		public void CharaAnim_fades_focuses_moves_flips_and_applies_what_it_recorded_while_skipping()
 		{
 			var chara = LoadScene<CharaAnim>();
-			chara.transform.parent = container.transform;
+			chara.transform.parent = Singleton<Root>.Instance.GetGUIComponent<CharaContainer>().transform;
 			var body = new GameObject("body").AddComponent<UITexture>();
 			body.transform.parent = chara.transform;
 			var color = chara.GetComponentInChildren<TweenColor>();

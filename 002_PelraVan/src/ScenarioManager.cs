@@ -115,6 +115,8 @@ namespace PelraVan
 			_resource = new GUIResource(transform);
 			_controller = gameObject.AddComponent<CommandController>();
 			_controller.Initialize(gameObject.AddComponent<ScenarioCommandFactory>());
+			// The scenario's characters (CharaDepth and the skip mode look for them under the GUI root).
+			new GameObject("CharaContainer").AddComponent<CharaContainer>().transform.SetParent(Singleton<Root>.Instance.transform, false);
 		}
 
 		/// <summary>
@@ -127,7 +129,10 @@ namespace PelraVan
 			CommandInfoChunk chunk = operation.GetAsset<CommandInfoChunk>();
 			operation = AssetBundleManager.LoadAssetAsync(BundleName, name + MessageSuffix, typeof(MessageContainer));
 			yield return new WaitUntil(operation.IsDone);
-			chunk.Messages = operation.GetAsset<MessageContainer>();
+			// A missing script goes on to the controller as null; it reports it.
+			if (chunk != null) {
+				chunk.Messages = operation.GetAsset<MessageContainer>();
+			}
 			AssetBundleManager.UnloadAssetBundle(BundleName);
 
 			bool isEnd = false;

@@ -29,11 +29,13 @@ namespace PelraVan.Scenario.Command
         SkipEndBgmID = bgmId;
         SkipEndBgmFadeTime = fadeTime;
 
-        // Subscribes once per instance; the flag is cleared when the one-shot event fires.
-        if (!_isAddedSkipEndEvent) {
-          Singleton<ScenarioManager>.Instance.OneShotSkipEndEvent += SkipEndEvent;
-          _isAddedSkipEndEvent = true;
-        } 
+        // Subscribes again at each call, after any BgmStop before it, so the skip end replays the
+        // calls in the script's order.
+        if (_isAddedSkipEndEvent) {
+          Singleton<ScenarioManager>.Instance.OneShotSkipEndEvent -= SkipEndEvent;
+        }
+        Singleton<ScenarioManager>.Instance.OneShotSkipEndEvent += SkipEndEvent;
+        _isAddedSkipEndEvent = true;
       } else {
         float fadeTimeRef = fadeTime;
         // The id must match a SOUND.BGM name exactly or Enum.Parse throws.
