@@ -1,6 +1,4 @@
-using System;
 using System.Linq;
-using System.Reflection;
 using PelraVan.Battle;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -45,30 +43,10 @@ namespace PelraVan.Tests
 			Assert.Empty(viewer.GetComponentsInChildren<DebugLogNode>());
 		}
 
-		/// <summary>Starts the debug menu scene over the GUI root, with one page root per mode given, as its scene wires them.</summary>
-		static DebugMenu StartDebugMenu(params DebugMenu.Mode[] modes)
-		{
-			SceneManager.LoadScene("DebugMenu");
-			SceneManager.LoadScene("Root", LoadSceneMode.Additive);
-			Frames.Step();
-			var menu = GameObject.Find("DebugMenu").GetComponent<DebugMenu>();
-			var type = typeof(DebugMenu).GetNestedType("ModeRootObject", BindingFlags.NonPublic);
-			var roots = Array.CreateInstance(type, modes.Length);
-			for (int i = 0; i < modes.Length; i++)
-			{
-				var entry = Activator.CreateInstance(type, true);
-				type.GetField("_mode", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(entry, modes[i]);
-				type.GetField("_root", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(entry, new GameObject(modes[i].ToString()));
-				roots.SetValue(entry, i);
-			}
-			typeof(DebugMenu).GetField("_modeRootObjects", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(menu, roots);
-			return menu;
-		}
-
 		[Fact]
 		public void DebugMenu_opens_with_three_fingers_held_a_second_shows_the_battle_page_in_a_battle_and_switches_pages()
 		{
-			var menu = StartDebugMenu(DebugMenu.Mode.TopMenu, DebugMenu.Mode.Battle);
+			var menu = LoadScene<DebugMenu>();
 			Assert.Equal("3.1", Part<UILabel>(menu, "_debugVersionNumberLabel").text);
 			Input.touchCount = 2;
 			Frames.Run(40);
@@ -102,6 +80,7 @@ namespace PelraVan.Tests
 			Input.touchCount = 3;
 			Frames.Run(35);
 			Assert.Equal(DebugMenu.Mode.Battle, menu.NowMode);
+			Assert.True(menu.GetMenuObject(DebugMenu.Mode.Battle).activeSelf);
 		}
 
 		[Fact]
@@ -137,10 +116,8 @@ namespace PelraVan.Tests
 		[Fact]
 		public void DebugTopMenu_buttons_switch_the_menu_pages_and_open_the_property_editor()
 		{
-			var menu = StartDebugMenu(DebugMenu.Mode.TopMenu, DebugMenu.Mode.LogViewer, DebugMenu.Mode.Tutorial);
-			var top = menu.GetMenuObject(DebugMenu.Mode.TopMenu).AddComponent<DebugTopMenu>();
-			typeof(DebugTopMenu).GetField("_debugMenu", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(top, menu);
-			menu.GetMenuObject(DebugMenu.Mode.Tutorial).AddComponent<DebugTutorial>();
+			var top = LoadScene<DebugTopMenu>();
+			var menu = Part<DebugMenu>(top, "_debugMenu");
 			top.OnLogViewerButton();
 			Assert.True(menu.GetMenuObject(DebugMenu.Mode.LogViewer).activeSelf);
 			Assert.False(menu.GetMenuObject(DebugMenu.Mode.TopMenu).activeSelf);

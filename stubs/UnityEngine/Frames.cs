@@ -369,7 +369,7 @@ namespace UnityEngine
 				{
 					var e = t.GetElementType();
 					var arr = Array.CreateInstance(e, same != null ? 1 : names != null ? names.Count : shape is long ? (int)(long)shape : 0);
-					for (int i = 0; i < arr.Length; i++) arr.SetValue(same ?? (names != null ? Carrying((string)names[i], e, f.Name + i, c.transform, depth) : Blank(e, f.Name + i, c.transform, depth)), i);
+					for (int i = 0; i < arr.Length; i++) arr.SetValue(same ?? (names == null ? Blank(e, f.Name + i, c.transform, depth) : names[i] is Newtonsoft.Json.Linq.JObject ? Record(e, (Newtonsoft.Json.Linq.JObject)names[i], f.Name + i, c.transform, depth) : Carrying((string)names[i], e, f.Name + i, c.transform, depth)), i);
 					f.SetValue(c, arr);
 				}
 				else if (same != null) f.SetValue(c, same);
@@ -391,8 +391,9 @@ namespace UnityEngine
 		/// "Class.field", Class the one declaring the field; the file overrides the field's initial value):
 		/// a number is an array's length (of blank objects, or of records whose references are blank objects),
 		/// a name the component a field's object carries, "=field" the same object as that field; a list of
-		/// names is one object each for an array, and the other components of a single field's object, as
-		/// "Class" alone lists the other components of a root carrying Class.
+		/// names is one object each for an array (an {"field": value} item is a record with those values),
+		/// and the other components of a single field's object, as "Class" alone lists the other components
+		/// of a root carrying Class.
 		/// </summary>
 		static Dictionary<string, object> Shapes
 		{
@@ -426,13 +427,7 @@ namespace UnityEngine
 
 		static object Blank(Type t, string name, Transform parent, int depth)
 		{
-			if (!typeof(Object).IsAssignableFrom(t))
-			{
-				var record = Activator.CreateInstance(t, true);
-				foreach (var rf in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-					if (IsReference(rf.FieldType)) rf.SetValue(record, Blank(rf.FieldType, name + rf.Name, parent, depth));
-				return record;
-			}
+			if (!typeof(Object).IsAssignableFrom(t)) return Record(t, new Newtonsoft.Json.Linq.JObject(), name, parent, depth);
 			var go = new GameObject(name);
 			go.transform.SetParent(parent, false);
 			if (t == typeof(GameObject)) return go;
@@ -444,6 +439,19 @@ namespace UnityEngine
 			Wire(c, depth - 1);
 			if (go.activeInHierarchy) Awaken(c);
 			return c;
+		}
+
+		/// <summary>A serializable record: the values the wiring data gives (a name on a reference: the component its object carries), other references blank.</summary>
+		static object Record(Type t, Newtonsoft.Json.Linq.JObject values, string name, Transform parent, int depth)
+		{
+			var record = Activator.CreateInstance(t, true);
+			foreach (var rf in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				var v = values[rf.Name];
+				if (IsReference(rf.FieldType)) rf.SetValue(record, v != null ? Carrying((string)v, rf.FieldType, name + rf.Name, parent, depth) : Blank(rf.FieldType, name + rf.Name, parent, depth));
+				else if (v != null) rf.SetValue(record, v.ToObject(rf.FieldType));
+			}
+			return record;
 		}
 
 		/// <summary>Adds a component to a new object after wiring its references (a scene's root or a prefab).</summary>

@@ -16,6 +16,16 @@ namespace PelraVan.GUI
 
 		public CameraController CameraController { get { return _cameraController; } }
 
+		private void Awake()
+		{
+			// Created as the singleton (no Root in the scene), it carries the camera controller the
+			// scene's Root does.
+			if (_cameraController == null) {
+				_cameraController = new GameObject("CameraController").AddComponent<CameraController>();
+				_cameraController.transform.SetParent(transform, false);
+			}
+		}
+
 		/// <summary>The active size in root units, here one unit a screen pixel.</summary>
 		public static int ActiveWidth { get { return Screen.width; } }
 		public static int ActiveHeight { get { return Screen.height; } }
