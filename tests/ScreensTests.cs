@@ -292,7 +292,7 @@ namespace PelraVan.Tests
 			AudioDevice.Reset();
 			evolution.SetClickEvent(icon => taps.Add("tap"), icon => taps.Add("long"));
 			Click(evolution.transform.Find("_eventTrigger"));
-			Frames.Send(evolution.transform.Find("_longEventTrigger").GetComponent<PelraVan.CommonList.LongTapEventTrigger>(), "OnPress", true);
+			Frames.Send(evolution.transform.Find("_longEventTrigger").GetComponent<LongTapEventTrigger>(), "OnPress", true);
 			Frames.Run(20);
 			evolution.ClickEventValidity = false;
 			Click(evolution.transform.Find("_eventTrigger"));
