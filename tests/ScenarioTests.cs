@@ -14,7 +14,6 @@ namespace PelraVan.Tests
 	{
 		readonly ScenarioManager manager;
 		readonly CommandController controller;
-		readonly CharaContainer container;
 		bool ended;
 
 		public ScenarioTests()
@@ -22,8 +21,6 @@ namespace PelraVan.Tests
 			AudioDevice.Reset();
 			manager = Singleton<ScenarioManager>.CreateInstance();
 			controller = manager.GetComponent<CommandController>();
-			container = new GameObject("Charas").AddComponent<CharaContainer>();
-			container.transform.parent = Singleton<Root>.Instance.transform;
 		}
 
 		void Play(string name)
@@ -51,7 +48,7 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
-		public void Skip_mode_runs_through_and_plays_only_the_last_BGM_when_the_skip_ends()
+		public void Skip_mode_runs_through_and_replays_the_BGM_calls_in_the_scripts_order_when_the_skip_ends()
 		{
 			Play("CommandSample");
 			manager.IsSkipMode = true;
@@ -61,6 +58,16 @@ namespace PelraVan.Tests
 			Assert.Equal(new[] { "StopBGM fadeOut 0.1", "PlayBGM BGM_102 volume 1 fadeOut 0.1 fadeIn 1" }, AudioDevice.Played);
 			Assert.False(manager.IsSkipMode);
 			Assert.False(manager.IsAutoMode);
+		}
+
+		[Fact]
+		public void A_missing_script_goes_on_to_the_controller_which_reports_the_null_chunk()
+		{
+			Play("NoSuchScript");
+			Frames.Run(2);
+			Assert.Contains("Error: nullなチャンクが渡されました", Log);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
+			Assert.False(controller.IsPlaying);
 		}
 
 		[Fact]
@@ -78,7 +85,7 @@ namespace PelraVan.Tests
 		public void Background_and_chara_commands_load_show_fade_shake_and_hide()
 		{
 			var hero = new GameObject("Hero");
-			hero.transform.parent = container.transform;
+			hero.transform.parent = Singleton<Root>.Instance.GetGUIComponent<CharaContainer>().transform;
 			var panel = hero.AddComponent<UIPanel>();
 			hero.AddComponent<CharaAnim>();
 			Play("CommandSample");
@@ -105,7 +112,7 @@ namespace PelraVan.Tests
 		public void CharaAnim_fades_focuses_moves_flips_and_applies_what_it_recorded_while_skipping()
 		{
 			var chara = LoadScene<CharaAnim>();
-			chara.transform.parent = container.transform;
+			chara.transform.parent = Singleton<Root>.Instance.GetGUIComponent<CharaContainer>().transform;
 			var body = new GameObject("body").AddComponent<UITexture>();
 			body.transform.parent = chara.transform;
 			var color = chara.GetComponentInChildren<TweenColor>();
@@ -163,7 +170,7 @@ namespace PelraVan.Tests
 			var listener = se.gameObject.AddComponent<AnimationSoundEventListener>();
 			Singleton<Startup>.CreateInstance();
 			se.PlaySE(SOUND.SE.SE_034);
-			Frames.Step();
+			Frames.Run(2);
 			se.PlaySE(SOUND.SE.SE_505);
 			listener.PlaySE(SOUND.SE.SE_306);
 			listener.PlaySEExcludeMode(SOUND.SE.SE_307);
@@ -196,26 +203,23 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
-		public void Team_Start_opens_the_team_keeps_the_battles_units_and_points_at_the_team_button()
+		public void A_scene_waiting_for_Startup_continues_the_saved_Team_step_and_points_at_the_TE_002_button()
 		{
-			var root = Singleton<Root>.Instance;
-			TeamGUI gui = null;
-			root.StartCoroutine(root.CreateGUIByBundle<TeamGUI>(g => gui = g));
-			var button = gui.transform.Find("buttonLabels1").GetComponent<UILabel>();
-			button.text = MstData.Text.Format(TextID.TE_002);
 			var units = new[] { new UserUnitData(new UserMonsterData(), null) };
 			UsrData.BattlePlayData.Units = units;
 			System.IO.File.Delete(UsrData.GetUserDataPath("team.json"));
 			UsrData.saveTutorialProgressV2((int)TutorialManager.TutorialProgress.Team_Start);
+			LoadScene<ChangeAge>();
+			Frames.Run(60);
 			var tutorial = Singleton<TutorialManager>.Instance;
-			Singleton<MainMenu>.CreateInstance();
-			tutorial.StartCoroutine(tutorial.RestoreTutorialProgress());
-			Frames.Run(30);
+			Assert.Null(GameObject.Find("ChangeAge"));
 			Assert.NotNull(GameObject.Find("Team"));
 			Assert.Same(units, UsrData.TeamData);
 			Assert.True(System.IO.File.Exists(UsrData.GetUserDataPath("team.json")));
-			Assert.Same(button, tutorial.TapAreaTarget);
+			Assert.Same(Singleton<Root>.Instance.GetGUIComponent<TeamGUI>().GetButton("Organize"), tutorial.TapAreaTarget);
+			Assert.Equal(MstData.Text[TextID.TE_002], ((UILabel)tutorial.TapAreaTarget).text);
 			Assert.True(tutorial.IsCursorVisible);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 			tutorial.StartCoroutine(tutorial.StartTutorialPostProcess());
 			Assert.Equal(TutorialManager.TutorialProgress.Organize_Start, tutorial.NowProgress);
 		}
