@@ -1,6 +1,7 @@
 // The Unity player's part: loads a scene through the Unity stand-in, runs frames, and calls each
 // named handler on the active scene's root behaviour between frames, as a click on its button would
-// (on a scene drawn by OnGUI, a handler that is no parameterless method is the text of a button).
+// (on a scene drawn by OnGUI, a handler that is no parameterless method is the text of a button;
+// Object.field...Method reaches a method or a button beyond the root).
 using System;
 using System.Linq;
 using System.Reflection;
@@ -35,6 +36,11 @@ static class Program
 				Frames.Run(FramesBetweenHandlers);
 				continue;
 			}
+			if ((root == null || root.GetType().GetMethod(handler, flags) == null) && handler.Contains(".") && Path(handler, flags))
+			{
+				Frames.Run(FramesBetweenHandlers);
+				continue;
+			}
 			if (root == null || root.GetType().GetMethod(handler, flags) == null)
 			{
 				Console.Error.WriteLine("Scene " + name + " has no handler " + handler + ".");
@@ -45,5 +51,23 @@ static class Program
 			Frames.Run(FramesBetweenHandlers);
 		}
 		return 0;
+	}
+
+	/// <summary>
+	/// A handler Object.field...Method: the method of what the fields of the named object's behaviour
+	/// lead to; on an object or a component (a button) it is the message to its object, as a tap.
+	/// </summary>
+	static bool Path(string handler, BindingFlags flags)
+	{
+		var names = handler.Split('.');
+		object target = GameObject.Find(names[0])?.GetComponent<MonoBehaviour>();
+		for (int i = 1; i < names.Length - 1 && target != null; i++) target = target.GetType().GetField(names[i], flags)?.GetValue(target);
+		var go = target as GameObject ?? (target as Component)?.gameObject;
+		var method = target?.GetType().GetMethod(names.Last(), flags, null, Type.EmptyTypes, null);
+		if (go == null && method == null) return false;
+		Debug.Log("[Launcher] " + handler);
+		if (go != null) go.SendMessage(names.Last());
+		else try { method.Invoke(target, null); } catch (TargetInvocationException ex) { Debug.LogException(ex.InnerException); }
+		return true;
 	}
 }

@@ -132,6 +132,11 @@ namespace PelraVan.Tests
 			Assert.True(panel.transform.Find("reservationMark").gameObject.activeSelf);
 			Click(panel.transform.Find("button"));
 			Assert.False(panel.IsReservation);
+			Click(special.transform.Find("scheduleTab"));
+			Assert.True(special.transform.Find("scheduleRoot").gameObject.activeSelf);
+			Click(special.transform.Find("questTab"));
+			Assert.False(special.transform.Find("scheduleRoot").gameObject.activeSelf);
+			Assert.True(special.transform.Find("questGrid").gameObject.activeSelf);
 			server.Stop();
 			MainMenu.Instance.ScreenHeaderGUI.OnBackButton();
 			Frames.Run(3);
@@ -207,8 +212,6 @@ namespace PelraVan.Tests
 			var root = Singleton<Root>.Instance;
 			FormationGUI gui = null;
 			root.StartCoroutine(root.CreateGUIByBundle<FormationGUI>(g => gui = g));
-			gui.EntrustPopupList.items.AddRange(new string[9]);
-			gui.EntrustPopupList.value = "";
 			gui.Init();
 			Assert.Equal("\u3000\u3000\u3000" + MstData.Text.Format(TextID.T_HE_auto_008) + "\u3000\u3000\u3000", gui.EntrustPopupList.items[8]);
 			AudioDevice.Reset();

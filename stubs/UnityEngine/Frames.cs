@@ -357,6 +357,7 @@ namespace UnityEngine
 		static void Wire(Component c, int depth)
 		{
 			if (depth <= 0) return;
+			var valued = new List<FieldInfo>();
 			foreach (var f in Fields(c.GetType()))
 			{
 				var shape = Shape(f);
@@ -377,11 +378,57 @@ namespace UnityEngine
 				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>) && IsReference(t.GetGenericArguments()[0])) f.SetValue(c, Activator.CreateInstance(t));
 				else if (IsReference(t))
 				{
-					f.SetValue(c, Blank(t, f.Name, c.transform, depth));
+					f.SetValue(c, Blank(t, f.Name, c.transform, depth, !(shape is Newtonsoft.Json.Linq.JObject)));
 					if (names != null) Carry(f.GetValue(c) as GameObject ?? ((Component)f.GetValue(c)).gameObject, names);
+					if (shape is Newtonsoft.Json.Linq.JObject) valued.Add(f);
 				}
 				else if (t == typeof(AnimationCurve)) f.SetValue(c, AnimationCurve.Linear(0, 0, 1, 1));
 			}
+			foreach (var f in valued) Assign(c, (Component)f.GetValue(c), (Newtonsoft.Json.Linq.JObject)Shape(f));
+		}
+
+		/// <summary>
+		/// Gives a field's component the member values its prefab holds ("Component.member" a member of
+		/// another component of its object, added when missing), then wakes it, as Unity does after loading.
+		/// </summary>
+		static void Assign(Component owner, Component target, Newtonsoft.Json.Linq.JObject values)
+		{
+			foreach (var p in values.Properties())
+			{
+				int dot = p.Name.IndexOf('.');
+				var c = dot < 0 ? target : On(target.gameObject, Named(p.Name.Substring(0, dot)));
+				var m = Fields(c.GetType()).First(x => x.Name == p.Name.Substring(dot + 1));
+				m.SetValue(c, Value(owner, p.Value, m.FieldType, m.GetValue(c)));
+			}
+			if (target.gameObject.activeInHierarchy) Awaken(target);
+		}
+
+		static Component On(GameObject go, Type t) { return go.m_components.FirstOrDefault(t.IsInstanceOfType) ?? CreateWired(go, t); }
+
+		/// <summary>
+		/// A member's value: the JSON value as the member's type, a list for an array; "=name" is the
+		/// owner's field (that object's component of the member's type) or its handler (added to the event).
+		/// </summary>
+		static object Value(Component owner, Newtonsoft.Json.Linq.JToken v, Type t, object current)
+		{
+			var list = v as Newtonsoft.Json.Linq.JArray;
+			if (t.IsArray && list != null)
+			{
+				var arr = Array.CreateInstance(t.GetElementType(), list.Count);
+				for (int i = 0; i < arr.Length; i++) arr.SetValue(Value(owner, list[i], t.GetElementType(), null), i);
+				return arr;
+			}
+			string name = v.Type == Newtonsoft.Json.Linq.JTokenType.String && ((string)v).StartsWith("=") ? ((string)v).Substring(1) : null;
+			if (name == null) return v.ToObject(t);
+			var f = Fields(owner.GetType()).FirstOrDefault(x => x.Name == name);
+			if (f == null)
+			{
+				var add = t.GetMethod("AddListener");
+				add.Invoke(current, new object[] { Delegate.CreateDelegate(add.GetParameters()[0].ParameterType, owner, name) });
+				return current;
+			}
+			var go = f.GetValue(owner) as GameObject ?? ((Component)f.GetValue(owner)).gameObject;
+			return t == typeof(GameObject) ? (object)go : On(go, t);
 		}
 
 		static Dictionary<string, object> s_shapes;
@@ -392,7 +439,8 @@ namespace UnityEngine
 		/// a number is an array's length (of blank objects, or of records whose references are blank objects),
 		/// a name the component a field's object carries, "=field" the same object as that field; a list of
 		/// names is one object each for an array, and the other components of a single field's object, as
-		/// "Class" alone lists the other components of a root carrying Class.
+		/// "Class" alone lists the other components of a root carrying Class; an object gives the member
+		/// values of a field's component (Assign).
 		/// </summary>
 		static Dictionary<string, object> Shapes
 		{
@@ -412,9 +460,11 @@ namespace UnityEngine
 
 		static Type Named(string name) { return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == name); }
 
-		/// <summary>A blank object carrying the named component, as the field's type (the object or the component).</summary>
+		/// <summary>A blank object carrying the named component, as the field's type (the object or the component); "holder/Name" sits under its own object.</summary>
 		static object Carrying(string component, Type t, string name, Transform parent, int depth)
 		{
+			int slash = component.IndexOf('/');
+			if (slash > 0) return Carrying(component.Substring(slash + 1), t, name, (Transform)Blank(typeof(Transform), component.Substring(0, slash), parent, depth), depth);
 			var b = (Component)Blank(AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == component && (t == typeof(GameObject) ? typeof(Component) : t).IsAssignableFrom(x)), name, parent, depth);
 			return t == typeof(GameObject) ? (object)b.gameObject : b;
 		}
@@ -424,7 +474,7 @@ namespace UnityEngine
 			return t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract && !t.IsGenericTypeDefinition);
 		}
 
-		static object Blank(Type t, string name, Transform parent, int depth)
+		static object Blank(Type t, string name, Transform parent, int depth, bool awake = true)
 		{
 			if (!typeof(Object).IsAssignableFrom(t))
 			{
@@ -442,7 +492,7 @@ namespace UnityEngine
 			c.name = name;
 			go.m_components.Add(c);
 			Wire(c, depth - 1);
-			if (go.activeInHierarchy) Awaken(c);
+			if (awake && go.activeInHierarchy) Awaken(c);
 			return c;
 		}
 
