@@ -366,7 +366,7 @@ namespace PelraVan.Tests
 			gui.OnModeChange = on => replacing = on;
 			gui.OnTop = () => tops++;
 			Assert.False(area.activeSelf);
-			gui.GetComponentInChildren<ToggleController>().OnToggle(gui.transform.Find("_inactiveModeButton").gameObject);
+			Click(gui.transform.Find("_inactiveModeButton"));
 			Assert.True(area.activeSelf);
 			Assert.True(replacing);
 			Frames.Send(gui.TopChange, "OnClick", null);
