@@ -239,7 +239,7 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
-		public void CrystalGachaSet_shows_prices_balloons_the_period_and_the_hours_left()
+		public void CrystalGachaSet_shows_prices_balloons_the_period_and_the_hours_left_but_no_countdown_days_ahead()
 		{
 			UsrData.ItemCollection.Data.Clear();
 			UsrData.ItemCollection.Data.Add(new UserItemData(96001, 7));
@@ -247,16 +247,21 @@ namespace PelraVan.Tests
 			var now = System.DateTime.Now;
 			var end = new System.DateTime(now.Year, now.Month, now.Day, now.Hour, 0, 0).AddHours(6);
 			bool tapped = false;
-			set.Init(new UserGachaData { Price = 30, GachaGemPrice = 2, DailyFree = true, ContinuousEnable = true, BalloonSingleText = "Try",
-				BalloonEnable = true, BalloonText = "SR", Banner = new[] { "banner1" }, EndDate = end }, () => tapped = true);
+			var gacha = new UserGachaData { Price = 30, GachaGemPrice = 2, DailyFree = true, ContinuousEnable = true, BalloonSingleText = "Try",
+				BalloonEnable = true, BalloonText = "SR", Banner = new[] { "banner1" }, EndDate = end };
+			set.Init(gacha, () => tapped = true);
 			Assert.Equal(new[] { "×0", "×300", "×2", "×20", "7" }, new[] { Label(set, "singleGachaButton/priceLabel"), Label(set, "multiGachaButton/priceLabel"),
 				Label(set, "singleGemButton/priceLabel"), Label(set, "multiGemButton/priceLabel"), Label(set, "gachaGemAmount") });
 			Assert.False(set.transform.Find("singleGemButton/balloon").gameObject.activeSelf);
 			Assert.True(set.transform.Find("multiGemButton/balloon").gameObject.activeSelf);
 			Assert.Equal("Until " + end.Month + "/" + end.Day + " " + end.Hour + ":00", Label(set, "periodLabel"));
-			Assert.Equal("5 hours left", Label(set, "restTimeLabel"));
+			Assert.Equal("5 hours left", Label(set, "restTime/restTimeLabel"));
 			Click(set.transform.Find("gachaBanner/banner1"));
 			Assert.True(tapped);
+			gacha.EndDate = now.AddDays(3);
+			Frames.Run(31);
+			Assert.False(set.transform.Find("restTime").gameObject.activeSelf);
+			Assert.True(set.gameObject.activeSelf);
 			UsrData.ItemCollection.Data.Clear();
 		}
 
