@@ -96,7 +96,6 @@ namespace PelraVan.Tests
 			Click(enter);
 			Assert.Contains("Log: [Dialog]  " + MstData.Text[TextID.Q_MR_error_txt] + " [" + MstData.Text[TextID.Q_D_ok] + "]", Log);
 			var sat = Singleton<SatMultiPlayManager>.Instance;
-			sat.StartCoroutine(sat.Initialize());
 			sat.MultiPlayManager.StartPhoton("me");
 			Frames.Run(3);
 			Click(enter);

@@ -7,8 +7,9 @@ using PelraVan.GUI;
 namespace PelraVan
 {
 	/// <summary>
-	/// A menu scene of MainMenu. On arrival the transition manager calls OnCreate (or OnResume on a
-	/// return), waits until every pending load has ended, then runs OnPrepareIn.
+	/// A menu scene of MainMenu. On arrival, once the game's start-up is complete, the transition
+	/// manager calls OnCreate (or OnResume on a return), waits until every pending load has ended,
+	/// then runs OnPrepareIn.
 	/// </summary>
 	public abstract class MenuBase : MonoBehaviour
 	{
@@ -70,6 +71,7 @@ namespace PelraVan
 
 		internal IEnumerator Enter(bool resume, object passValue)
 		{
+			yield return Singleton<Startup>.Instance.Wait();
 			if (resume) {
 				OnResume(passValue);
 			} else {

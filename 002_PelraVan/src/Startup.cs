@@ -17,6 +17,7 @@ namespace PelraVan
 		private IEnumerator Start()
 		{
 			yield return MstData.FromAssetBundles();
+			StartCoroutine(Singleton<SatMultiPlayManager>.Instance.Initialize());
 			InitComplete = true;
 		}
 
