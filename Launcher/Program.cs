@@ -54,14 +54,16 @@ static class Program
 	}
 
 	/// <summary>
-	/// A handler Object.field...Method: the method of what the fields of the named object's behaviour
-	/// lead to; on an object or a component (a button) it is the message to its object, as a tap.
+	/// A handler Object.field...Method: the method of what the fields (or child objects) of the named
+	/// object's behaviour lead to; on an object or a component (a button) it is the message to its
+	/// object, as a tap.
 	/// </summary>
 	static bool Path(string handler, BindingFlags flags)
 	{
 		var names = handler.Split('.');
 		object target = GameObject.Find(names[0])?.GetComponent<MonoBehaviour>();
-		for (int i = 1; i < names.Length - 1 && target != null; i++) target = target.GetType().GetField(names[i], flags)?.GetValue(target);
+		for (int i = 1; i < names.Length - 1 && target != null; i++)
+			target = target.GetType().GetField(names[i], flags)?.GetValue(target) ?? ((target as GameObject)?.transform ?? (target as Component)?.transform)?.Find(names[i])?.gameObject;
 		var go = target as GameObject ?? (target as Component)?.gameObject;
 		var method = target?.GetType().GetMethod(names.Last(), flags, null, Type.EmptyTypes, null);
 		if (go == null && method == null) return false;

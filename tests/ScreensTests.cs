@@ -65,6 +65,7 @@ namespace PelraVan.Tests
 			Frames.Run(6);
 			Assert.Null(GameObject.Find("Scout"));
 			Assert.NotNull(GameObject.Find("Quest"));
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 		}
 
 		[Fact]

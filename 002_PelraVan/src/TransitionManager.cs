@@ -115,7 +115,8 @@ namespace PelraVan
 			SceneManager.LoadScene(scene.ToString(), LoadSceneMode.Additive);
 			yield return null;
 			GameObject root = GameObject.Find(scene.ToString());
-			if (root.GetComponent<MenuBase>() == null) {
+			// A scene that went back in its first frame is gone already.
+			if (root != null && root.GetComponent<MenuBase>() == null) {
 				history.Add(root);
 				yield return Arrive(null, false);
 			}
