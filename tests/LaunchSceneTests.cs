@@ -48,7 +48,7 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
-		public void Account_buttons_create_and_switch_accounts()
+		public void Account_buttons_create_and_switch_accounts_with_their_server()
 		{
 			var scene = Start();
 			SystemData.UserId = 5;
@@ -58,14 +58,14 @@ namespace PelraVan.Tests
 			var api = Field<UrlInput>("m_ApiEndPoint");
 			api.GetComponentInChildren<InputField>().text = "http://127.0.0.1:9999/api/";
 			api.AddDropdown();
-			Assert.Equal(1, api.GetComponentInChildren<Dropdown>().value);
+			Assert.Equal("http://127.0.0.1:9999/api/", api.GetComponentInChildren<Dropdown>().options[0].text);
 			Frames.Send(scene, "onNewAccount", null);
 			Assert.NotEqual(first, SystemData.LoginToken);
 			Assert.Equal(0, SystemData.UserId);
 			Frames.Send(scene, "onChangeUserId", null);
 			Assert.Equal(first, SystemData.LoginToken);
 			Assert.Equal(5, SystemData.UserId);
-			Assert.Equal(0, api.GetComponentInChildren<Dropdown>().value);
+			Assert.Equal("http://127.0.0.1:8931/api/", api.Value);
 			Frames.Send(scene, "onResetSettings", null);
 			Assert.NotEqual(first, SystemData.LoginToken);
 		}
