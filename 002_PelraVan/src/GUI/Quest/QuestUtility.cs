@@ -11,7 +11,7 @@ namespace PelraVan.GUI.Quest
 		public static void ShowDialogIfCantMultiPlay(MonoBehaviour component, Action callback)
 		{
 			MultiPlayManager manager = Singleton<SatMultiPlayManager>.Instance.MultiPlayManager;
-			if (manager != null && manager.ConnectedPhoton()) {
+			if (manager.ConnectedPhoton()) {
 				callback();
 				return;
 			}
