@@ -65,6 +65,7 @@ namespace PelraVan.Tests
 			Frames.Run(6);
 			Assert.Null(GameObject.Find("Scout"));
 			Assert.NotNull(GameObject.Find("Quest"));
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 		}
 
 		[Fact]
@@ -75,7 +76,7 @@ namespace PelraVan.Tests
 			Frames.Run(3);
 			var home = GameObject.Find("Home");
 			transition.ChangeScene(Scene.Reload);
-			Frames.Run(3);
+			Frames.Run(4);
 			Assert.Same(home, GameObject.Find("Home"));
 			Assert.Null(GameObject.Find("Reload"));
 			Assert.False(transition.TapGuardGUI.Active);
@@ -96,7 +97,6 @@ namespace PelraVan.Tests
 			Click(enter);
 			Assert.Contains("Log: [Dialog]  " + MstData.Text[TextID.Q_MR_error_txt] + " [" + MstData.Text[TextID.Q_D_ok] + "]", Log);
 			var sat = Singleton<SatMultiPlayManager>.Instance;
-			sat.StartCoroutine(sat.Initialize());
 			sat.MultiPlayManager.StartPhoton("me");
 			Frames.Run(3);
 			Click(enter);
@@ -132,6 +132,11 @@ namespace PelraVan.Tests
 			Assert.True(panel.transform.Find("reservationMark").gameObject.activeSelf);
 			Click(panel.transform.Find("button"));
 			Assert.False(panel.IsReservation);
+			Click(special.transform.Find("scheduleTab"));
+			Assert.True(special.transform.Find("scheduleRoot").gameObject.activeSelf);
+			Click(special.transform.Find("questTab"));
+			Assert.False(special.transform.Find("scheduleRoot").gameObject.activeSelf);
+			Assert.True(special.transform.Find("questGrid").gameObject.activeSelf);
 			server.Stop();
 			MainMenu.Instance.ScreenHeaderGUI.OnBackButton();
 			Frames.Run(3);
@@ -207,8 +212,6 @@ namespace PelraVan.Tests
 			var root = Singleton<Root>.Instance;
 			FormationGUI gui = null;
 			root.StartCoroutine(root.CreateGUIByBundle<FormationGUI>(g => gui = g));
-			gui.EntrustPopupList.items.AddRange(new string[9]);
-			gui.EntrustPopupList.value = "";
 			gui.Init();
 			Assert.Equal("\u3000\u3000\u3000" + MstData.Text.Format(TextID.T_HE_auto_008) + "\u3000\u3000\u3000", gui.EntrustPopupList.items[8]);
 			AudioDevice.Reset();
@@ -236,7 +239,7 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
-		public void CrystalGachaSet_shows_prices_balloons_the_period_and_the_hours_left()
+		public void CrystalGachaSet_shows_prices_balloons_the_period_and_the_hours_left_but_no_countdown_days_ahead()
 		{
 			UsrData.ItemCollection.Data.Clear();
 			UsrData.ItemCollection.Data.Add(new UserItemData(96001, 7));
@@ -244,16 +247,21 @@ namespace PelraVan.Tests
 			var now = System.DateTime.Now;
 			var end = new System.DateTime(now.Year, now.Month, now.Day, now.Hour, 0, 0).AddHours(6);
 			bool tapped = false;
-			set.Init(new UserGachaData { Price = 30, GachaGemPrice = 2, DailyFree = true, ContinuousEnable = true, BalloonSingleText = "Try",
-				BalloonEnable = true, BalloonText = "SR", Banner = new[] { "banner1" }, EndDate = end }, () => tapped = true);
+			var gacha = new UserGachaData { Price = 30, GachaGemPrice = 2, DailyFree = true, ContinuousEnable = true, BalloonSingleText = "Try",
+				BalloonEnable = true, BalloonText = "SR", Banner = new[] { "banner1" }, EndDate = end };
+			set.Init(gacha, () => tapped = true);
 			Assert.Equal(new[] { "×0", "×300", "×2", "×20", "7" }, new[] { Label(set, "singleGachaButton/priceLabel"), Label(set, "multiGachaButton/priceLabel"),
 				Label(set, "singleGemButton/priceLabel"), Label(set, "multiGemButton/priceLabel"), Label(set, "gachaGemAmount") });
 			Assert.False(set.transform.Find("singleGemButton/balloon").gameObject.activeSelf);
 			Assert.True(set.transform.Find("multiGemButton/balloon").gameObject.activeSelf);
 			Assert.Equal("Until " + end.Month + "/" + end.Day + " " + end.Hour + ":00", Label(set, "periodLabel"));
-			Assert.Equal("5 hours left", Label(set, "restTimeLabel"));
+			Assert.Equal("5 hours left", Label(set, "restTime/restTimeLabel"));
 			Click(set.transform.Find("gachaBanner/banner1"));
 			Assert.True(tapped);
+			gacha.EndDate = now.AddDays(3);
+			Frames.Run(31);
+			Assert.False(set.transform.Find("restTime").gameObject.activeSelf);
+			Assert.True(set.gameObject.activeSelf);
 			UsrData.ItemCollection.Data.Clear();
 		}
 
@@ -363,7 +371,7 @@ namespace PelraVan.Tests
 			gui.OnModeChange = on => replacing = on;
 			gui.OnTop = () => tops++;
 			Assert.False(area.activeSelf);
-			gui.GetComponentInChildren<ToggleController>().OnToggle(gui.transform.Find("_inactiveModeButton").gameObject);
+			Click(gui.transform.Find("_inactiveModeButton"));
 			Assert.True(area.activeSelf);
 			Assert.True(replacing);
 			Frames.Send(gui.TopChange, "OnClick", null);
