@@ -83,6 +83,24 @@ namespace PelraVan.Tests
 		}
 	
 		[Fact]
+		public void A_menu_scene_covered_by_the_saved_tutorial_step_is_created_when_shown_again()
+		{
+			var server = Server();
+			UsrData.BattlePlayData.Units = new[] { new UserUnitData(new UserMonsterData(), null) };
+			UsrData.saveTutorialProgressV2((int)Tutorial.TutorialManager.TutorialProgress.Team_Start);
+			UnityEngine.SceneManagement.SceneManager.LoadScene("Quest");
+			Frames.Run(60);
+			UsrData.saveTutorialProgressV2((int)Tutorial.TutorialManager.TutorialProgress.End);
+			Assert.NotNull(Singleton<Root>.Instance.GetGUIComponent<TeamGUI>());
+			Assert.Null(Singleton<Root>.Instance.GetGUIComponent<QuestGUI>());
+			MainMenu.Instance.TransitionManager.BackScene(Scene.Quest);
+			Frames.Run(6);
+			Assert.NotNull(Singleton<Root>.Instance.GetGUIComponent<QuestGUI>());
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
+			server.Stop();
+		}
+
+		[Fact]
 		public void Quest_enters_a_room_only_with_Photon_and_a_four_character_key_and_back_ends_Photon()
 		{
 			var server = Server();

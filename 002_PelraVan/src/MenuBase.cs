@@ -9,7 +9,8 @@ namespace PelraVan
 	/// <summary>
 	/// A menu scene of MainMenu. On arrival, once the game's start-up is complete, the transition
 	/// manager calls OnCreate (or OnResume on a return), waits until every pending load has ended,
-	/// then runs OnPrepareIn.
+	/// then runs OnPrepareIn. A scene covered by another before it came in (the start-up's tutorial
+	/// went on to its step's scene) is created when it is shown again.
 	/// </summary>
 	public abstract class MenuBase : MonoBehaviour
 	{
@@ -22,6 +23,7 @@ namespace PelraVan
 		public Action OnPrepareIn;
 
 		private int loadingFactors;
+		private bool created;
 		private readonly List<GameObject> guis = new List<GameObject>();
 
 		protected virtual void OnCreate(object passValue) { }
@@ -72,11 +74,15 @@ namespace PelraVan
 		internal IEnumerator Enter(bool resume, object passValue)
 		{
 			yield return Singleton<Startup>.Instance.Wait();
-			if (resume) {
+			if (!gameObject.activeSelf) {
+				yield break;
+			}
+			if (resume && created) {
 				OnResume(passValue);
 			} else {
 				OnCreate(passValue);
 			}
+			created = true;
 			yield return new WaitUntil(() => loadingFactors == 0);
 			if (OnPrepareIn != null) {
 				OnPrepareIn();
