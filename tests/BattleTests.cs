@@ -42,6 +42,7 @@ namespace PelraVan.Tests
 			Assert.Contains("Log: [Battle] Player1 attacks Enemy2: 128 damage, HP 122/250", Log);
 			Assert.Contains("Log: [Battle] Enemy2 attacks Player1: 42 damage, HP 385/427", Log);
 			Assert.Contains("Log: [Battle] Enemy1 is defeated", Log);
+			Assert.Contains("Log: [Skill] Player2 fires Thick Hide: Player2 ChangeDEF 2 turns", Log);
 			Assert.Equal("Log: [Battle] End after 3 turns: the team wins", Log.Last(l => l.Contains("[Battle]")));
 			Assert.Empty(units.EnemyUnits);
 			Assert.Equal(2, units.PlayerUnits.Count);
@@ -203,6 +204,20 @@ namespace PelraVan.Tests
 			fang.SkillData.ConditionRate = 0;
 			p1.ForecastAction = ActionType.Attack;
 			Assert.Empty(factory.GetCandidateSkill(p1, SkillTimingKind.SkillTimingAction));
+		}
+
+		[Fact]
+		public void A_fired_skill_applies_its_effect_rows_to_the_targets_they_name_when_they_hit()
+		{
+			Started();
+			MstData.SkillCollection[101].ConditionRate = 100;
+			Frames.Run(3);
+			Assert.Contains("Log: [Skill] Player1 fires Flame Fang: Enemy2 38 damage, HP 84/250", Log);
+			Assert.Contains("Log: [Popup] DAMAGE_SKILL_ENEMY 38 (compatibility 200)", Log);
+			Assert.Contains("Log: [Skill] Player1 fires Flame Fang: Enemy2 Burn 3 turns", Log);
+			Assert.Contains("Log: [Skill] Player2 fires Flame Fang: Enemy1 misses", Log);
+			// Burnt, Enemy2 hits with 20% less ATK: 22 damage, not 42.
+			Assert.Contains("Log: [Battle] Enemy2 attacks Player1: 22 damage, HP 405/427", Log);
 		}
 
 		[Fact]

@@ -55,9 +55,17 @@ namespace PelraVan.Battle
 			Debug.Log(string.Format("[Battle] {0} attacks {1}: {2} damage{3}, HP {4}/{5}", unit.UnitIndex, target.UnitIndex, damage,
 				AttackDamageCalculator.isCritical ? " (critical)" : "", target.NowHP, target.MaxHP));
 			unit.Attack(target, damage, successful);
+			RemoveDefeated(target);
+		}
+
+		/// <summary>
+		/// A unit whose HP a hit brought to 0 leaves the stage.
+		/// </summary>
+		public static void RemoveDefeated(UnitBase target)
+		{
 			if (target.IsDead) {
 				Debug.Log(string.Format("[Battle] {0} is defeated", target.UnitIndex));
-				units.Remove(target);
+				StageController.Instance.BattleUnitController.Remove(target);
 			}
 		}
 	}

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using PelraVan.Battle.Skill;
+using PelraVan.Generate;
 using UnityEngine;
 using PopupParam = PelraVan.GUI.DamageGUI.PopupParam;
 
@@ -110,8 +111,9 @@ namespace PelraVan.Battle
 		}
 
 		/// <summary>
-		/// Fires the skills in order; a fired skill cools down for its CoolTime turns. No file or
-		/// table gives what a skill's effects do, so firing one logs it.
+		/// Fires the skills in order: a fired skill cools down for its CoolTime turns, and each of its
+		/// effect rows (MstSkillData.Effects) reaches the targets its target type and range name,
+		/// each hit if the row's accuracy passes.
 		/// </summary>
 		void ExecuteSkills()
 		{
@@ -126,7 +128,102 @@ namespace PelraVan.Battle
 					skill.unitBase.StatusAilmentController.Add(new StatusAilment(StatusAilment.Type.SpecialCT, StatusAilment.EffectType.None, 0,
 						StatusAilment.EffectType.None, skill.skillInfo.Number, StatusAilment.PeriodType.Turn, skill.param.CoolTime));
 				}
+				foreach (MstSkillEffectData effect in skill.param.Effects) {
+					foreach (UnitBase target in EffectTargets(skill.unitBase, effect)) {
+						Debug.Log(string.Format("[Skill] {0} fires {1}: {2} {3}", skill.unitBase.UnitIndex, skill.param.Name, target.UnitIndex, ApplyEffect(skill.unitBase, target, effect)));
+						BattleAction.RemoveDefeated(target);
+					}
+				}
 			}
+		}
+
+		/// <summary>
+		/// The living units an effect row names: the unit itself, its last victim or assaulter, or of
+		/// its side (Friendly, Same) or the other (the enemy types; no encounter here is a boss): the
+		/// whole team (Team), one at random (Random, RandomDx), else one unit, for the other side the
+		/// one TargetManager picks for an attack, for its own side itself.
+		/// </summary>
+		IEnumerable<UnitBase> EffectTargets(UnitBase unit, MstSkillEffectData effect)
+		{
+			BattleUnitController units = StageController.Instance.BattleUnitController;
+			switch (effect.TargetType) {
+			case SkillTargetType.Self: return new[] { unit };
+			case SkillTargetType.Victim: return new[] { unit.LastVictim }.Where(u => u != null && !u.IsDead);
+			case SkillTargetType.Assaulter: return new[] { unit.LastAssaulter }.Where(u => u != null && !u.IsDead);
+			}
+			bool own = effect.TargetType == SkillTargetType.Friendly || effect.TargetType == SkillTargetType.Same;
+			List<UnitBase> side = units.Units.Values.Where(u => u.IsPlayer == (own == unit.IsPlayer)).ToList();
+			if (side.Count == 0 || effect.TargetRange == SkillTargetRange.Team) {
+				return side;
+			}
+			if (effect.TargetRange == SkillTargetRange.Random || effect.TargetRange == SkillTargetRange.RandomDx) {
+				return new[] { side[Random.Range(0, side.Count)] };
+			}
+			return new[] { own ? unit : TargetManager.GetActionTarget(unit, ActionType.Attack, side) };
+		}
+
+		/// <summary>
+		/// One effect row on one target, after the accuracy check: damage (StandardDamage: Power
+		/// percent of an attack's damage, or Power, times the compatibility of the row's attribute,
+		/// else the unit's; FixedDamage: Power) and recovery (Power, or Power percent of MaxHP) on HP,
+		/// a balance change, or the ailment of the matching type with Power (percent or absolute)
+		/// for AttackTurns turns. Gives what it did for the log.
+		/// </summary>
+		string ApplyEffect(UnitBase source, UnitBase target, MstSkillEffectData effect)
+		{
+			if (Random.Range(0, 100) >= effect.AccuracyProbability) {
+				return "misses";
+			}
+			bool percent = effect.PowerType == SkilPowerType.Percentage;
+			switch (effect.SkillEffectType) {
+			case SkillEffectType.StandardDamage:
+			case SkillEffectType.FixedDamage:
+				AttributeKind attribute = effect.Attribute != AttributeKind.None ? effect.Attribute : source.Unit.AttackAttribute.Kind;
+				int damage = effect.SkillEffectType == SkillEffectType.FixedDamage ? effect.Power
+					: Mathf.Max(1, (percent ? Mathf.Max(1, AttackDamageCalculator.GetATK(source) - AttackDamageCalculator.GetDEF(target) / 2) * effect.Power / 100 : effect.Power)
+						* AttackDamageCalculator.GetCompatibility(attribute, target.Unit.DefenceAttribute.Kind) / 100);
+				target.NowHP -= damage;
+				target.DamageBySkill(source, attribute, damage);
+				return string.Format("{0} damage, HP {1}/{2}", damage, target.NowHP, target.MaxHP);
+			case SkillEffectType.Recovery:
+				int value = percent ? target.MaxHP * effect.Power / 100 : effect.Power;
+				target.Recovery(source, value);
+				return string.Format("recovers {0}, HP {1}/{2}", value, target.NowHP, target.MaxHP);
+			case SkillEffectType.StabilityChange:
+				target.EffectAddBalance(effect.Power);
+				return "balance " + effect.Power.ToString("+0;-0");
+			}
+			StatusAilment.Type type;
+			if (!AilmentType(effect, out type)) {
+				return effect.SkillEffectType + " (no effect)";
+			}
+			target.StatusAilmentController.Add(new StatusAilment(type, percent ? StatusAilment.EffectType.Percent : StatusAilment.EffectType.Absolute, effect.Power,
+				effect.Attribute, AttackType.None, effect.Race, StatusAilment.PeriodType.Turn, effect.AttackTurns, source));
+			return string.Format("{0} {1} turns", type, effect.AttackTurns);
+		}
+
+		/// <summary>
+		/// The ailment an effect type gives: the one of the same name, a ParameterVariability's by its
+		/// parameter, a damage or action change's as the ailment of that change.
+		/// </summary>
+		static bool AilmentType(MstSkillEffectData effect, out StatusAilment.Type type)
+		{
+			switch (effect.SkillEffectType) {
+			case SkillEffectType.ParameterVariability:
+				switch (effect.Parameter) {
+				case SkillParamType.Attack: type = StatusAilment.Type.ChangeATK; return true;
+				case SkillParamType.Defence: type = StatusAilment.Type.ChangeDEF; return true;
+				case SkillParamType.Speed: type = StatusAilment.Type.ChangeSPD; return true;
+				case SkillParamType.Accuracy: type = StatusAilment.Type.ChangeHitRate; return true;
+				}
+				type = StatusAilment.Type.ChangeAction;
+				return false;
+			case SkillEffectType.DamageChange: type = StatusAilment.Type.ChangeAttackDamage; return true;
+			case SkillEffectType.HurtDamageChange: type = StatusAilment.Type.ChangeGivenDamage; return true;
+			case SkillEffectType.SkillDamageChange: type = StatusAilment.Type.ChangeSkillDamage; return true;
+			case SkillEffectType.ActionChange: type = StatusAilment.Type.ChangeAction; return true;
+			}
+			return System.Enum.TryParse(effect.SkillEffectType.ToString(), out type);
 		}
 
 		void Update()
