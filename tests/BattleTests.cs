@@ -147,14 +147,14 @@ namespace PelraVan.Tests
 			p1.TurnUpdate();
 			Assert.True(p1.IsCommandoReady && checker.ConditionCheck(skill, p1, true));
 			ailments.Add(new StatusAilment(StatusAilment.Type.SpecialCT, StatusAilment.EffectType.None, 0,
-				StatusAilment.EffectType.None, skill.Number, StatusAilment.PeriodType.Turn, 2));
-			Assert.Equal(2, p1.GetCoolTime(skill.Number));
+				StatusAilment.EffectType.None, skill.SkillData.SkillId, StatusAilment.PeriodType.Turn, 2));
+			Assert.Equal(2, p1.GetCoolTime(skill.SkillData.SkillId));
 			Assert.False(checker.ConditionCheck(skill, p1, true));
 			p1.Guard();
 			p1.Charge();
 			p1.TurnUpdate();
 			Assert.False(p1.IsGuard);
-			Assert.Equal(1, p1.GetCoolTime(skill.Number));
+			Assert.Equal(1, p1.GetCoolTime(skill.SkillData.SkillId));
 			Assert.True(p1.IsCharge);
 			p1.TrunEndFunction();
 			Assert.False(p1.IsCharge);
@@ -207,10 +207,17 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
-		public void A_fired_skill_applies_its_effect_rows_to_the_targets_they_name_when_they_hit()
+		public void A_fired_skill_applies_its_effect_rows_to_the_targets_they_name_when_they_hit_and_cools_down_alone()
 		{
-			Started();
+			var p1 = Player(Started(), UnitIndex.Player1);
 			MstData.SkillCollection[101].ConditionRate = 100;
+			MstData.SkillCollection[102].ConditionRate = 100;
+			var hide = MstData.SkillEffectCollection[1021];
+			hide.SkillEffectType = SkillEffectType.Recovery;
+			hide.TargetType = SkillTargetType.Friendly;
+			hide.TargetRange = SkillTargetRange.Team;
+			hide.PowerType = SkilPowerType.Immediate;
+			hide.Power = 10;
 			Frames.Run(3);
 			Assert.Contains("Log: [Skill] Player1 fires Flame Fang: Enemy2 38 damage, HP 84/250", Log);
 			Assert.Contains("Log: [Popup] DAMAGE_SKILL_ENEMY 38 (compatibility 200)", Log);
@@ -218,6 +225,13 @@ namespace PelraVan.Tests
 			Assert.Contains("Log: [Skill] Player2 fires Flame Fang: Enemy1 misses", Log);
 			// Burnt, Enemy2 hits with 20% less ATK: 22 damage, not 42.
 			Assert.Contains("Log: [Battle] Enemy2 attacks Player1: 22 damage, HP 405/427", Log);
+			// Flame Fang cools down; the bottom monster's Thick Hide, also its skill 1, still fires.
+			Assert.Contains("Log: [Skill] Player1 fires Thick Hide: Player1 recovers 10, HP 415/427", Log);
+			Assert.Contains("Log: [Skill] Player1 fires Thick Hide: Player2 recovers 10, HP 388/388", Log);
+			// Once Thick Hide's cool time is over, only Flame Fang's dot is dimmed.
+			p1.StatusAilmentController.Remove(a => a.Param.Value2 == 102);
+			Assert.Equal(new[] { GUI.Dialog.ActionSkillIndicatorDot.ShowType.Unusable, GUI.Dialog.ActionSkillIndicatorDot.ShowType.Usable },
+				GUI.Dialog.ActionWindowUtility.CreateSkillIndicatorParam(p1, p1.SkillInfo).ShowTypes);
 		}
 
 		[Fact]
@@ -231,6 +245,8 @@ namespace PelraVan.Tests
 			Assert.Equal(new UnitBase[] { p2, p1 }, units.Units.Values.GetActionOrder());
 			p1.Unit.SPD = 51;
 			Assert.Equal(new UnitBase[] { p1, p2 }, units.Units.Values.GetActionOrder());
+			p2.StatusAilmentController.Add(new StatusAilment(StatusAilment.Type.ChangeSPD, StatusAilment.EffectType.Percent, 900, StatusAilment.PeriodType.Turn, 2));
+			Assert.Equal(new UnitBase[] { p2, p1 }, units.Units.Values.GetActionOrder());
 			Assert.Equal(GemType.Forest, AttributeKind.Forest.ConvertToGemType());
 			Assert.Equal(AttributeKind.None, GemType.Null.ConvertToAttribute());
 			// p1's top monster is Barance, whose row is random: each turn it takes a kind that keeps

@@ -20,7 +20,7 @@ namespace PelraVan
         {
             return
                 units
-                .OrderByDescending(a => a.Unit.SPD)
+                .OrderByDescending(a => AttackDamageCalculator.GetSPD(a))
                 .ThenByDescending(a => a.Unit.TiesValue)
                 .ThenBy(a => StageController.Instance.BattleUnitController.GetUnitIndex(a));
         }

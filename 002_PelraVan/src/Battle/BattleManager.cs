@@ -126,7 +126,7 @@ namespace PelraVan.Battle
 				Debug.Log(string.Format("[Skill] {0} fires {1} ({2})", skill.unitBase.UnitIndex, skill.param.Name, skill.param.TimingType));
 				if (skill.param.CoolTime > 0) {
 					skill.unitBase.StatusAilmentController.Add(new StatusAilment(StatusAilment.Type.SpecialCT, StatusAilment.EffectType.None, 0,
-						StatusAilment.EffectType.None, skill.skillInfo.Number, StatusAilment.PeriodType.Turn, skill.param.CoolTime));
+						StatusAilment.EffectType.None, skill.param.SkillId, StatusAilment.PeriodType.Turn, skill.param.CoolTime));
 				}
 				foreach (MstSkillEffectData effect in skill.param.Effects) {
 					foreach (UnitBase target in EffectTargets(skill.unitBase, effect)) {

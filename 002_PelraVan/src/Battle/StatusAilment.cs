@@ -47,7 +47,7 @@ namespace PelraVan.Battle
 
 		/// <summary>
 		/// What the ailment does: its type and up to two effect values (Value2 of SpecialCT is the
-		/// skill number).
+		/// skill's SkillId).
 		/// </summary>
 		public class AilmentParam
 		{

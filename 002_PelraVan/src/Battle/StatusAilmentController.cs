@@ -25,7 +25,7 @@ namespace PelraVan.Battle
 		}
 
 		/// <summary>
-		/// A new ailment replaces one of the same type (for SpecialCT, of the same skill number).
+		/// A new ailment replaces one of the same type (for SpecialCT, of the same skill).
 		/// </summary>
 		public void Add(StatusAilment ailment)
 		{

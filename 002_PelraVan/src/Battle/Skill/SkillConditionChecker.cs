@@ -8,7 +8,7 @@ namespace PelraVan.Battle.Skill
 	{
 		public bool ConditionCheck(UserSkillInfo skill, UnitBase unit, bool manual)
 		{
-			if (unit.IsSeal || unit.GetCoolTime(skill.Number) > 0) {
+			if (unit.IsSeal || unit.GetCoolTime(skill.SkillData.SkillId) > 0) {
 				return false;
 			}
 			if (manual) {

@@ -12,7 +12,7 @@ namespace PelraVan.GUI.Dialog
 		{
 			if (skillInfo == null) return null;
 			return new ActionSkillIndicator.Param(skillInfo.Select(skill =>
-				unit.IsSeal || unit.GetCoolTime(skill.Number) > 0 ? ActionSkillIndicatorDot.ShowType.Unusable : ActionSkillIndicatorDot.ShowType.Usable).ToArray());
+				unit.IsSeal || unit.GetCoolTime(skill.SkillData.SkillId) > 0 ? ActionSkillIndicatorDot.ShowType.Unusable : ActionSkillIndicatorDot.ShowType.Usable).ToArray());
 		}
 	}
 }
