@@ -29,8 +29,13 @@ namespace PelraVan.Tests
 		static BattleUnitController Finished()
 		{
 			var units = Started();
-			Frames.Run(10);
+			RunToEnd();
 			return units;
+		}
+
+		static void RunToEnd()
+		{
+			for (int i = 0; i < 3000 && Singleton<BattleManager>.Instance.IsBattleStart; i++) Frames.Step();
 		}
 
 		static PlayerUnit Player(BattleUnitController units, UnitIndex index) { return units.PlayerUnits[index]; }
@@ -39,11 +44,11 @@ namespace PelraVan.Tests
 		public void BattleStage_runs_turns_to_the_end_and_logs_who_acted_on_whom()
 		{
 			var units = Finished();
-			Assert.Contains("Log: [Battle] Player1 attacks Enemy2: 128 damage, HP 122/250", Log);
-			Assert.Contains("Log: [Battle] Enemy2 attacks Player1: 42 damage, HP 385/427", Log);
+			Assert.Contains("Log: [Battle] Player1 attacks Enemy1: 74 damage, HP 26/100", Log);
+			Assert.Contains("Log: [Battle] Enemy2 attacks Player2: 23 damage, HP 365/388", Log);
 			Assert.Contains("Log: [Battle] Enemy1 is defeated", Log);
-			Assert.Contains("Log: [Skill] Player2 fires Thick Hide: Player2 ChangeDEF 2 turns", Log);
-			Assert.Equal("Log: [Battle] End after 3 turns: the team wins", Log.Last(l => l.Contains("[Battle]")));
+			Assert.Contains("Log: [Skill] Player2 fires Flame Fang: Enemy2 34 damage, HP 159/250", Log);
+			Assert.Equal("Log: [Battle] End after 4 turns: the team wins", Log.Last(l => l.Contains("[Battle]")));
 			Assert.Empty(units.EnemyUnits);
 			Assert.Equal(2, units.PlayerUnits.Count);
 		}
@@ -195,6 +200,7 @@ namespace PelraVan.Tests
 			var p1 = Player(Finished(), UnitIndex.Player1);
 			var factory = new CandidateSkillFactory();
 			var fang = p1.AbilityInfo.Single(s => s.SkillData.SkillId == 101);
+			p1.StatusAilmentController.Remove(a => a.Param.Type == StatusAilment.Type.SpecialCT);
 			fang.SkillData.ConditionRate = 100;
 			p1.ForecastAction = ActionType.Attack;
 			Assert.Equal(new[] { fang }, factory.GetCandidateSkill(p1, SkillTimingKind.SkillTimingAction));
@@ -209,7 +215,11 @@ namespace PelraVan.Tests
 		[Fact]
 		public void A_fired_skill_applies_its_effect_rows_to_the_targets_they_name_when_they_hit_and_cools_down_alone()
 		{
-			var p1 = Player(Started(), UnitIndex.Player1);
+			var units = Started();
+			var p1 = Player(units, UnitIndex.Player1);
+			// Every unit attacks: no temperament weights, no enemy action pattern.
+			MstData.MonsterTemperamentCollection.Data.Clear();
+			((DoubleUnit)units.EnemyUnits[UnitIndex.Enemy2].Unit).Encount.EnemyActionPatternId = 0;
 			MstData.SkillCollection[101].ConditionRate = 100;
 			MstData.SkillCollection[102].ConditionRate = 100;
 			var hide = MstData.SkillEffectCollection[1021];
@@ -218,7 +228,7 @@ namespace PelraVan.Tests
 			hide.TargetRange = SkillTargetRange.Team;
 			hide.PowerType = SkilPowerType.Immediate;
 			hide.Power = 10;
-			Frames.Run(3);
+			RunToEnd();
 			Assert.Contains("Log: [Skill] Player1 fires Flame Fang: Enemy2 38 damage, HP 84/250", Log);
 			Assert.Contains("Log: [Popup] DAMAGE_SKILL_ENEMY 38 (compatibility 200)", Log);
 			Assert.Contains("Log: [Skill] Player1 fires Flame Fang: Enemy2 Burn 3 turns", Log);
@@ -232,6 +242,34 @@ namespace PelraVan.Tests
 			p1.StatusAilmentController.Remove(a => a.Param.Value2 == 102);
 			Assert.Equal(new[] { GUI.Dialog.ActionSkillIndicatorDot.ShowType.Unusable, GUI.Dialog.ActionSkillIndicatorDot.ShowType.Usable },
 				GUI.Dialog.ActionWindowUtility.CreateSkillIndicatorParam(p1, p1.SkillInfo).ShowTypes);
+		}
+
+		static Generate.MstEnemyActionPattern PatternRow(int turn, int defence, int special, int reset)
+		{
+			return new Generate.MstEnemyActionPattern { EnemyActionPatternId = 2, ActionTurn = turn, DefenceProbability = defence, EnemySpecialActionId = special, IsResetTurn = reset };
+		}
+
+		[Fact]
+		public void A_unit_with_no_action_chosen_draws_one_by_its_temperament_weights_or_its_enemy_pattern_else_attacks()
+		{
+			MstData.FromAssetBundles().MoveNext();
+			UsrData.BattlePlayData = JsonUtility.FromJson<UserBattlePlayData>(System.IO.File.ReadAllText(System.IO.Path.Combine(Application.streamingAssetsPath, "BattlePlayData.json")));
+			// Player1's monsters are both Solid with no weight of their own: the match bonus (Rest)
+			// decides. Player2's have no weight row: it attacks.
+			UserUnitData team1 = UsrData.BattlePlayData.Units[0];
+			team1.TopMonster.Temperament = team1.BottomMonster.Temperament = TemperamentKind.Solid;
+			MstData.MonsterTemperamentCollection.LoadJson(SimpleJSON.JSON.Parse("{\"data\":[{\"monsterBaseId\":1,\"temperamentId\":5},{\"monsterBaseId\":2,\"temperamentId\":5}]}"));
+			// Enemy1 guards, then does its special action, then starts again.
+			UsrData.BattlePlayData.QuestEncountData[0].EnemyActionPatternId = 2;
+			MstData.EnemyActionPatternCollection.Data.AddRange(new[] { PatternRow(2, 0, 7, 1), PatternRow(1, 100, 0, 0) });
+			LoadScene<BattleStage>();
+			RunToEnd();
+			System.Func<string, string[]> acts = who => Log.Where(l => l.StartsWith("Log: [Battle] " + who + " ") && !l.Contains("defeated")).ToArray();
+			Assert.NotEmpty(acts("Player1"));
+			Assert.All(acts("Player1"), l => Assert.EndsWith("rests", l));
+			Assert.All(acts("Player2"), l => Assert.Contains("attacks", l));
+			Assert.Equal(new[] { "guards", "does SpecialAction", "guards" }, acts("Enemy1").Take(3).Select(l => l.Substring(l.IndexOf(' ', 15) + 1)));
+			Assert.Contains("Log: [Battle] Enemy2 charges", Log);
 		}
 
 		[Fact]

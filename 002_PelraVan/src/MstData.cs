@@ -34,6 +34,8 @@ namespace PelraVan
 		[SerializeField]
 		MstCartridgeCollection cartridgeCollection = new MstCartridgeCollection();
 		[SerializeField]
+		MstEnemyActionPatternCollection enemyActionPatternCollection = new MstEnemyActionPatternCollection();
+		[SerializeField]
 		MstGUISettingsData gUISettingsData = new MstGUISettingsData();
 		[SerializeField]
 		MstGemConstantValueCollection gemConstantValueCollection = new MstGemConstantValueCollection();
@@ -188,6 +190,7 @@ namespace PelraVan
 		public static MstBattleConstantData BattleConstantData { get { return Instance.battleConstantData; } }
 		public static MstBillingProductCollection BillingProductCollection { get { return Instance.billingProductCollection; } }
 		public static MstCartridgeCollection CartridgeCollection { get { return Instance.cartridgeCollection; } }
+		public static MstEnemyActionPatternCollection EnemyActionPatternCollection { get { return Instance.enemyActionPatternCollection; } }
 		public static MstGUISettingsData GUISettingsData { get { return Instance.gUISettingsData; } }
 		public static MstGemConstantValueCollection GemConstantValueCollection { get { return Instance.gemConstantValueCollection; } }
 		public static MstGemDropNumCollection GemDropNumCollection { get { return Instance.gemDropNumCollection; } }
