@@ -166,6 +166,22 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void A_debug_preset_ailment_arrives_whole_in_every_battle()
+		{
+			for (int battle = 0; battle < 2; battle++) {
+				var p1 = Player(Started(), UnitIndex.Player1);
+				UnityEngine.SceneManagement.SceneManager.LoadScene("DebugStatusSelect", UnityEngine.SceneManagement.LoadSceneMode.Additive);
+				Frames.Step();
+				var select = Object.FindObjectOfType<DebugStatusSelect>();
+				select.Setup(p1);
+				select.OnClickButton();
+				Assert.Equal(5, p1.StatusAilmentController.GetStatusAilments(StatusAilment.Type.DOTDamage).Single().Period.Value);
+				RunToEnd();
+				UsrData.BattlePlayData = new UserBattlePlayData();
+			}
+		}
+
+		[Fact]
 		public void A_hit_lowers_balance_by_the_stability_formulas_to_a_tumble_and_shows_its_compatibility()
 		{
 			var units = Finished();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using AilmentParam = PelraVan.Battle.StatusAilment.AilmentParam;
 
 namespace PelraVan.Battle
 {
@@ -25,10 +26,15 @@ namespace PelraVan.Battle
 		}
 
 		/// <summary>
-		/// A new ailment replaces one of the same type (for SpecialCT, of the same skill).
+		/// A new ailment replaces one of the same type (for SpecialCT, of the same skill). The
+		/// controller counts down its own copy, so the one given (a preset) stays as it was.
 		/// </summary>
-		public void Add(StatusAilment ailment)
+		public void Add(StatusAilment given)
 		{
+			AilmentParam p = given.Param;
+			var ailment = new StatusAilment(p.Type, p.EffectType, p.Value, p.Attribute, p.AttackType, p.Race, given.Period.Type, given.Period.Value, given.Source);
+			ailment.Param.EffectType2 = p.EffectType2;
+			ailment.Param.Value2 = p.Value2;
 			Remove(a => a.Param.Type == ailment.Param.Type && a.Param.Value2 == ailment.Param.Value2);
 			_ailments.Add(ailment);
 			UnityEngine.Debug.Log(string.Format("[Ailment] {0} +{1} ({2} {3})", _unit.UnitIndex, ailment.Param.Type, ailment.Period.Value, ailment.Period.Type));
