@@ -51,6 +51,13 @@ namespace PelraVan.Tests
 			Assert.Equal("Log: [Battle] End after 4 turns: the team wins", Log.Last(l => l.Contains("[Battle]")));
 			Assert.Empty(units.EnemyUnits);
 			Assert.Equal(2, units.PlayerUnits.Count);
+			// The defeated enemies' gems lie on the field until touched.
+			Assert.Contains("Log: [Gem] Fire x2 dropped: 2 on the field", Log);
+			var gems = Singleton<BattleManager>.Instance.GemManager;
+			Assert.Equal(3, gems.GetActiveGemCount);
+			gems.GemTouch(2);
+			gems.GemTouch(2);
+			Assert.Equal(2, gems.GetActiveGemCount);
 		}
 
 		[Fact]

@@ -36,7 +36,8 @@ namespace PelraVan
 		public DropItemCounter DropItemCounter { get; } = new DropItemCounter();
 
 		/// <summary>
-		/// A defeated enemy's drops: gems by type, gold as gold, anything else as a normal item.
+		/// A defeated enemy's drops: gems by type (put on the field too), gold as gold, anything else
+		/// as a normal item.
 		/// </summary>
 		void Drop(EnemyUnit enemy)
 		{
@@ -45,6 +46,7 @@ namespace PelraVan
 				Gem.GemType gem = DropCounterGUIController.QuestDropTypeToGemType(drop);
 				if (gem != Gem.GemType.Null) {
 					GemCounter.Add(gem, drop.Amount);
+					Singleton<BattleManager>.Instance.GemManager.Drop(gem, drop.Amount);
 				} else {
 					DropItemCounter.Add(drop.Type == PresentType.Gold ? DropCounterGUIController.DropItemType.Gold : DropCounterGUIController.DropItemType.NormalItem, drop.Amount);
 				}
