@@ -44,6 +44,8 @@ static class Program
 			Frames.Send(root, handler, null);
 			Frames.Run(FramesBetweenHandlers);
 		}
+		// A battle goes on to its end, however many turns it takes, unless it is paused.
+		while (PelraVan.Battle.BattleManager.ExistInstance && PelraVan.Battle.BattleManager.Instance.IsBattleStart && !PelraVan.StageController.Instance.Pause) Frames.Step();
 		return 0;
 	}
 }
