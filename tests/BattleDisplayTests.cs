@@ -107,11 +107,13 @@ namespace PelraVan.Tests
 			pause.OnPause();
 			BattleStage.IsOnline = false;
 			Assert.False(StageController.Instance.Pause);
+			// Retiring from the pause menu ends the paused battle, with no turn more.
+			pause.OnPause();
 			Frames.Send(buttons[1], "OnClick", null);
 			Frames.Run(3);
 			Assert.True(manager.IsRetire);
-			Assert.Contains(Log, l => l.EndsWith("the team retires"));
-			Assert.Equal(turn + 1, manager.ActionController.Turn);
+			Assert.Equal("Log: [Battle] End after " + turn + " turns: the team retires", Log.Last(l => l.StartsWith("Log: [Battle]")));
+			Assert.False(StageController.Instance.Pause || GameTimer.pause);
 
 			stage.IsScenarioPlaying = true;
 			pause.Close();

@@ -75,8 +75,12 @@ namespace PelraVan.Battle
 			// The first turn begins on the frame after the start.
 			yield return null;
 			while (units.PlayerUnits.Count > 0 && units.EnemyUnits.Count > 0 && !IsRetire) {
-				while (StageController.Instance.Pause) {
+				// Retiring from the pause menu ends the battle at once.
+				while (StageController.Instance.Pause && !IsRetire) {
 					yield return null;
+				}
+				if (IsRetire) {
+					break;
 				}
 				ActionController.Turn++;
 				Debug.Log("[Battle] Turn " + ActionController.Turn);
@@ -107,6 +111,7 @@ namespace PelraVan.Battle
 				yield return null;
 			}
 			IsBattleStart = false;
+			StageController.Instance.Pause = GameTimer.pause = false;
 			Debug.Log(string.Format("[Battle] End after {0} turns: {1}", ActionController.Turn, IsRetire ? "the team retires" : units.PlayerUnits.Count > 0 ? "the team wins" : "the team is defeated"));
 		}
 
