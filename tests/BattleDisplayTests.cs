@@ -75,9 +75,17 @@ namespace PelraVan.Tests
 			gui.SpawnPopup(DamageGUI.Type.DAMAGE_ENEMY, Vector2.zero, 8, 80);
 			Assert.Equal(new[] { false, false, true }, labels.Take(3).Select(l => l.enabled));
 
+			// In a battle each action waits for its hits' popups to end: every hit's popup shows.
+			Log.Clear();
 			LoadScene<BattleStage>();
-			Frames.Run(2);
-			Assert.Equal(Log.Count(l => l.StartsWith("Log: [Popup]")) - Log.Count(l => l.Contains("上限数")) + 1, Object.FindObjectOfType<DamageGUI>().ActiveCount);
+			Frames.Step();
+			var battleGUI = Object.FindObjectOfType<DamageGUI>();
+			Assert.Equal(1, battleGUI.ActiveCount);
+			Assert.Single(Log, l => l.Contains(" attacks "));
+			Frames.Run(30);
+			Assert.Single(Log, l => l.Contains(" attacks "));
+			BattleTests.RunToEnd();
+			Assert.DoesNotContain(Log, l => l.Contains("上限数"));
 
 			LoadScene<DamageGUITest2>();
 			Frames.Run(100);
@@ -121,7 +129,7 @@ namespace PelraVan.Tests
 			Assert.False(GameTimer.pause);
 			stage.IsScenarioPlaying = false;
 			LoadScene<BattleStage>();
-			Frames.Run(10);
+			BattleTests.RunToEnd();
 			Assert.True(BattleStage.Instance.IsGameClear);
 			pause.OnPause();
 			Assert.False(GameTimer.pause);
@@ -174,6 +182,7 @@ namespace PelraVan.Tests
 			LoadScene<BattleStage>();
 			SceneManager.LoadScene("PlayerHPGauge", LoadSceneMode.Additive);
 			SceneManager.LoadScene("DropCounterGUIController", LoadSceneMode.Additive);
+			BattleTests.RunToEnd();
 			Frames.Run(60);
 			var team = StageController.Instance.PlayerHPController;
 			var hp = Object.FindObjectOfType<PlayerHPGauge>().GetComponentsInChildren<UILabel>();

@@ -33,7 +33,7 @@ namespace PelraVan.Tests
 			return units;
 		}
 
-		static void RunToEnd()
+		internal static void RunToEnd()
 		{
 			for (int i = 0; i < 3000 && Singleton<BattleManager>.Instance.IsBattleStart; i++) Frames.Step();
 		}

@@ -133,7 +133,7 @@ namespace PelraVan.Tests
 			mp.SendStampPopupRPC(0, "hello");
 			mp.SendSetBattleSpeedRPC(2);
 			Frames.Run(2);
-			Assert.Equal(new[] { "ready", "go", "action", "traps 2" }, done);
+			Assert.Equal(new[] { "ready", "go", "action", "traps 0" }, done);
 			Assert.Equal(1f, Time.timeScale);
 			foreach (var line in new[] { "[Battle] Player1 selects skill 2 (coop)", "[Support] Taps 0,0,0", "[Gem] Touched 4", "[Stamp] 0: hello" })
 				Assert.Contains("Log: " + line, Log);

@@ -11,7 +11,7 @@ namespace PelraVan.Battle
 	/// <summary>
 	/// Runs the battle: each turn the units' turn updates, then each living unit in action order
 	/// (GetActionOrder) acts if it may, the skills its action and hits bring fire, and the ties link
-	/// is checked; until one side has no unit left.
+	/// is checked, each action once the last one's popups have ended; until one side has no unit left.
 	/// </summary>
 	public class BattleManager : Singleton<BattleManager>
 	{
@@ -58,7 +58,8 @@ namespace PelraVan.Battle
 				Debug.Log(string.Format("[Popup] {0} {1} (compatibility {2})", p.type, p.number, p.compatibility));
 			}
 			if (DamageGUI != null) {
-				DamageGUI.SpawnPopup(null, popups);
+				_showingPopups = true;
+				DamageGUI.SpawnPopup(() => _showingPopups = false, popups);
 			}
 		}
 
@@ -75,10 +76,7 @@ namespace PelraVan.Battle
 			// The first turn begins on the frame after the start.
 			yield return null;
 			while (units.PlayerUnits.Count > 0 && units.EnemyUnits.Count > 0 && !IsRetire) {
-				// Retiring from the pause menu ends the battle at once.
-				while (StageController.Instance.Pause && !IsRetire) {
-					yield return null;
-				}
+				yield return WaitDisplay();
 				if (IsRetire) {
 					break;
 				}
@@ -90,6 +88,7 @@ namespace PelraVan.Battle
 				}
 				TiesLinkManager.TurnUpdate();
 				ExecuteSkills();
+				yield return WaitDisplay();
 				foreach (var unit in units.Units.Values.GetActionOrder().ToList()) {
 					if (unit.IsDead || units.PlayerUnits.Count == 0 || units.EnemyUnits.Count == 0) {
 						continue;
@@ -107,12 +106,27 @@ namespace PelraVan.Battle
 					if (units.PlayerUnits.Count > 0) {
 						TiesLinkManager.CheckCondition();
 					}
+					yield return WaitDisplay();
+					if (IsRetire) {
+						break;
+					}
 				}
 				yield return null;
 			}
 			IsBattleStart = false;
 			StageController.Instance.Pause = GameTimer.pause = false;
 			Debug.Log(string.Format("[Battle] End after {0} turns: {1}", ActionController.Turn, IsRetire ? "the team retires" : units.PlayerUnits.Count > 0 ? "the team wins" : "the team is defeated"));
+		}
+
+		/// <summary>
+		/// The battle waits for its display, as the game's turns do: for the hits' popups to end
+		/// (DamageGUI's batch callback) and for a pause to be lifted; retiring ends the wait at once.
+		/// </summary>
+		IEnumerator WaitDisplay()
+		{
+			while ((_showingPopups || StageController.Instance.Pause) && !IsRetire) {
+				yield return null;
+			}
 		}
 
 		/// <summary>
@@ -244,6 +258,7 @@ namespace PelraVan.Battle
 		}
 
 		readonly List<ExecuteSkillParam> _skills = new List<ExecuteSkillParam>();
+		bool _showingPopups;
 		readonly CandidateSkillFactory _candidateSkillFactory = new CandidateSkillFactory();
 
 		public SupportManager SupportManager { get { return _supportManager ?? (_supportManager = new SupportManager()); } }
