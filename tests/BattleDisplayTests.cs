@@ -97,7 +97,7 @@ namespace PelraVan.Tests
 		public void Pause_stops_the_turns_not_online_nor_over_a_scenario_or_a_clear_and_retires_through_the_stage()
 		{
 			var stage = LoadScene<BattleStage>();
-			var pause = new GameObject("pause").AddComponent<PauseMenu>();
+			var pause = stage.GetComponentInChildren<PauseMenu>();
 			var menu = stage.QuestMenuDialogController;
 			var buttons = menu.GetComponentsInChildren<UIButton>(true);
 			var manager = Singleton<BattleManager>.Instance;
@@ -128,7 +128,7 @@ namespace PelraVan.Tests
 			pause.OnPause();
 			Assert.False(GameTimer.pause);
 			stage.IsScenarioPlaying = false;
-			LoadScene<BattleStage>();
+			pause = LoadScene<BattleStage>().GetComponentInChildren<PauseMenu>();
 			BattleTests.RunToEnd();
 			Assert.True(BattleStage.Instance.IsGameClear);
 			pause.OnPause();
@@ -179,19 +179,17 @@ namespace PelraVan.Tests
 		[Fact]
 		public void HUD_follows_the_team_hp_and_the_drops_and_the_auto_button_waits_for_the_tutorial_end()
 		{
-			LoadScene<BattleStage>();
-			SceneManager.LoadScene("PlayerHPGauge", LoadSceneMode.Additive);
-			SceneManager.LoadScene("DropCounterGUIController", LoadSceneMode.Additive);
+			var stage = LoadScene<BattleStage>();
 			BattleTests.RunToEnd();
 			Frames.Run(60);
 			var team = StageController.Instance.PlayerHPController;
-			var hp = Object.FindObjectOfType<PlayerHPGauge>().GetComponentsInChildren<UILabel>();
+			var hp = stage.GetComponentInChildren<PlayerHPGauge>().GetComponentsInChildren<UILabel>();
 			Assert.Equal(new[] { team.NowHp.ToString(), team.MaxHp.ToString() }, new[] { hp[0].text, hp[1].text });
 			Assert.True(team.NowHp < team.MaxHp);
 			var gems = StageController.Instance.GemCounter;
 			Assert.Equal(new[] { 2, 1, 3 }, new[] { gems.Count(Gem.GemType.Fire), gems.Count(Gem.GemType.Forest), gems.TotalCount() });
 			Assert.Equal(100, StageController.Instance.DropItemCounter.Count(DropCounterGUIController.DropItemType.Gold));
-			Assert.Equal("3", Object.FindObjectOfType<DropCounterGUIController>().GetComponentInChildren<UILabel>().text);
+			Assert.Equal("3", stage.GetComponentInChildren<DropCounterGUIController>().GetComponentInChildren<UILabel>().text);
 			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 
 			int clicks = 0;
@@ -251,12 +249,8 @@ namespace PelraVan.Tests
 		[Fact]
 		public void Support_balloons_show_the_highest_entry_and_time_out_and_the_guides_follow_totter_and_tumble()
 		{
-			LoadScene<BattleStage>();
-			SceneManager.LoadScene("OperationGuideGUI", LoadSceneMode.Additive);
-			Frames.Step();
-			var guide = Object.FindObjectOfType<OperationGuideGUI>();
+			var guide = LoadScene<BattleStage>().GetComponentInChildren<OperationGuideGUI>();
 			var units = StageController.Instance.BattleUnitController;
-			guide.Setup(units.PlayerUnits.Values.Select(u => u.UnitController).ToArray());
 			var balloon = guide.GetComponentsInChildren<BattleSupportBalloonManager>().First(b => b.name == "_balloonPrefab(Clone)");
 			System.Func<string> shown = () => string.Join(",", balloon.transform.Find("_buttonNode").GetComponentsInChildren<SupportControlButton>().Select(b => b.name));
 			guide.ShowSupportButton(BattleSupportTypeBit.TUMBLE, 0);
@@ -272,15 +266,18 @@ namespace PelraVan.Tests
 			guide.NoneSupportButtons();
 			Assert.Equal("_nonePrefabs(Clone)", shown());
 
+			// The guides follow Player1's balance: hits make it totter, then tumble.
 			var p1 = units.GetUnitBase(UnitIndex.Player1);
+			var p2 = units.GetUnitBase(UnitIndex.Player2);
 			var tap = guide.transform.Find("TapGuides0").gameObject;
 			var swipe = guide.transform.Find("SwipeGuides0").gameObject;
-			guide.ShowGuide(p1, StatusAilment.Type.Totter);
+			p2.Attack(p1, 200, SuccessfulDecision.None);
+			Assert.True(p1.IsTotter);
 			Assert.True(swipe.activeSelf && swipe.GetComponent<TweenAlpha>().enabled);
 			Assert.Equal(p1.UnitController.transform.position.x, swipe.transform.localPosition.x);
-			p1.StatusAilmentController.Add(new StatusAilment(StatusAilment.Type.Tumble, StatusAilment.PeriodType.Turn, 2));
 			tap.GetComponent<TweenAlpha>().tweenFactor = 1f;
-			guide.ShowGuide(p1, StatusAilment.Type.Tumble);
+			p2.Attack(p1, 150, SuccessfulDecision.None);
+			Assert.True(p1.IsTumble);
 			Assert.True(tap.activeSelf && !swipe.activeSelf);
 			Assert.Equal(0f, tap.GetComponent<TweenAlpha>().tweenFactor);
 			Assert.Equal("_tumblePrefab(Clone)", shown());

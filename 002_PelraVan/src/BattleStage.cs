@@ -1,5 +1,6 @@
 using System.Collections;
 using System.IO;
+using System.Linq;
 using PelraVan.Battle;
 using UnityEngine;
 
@@ -47,7 +48,21 @@ namespace PelraVan
 			// The battle's display: a damage popup of each kind for each unit at once, and the supports' combo.
 			yield return StartCoroutine(Singleton<GUI.Root>.Instance.CreateGUIByBundle<GUI.DamageGUI>(gui => { gui.PreLoadPopups(units.Units.Count); manager.DamageGUI = gui; }, "gui/battle/scenes", false));
 			yield return StartCoroutine(Singleton<GUI.Root>.Instance.CreateGUIByBundle<GUI.Combo>(gui => gui.SetComboManager(manager.SupportManager), "gui/battle/scenes", false));
+			// The HUD the battle scene holds: the team's HP, the drops, the operation guides with the
+			// support balloons over the team's units, and the pause button.
+			yield return StartCoroutine(CreateHUD<GUI.PlayerHPGauge>(gui => { }));
+			yield return StartCoroutine(CreateHUD<DropCounterGUIController>(gui => { }));
+			yield return StartCoroutine(CreateHUD<GUI.OperationGuideGUI>(gui => {
+				gui.Setup(units.PlayerUnits.Values.Select(u => u.UnitController).ToArray());
+				manager.OperationGuideGUI = gui;
+			}));
+			yield return StartCoroutine(CreateHUD<PauseMenu>(gui => { }));
 			manager.BattleStart();
+		}
+
+		IEnumerator CreateHUD<T>(System.Action<T> setup) where T : MonoBehaviour
+		{
+			yield return StartCoroutine(Singleton<GUI.Root>.Instance.CreateGUIByBundle<T>(gui => { gui.transform.SetParent(_battleGUI, false); setup(gui); }, "gui/battle/scenes", false));
 		}
 
 		UnitController CreateUnitController(UnitIndex index, float x)

@@ -300,6 +300,7 @@ namespace PelraVan.Battle
 
 		// What the battle's display reads: how the battle stands, the supports' combo, and giving it up.
 		public GUI.DamageGUI DamageGUI { get; set; }
+		public GUI.OperationGuideGUI OperationGuideGUI { get; set; }
 		public bool IsRetire { get; private set; }
 		public bool IsGameOver { get { return !IsBattleStart && ActionController != null && !IsRetire && StageController.Instance.BattleUnitController.PlayerUnits.Count == 0; } }
 		public bool IsHalfWayGameOver { get { return IsBattleStart && StageController.Instance.BattleUnitController.PlayerUnits.Count == 0; } }

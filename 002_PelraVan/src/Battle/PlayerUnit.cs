@@ -52,6 +52,31 @@ namespace PelraVan.Battle
 		}
 
 		/// <summary>
+		/// The operation guides follow the unit's balance: a totter shows the swipe guide, a tumble
+		/// the tap guide (hidden again with its support balloon once the unit stands), and standing
+		/// steady again hides them.
+		/// </summary>
+		protected override void OnDownBalance()
+		{
+			base.OnDownBalance();
+			GUI.OperationGuideGUI guide = Singleton<BattleManager>.Instance.OperationGuideGUI;
+			if (guide != null && (IsTotter || IsTumble)) {
+				guide.ShowGuide(this, IsTumble ? StatusAilment.Type.Tumble : StatusAilment.Type.Totter);
+				_guided = true;
+			}
+		}
+
+		protected override void OnRecoveryBalance()
+		{
+			base.OnRecoveryBalance();
+			GUI.OperationGuideGUI guide = Singleton<BattleManager>.Instance.OperationGuideGUI;
+			if (guide != null && _guided && !IsTotter && !IsTumble) {
+				guide.HideGuide(this);
+				_guided = false;
+			}
+		}
+
+		/// <summary>
 		/// Resting gives only the balance bonus of UnitBase.Action.
 		/// </summary>
 		public override void Rest()
@@ -59,5 +84,6 @@ namespace PelraVan.Battle
 		}
 
 		int _nowHP;
+		bool _guided;
 	}
 }
