@@ -189,7 +189,9 @@ namespace PelraVan.Tests
 			var gems = StageController.Instance.GemCounter;
 			Assert.Equal(new[] { 2, 1, 3 }, new[] { gems.Count(Gem.GemType.Fire), gems.Count(Gem.GemType.Forest), gems.TotalCount() });
 			Assert.Equal(100, StageController.Instance.DropItemCounter.Count(DropCounterGUIController.DropItemType.Gold));
-			Assert.Equal("3", stage.GetComponentInChildren<DropCounterGUIController>().GetComponentInChildren<UILabel>().text);
+			var counter = stage.GetComponentInChildren<DropCounterGUIController>();
+			System.Func<string, string> row = name => counter.transform.Find(name + "label").GetComponent<UILabel>().text;
+			Assert.Equal(new[] { "3", "2", "0", "1", "100" }, new[] { counter.GetComponentInChildren<UILabel>().text, row("gemSet0"), row("gemSet1"), row("gemSet2"), row("dropSet0") });
 			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 
 			int clicks = 0;
@@ -265,6 +267,15 @@ namespace PelraVan.Tests
 			Assert.Equal("_battleSuccessPrefab(Clone)", shown());
 			guide.NoneSupportButtons();
 			Assert.Equal("_nonePrefabs(Clone)", shown());
+			// An attack or defence balloon carries its guide frame, timed to the just window.
+			var second = guide.GetComponentsInChildren<BattleSupportBalloonManager>().Where(b => b.name == "_balloonPrefab(Clone)").ElementAt(1);
+			guide.ShowSupportButton(BattleSupportTypeBit.ATTACK, 1);
+			Frames.Run(2);
+			var frame = second.transform.Find("_buttonNode").GetComponentInChildren<SupportControlButton>().transform.Find("_attackFlamePrefab(Clone)");
+			Assert.Equal(1.2f, frame.GetComponent<TweenScale>().duration, 3);
+			guide.ShowSupportButton(BattleSupportTypeBit.DEFENCE, 1);
+			Frames.Run(2);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 
 			// The guides follow Player1's balance: hits make it totter, then tumble.
 			var p1 = units.GetUnitBase(UnitIndex.Player1);

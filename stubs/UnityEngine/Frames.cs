@@ -369,7 +369,8 @@ namespace UnityEngine
 				{
 					var e = t.GetElementType();
 					var arr = Array.CreateInstance(e, same != null ? 1 : names != null ? names.Count : shape is long ? (int)(long)shape : 0);
-					for (int i = 0; i < arr.Length; i++) arr.SetValue(same ?? (names != null ? Carrying((string)names[i], e, f.Name + i, c.transform, depth) : Blank(e, f.Name + i, c.transform, depth)), i);
+					for (int i = 0; i < arr.Length; i++) arr.SetValue(same ?? (names != null && names[i].Type != Newtonsoft.Json.Linq.JTokenType.Object ? Carrying((string)names[i], e, f.Name + i, c.transform, depth) : Blank(e, f.Name + i, c.transform, depth)), i);
+					if (names != null) for (int i = 0; i < arr.Length; i++) if (names[i].Type == Newtonsoft.Json.Linq.JTokenType.Object) JsonUtility.FromJsonOverwrite(names[i].ToString(), arr.GetValue(i));
 					f.SetValue(c, arr);
 				}
 				else if (same != null) f.SetValue(c, same);
@@ -391,8 +392,9 @@ namespace UnityEngine
 		/// "Class.field", Class the one declaring the field; the file overrides the field's initial value):
 		/// a number is an array's length (of blank objects, or of records whose references are blank objects),
 		/// a name the component a field's object carries, "=field" the same object as that field; a list of
-		/// names is one object each for an array, and the other components of a single field's object, as
-		/// "Class" alone lists the other components of a root carrying Class.
+		/// names is one object each for an array (an object in it a record's field values), and the other
+		/// components of a single field's object, as "Class" alone lists the other components of a root
+		/// carrying Class.
 		/// </summary>
 		static Dictionary<string, object> Shapes
 		{
