@@ -75,9 +75,17 @@ namespace PelraVan.Tests
 			gui.SpawnPopup(DamageGUI.Type.DAMAGE_ENEMY, Vector2.zero, 8, 80);
 			Assert.Equal(new[] { false, false, true }, labels.Take(3).Select(l => l.enabled));
 
+			// In a battle each action waits for its hits' popups to end: every hit's popup shows.
+			Log.Clear();
 			LoadScene<BattleStage>();
-			Frames.Run(2);
-			Assert.Equal(Log.Count(l => l.StartsWith("Log: [Popup]")) - Log.Count(l => l.Contains("上限数")) + 1, Object.FindObjectOfType<DamageGUI>().ActiveCount);
+			Frames.Step();
+			var battleGUI = Object.FindObjectOfType<DamageGUI>();
+			Assert.Equal(1, battleGUI.ActiveCount);
+			Assert.Single(Log, l => l.Contains(" attacks "));
+			Frames.Run(30);
+			Assert.Single(Log, l => l.Contains(" attacks "));
+			BattleTests.RunToEnd();
+			Assert.DoesNotContain(Log, l => l.Contains("上限数"));
 
 			LoadScene<DamageGUITest2>();
 			Frames.Run(100);
@@ -89,7 +97,7 @@ namespace PelraVan.Tests
 		public void Pause_stops_the_turns_not_online_nor_over_a_scenario_or_a_clear_and_retires_through_the_stage()
 		{
 			var stage = LoadScene<BattleStage>();
-			var pause = new GameObject("pause").AddComponent<PauseMenu>();
+			var pause = stage.GetComponentInChildren<PauseMenu>();
 			var menu = stage.QuestMenuDialogController;
 			var buttons = menu.GetComponentsInChildren<UIButton>(true);
 			var manager = Singleton<BattleManager>.Instance;
@@ -107,19 +115,21 @@ namespace PelraVan.Tests
 			pause.OnPause();
 			BattleStage.IsOnline = false;
 			Assert.False(StageController.Instance.Pause);
+			// Retiring from the pause menu ends the paused battle, with no turn more.
+			pause.OnPause();
 			Frames.Send(buttons[1], "OnClick", null);
 			Frames.Run(3);
 			Assert.True(manager.IsRetire);
-			Assert.Contains(Log, l => l.EndsWith("the team retires"));
-			Assert.Equal(turn + 1, manager.ActionController.Turn);
+			Assert.Equal("Log: [Battle] End after " + turn + " turns: the team retires", Log.Last(l => l.StartsWith("Log: [Battle]")));
+			Assert.False(StageController.Instance.Pause || GameTimer.pause);
 
 			stage.IsScenarioPlaying = true;
 			pause.Close();
 			pause.OnPause();
 			Assert.False(GameTimer.pause);
 			stage.IsScenarioPlaying = false;
-			LoadScene<BattleStage>();
-			Frames.Run(10);
+			pause = LoadScene<BattleStage>().GetComponentInChildren<PauseMenu>();
+			BattleTests.RunToEnd();
 			Assert.True(BattleStage.Instance.IsGameClear);
 			pause.OnPause();
 			Assert.False(GameTimer.pause);
@@ -169,18 +179,19 @@ namespace PelraVan.Tests
 		[Fact]
 		public void HUD_follows_the_team_hp_and_the_drops_and_the_auto_button_waits_for_the_tutorial_end()
 		{
-			LoadScene<BattleStage>();
-			SceneManager.LoadScene("PlayerHPGauge", LoadSceneMode.Additive);
-			SceneManager.LoadScene("DropCounterGUIController", LoadSceneMode.Additive);
+			var stage = LoadScene<BattleStage>();
+			BattleTests.RunToEnd();
 			Frames.Run(60);
 			var team = StageController.Instance.PlayerHPController;
-			var hp = Object.FindObjectOfType<PlayerHPGauge>().GetComponentsInChildren<UILabel>();
+			var hp = stage.GetComponentInChildren<PlayerHPGauge>().GetComponentsInChildren<UILabel>();
 			Assert.Equal(new[] { team.NowHp.ToString(), team.MaxHp.ToString() }, new[] { hp[0].text, hp[1].text });
 			Assert.True(team.NowHp < team.MaxHp);
 			var gems = StageController.Instance.GemCounter;
 			Assert.Equal(new[] { 2, 1, 3 }, new[] { gems.Count(Gem.GemType.Fire), gems.Count(Gem.GemType.Forest), gems.TotalCount() });
 			Assert.Equal(100, StageController.Instance.DropItemCounter.Count(DropCounterGUIController.DropItemType.Gold));
-			Assert.Equal("3", Object.FindObjectOfType<DropCounterGUIController>().GetComponentInChildren<UILabel>().text);
+			var counter = stage.GetComponentInChildren<DropCounterGUIController>();
+			System.Func<string, string> row = name => counter.transform.Find(name + "label").GetComponent<UILabel>().text;
+			Assert.Equal(new[] { "3", "2", "0", "1", "100" }, new[] { counter.GetComponentInChildren<UILabel>().text, row("gemSet0"), row("gemSet1"), row("gemSet2"), row("dropSet0") });
 			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 
 			int clicks = 0;
@@ -240,12 +251,8 @@ namespace PelraVan.Tests
 		[Fact]
 		public void Support_balloons_show_the_highest_entry_and_time_out_and_the_guides_follow_totter_and_tumble()
 		{
-			LoadScene<BattleStage>();
-			SceneManager.LoadScene("OperationGuideGUI", LoadSceneMode.Additive);
-			Frames.Step();
-			var guide = Object.FindObjectOfType<OperationGuideGUI>();
+			var guide = LoadScene<BattleStage>().GetComponentInChildren<OperationGuideGUI>();
 			var units = StageController.Instance.BattleUnitController;
-			guide.Setup(units.PlayerUnits.Values.Select(u => u.UnitController).ToArray());
 			var balloon = guide.GetComponentsInChildren<BattleSupportBalloonManager>().First(b => b.name == "_balloonPrefab(Clone)");
 			System.Func<string> shown = () => string.Join(",", balloon.transform.Find("_buttonNode").GetComponentsInChildren<SupportControlButton>().Select(b => b.name));
 			guide.ShowSupportButton(BattleSupportTypeBit.TUMBLE, 0);
@@ -260,16 +267,28 @@ namespace PelraVan.Tests
 			Assert.Equal("_battleSuccessPrefab(Clone)", shown());
 			guide.NoneSupportButtons();
 			Assert.Equal("_nonePrefabs(Clone)", shown());
+			// An attack or defence balloon carries its guide frame, timed to the just window.
+			var second = guide.GetComponentsInChildren<BattleSupportBalloonManager>().Where(b => b.name == "_balloonPrefab(Clone)").ElementAt(1);
+			guide.ShowSupportButton(BattleSupportTypeBit.ATTACK, 1);
+			Frames.Run(2);
+			var frame = second.transform.Find("_buttonNode").GetComponentInChildren<SupportControlButton>().transform.Find("_attackFlamePrefab(Clone)");
+			Assert.Equal(1.2f, frame.GetComponent<TweenScale>().duration, 3);
+			guide.ShowSupportButton(BattleSupportTypeBit.DEFENCE, 1);
+			Frames.Run(2);
+			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 
+			// The guides follow Player1's balance: hits make it totter, then tumble.
 			var p1 = units.GetUnitBase(UnitIndex.Player1);
+			var p2 = units.GetUnitBase(UnitIndex.Player2);
 			var tap = guide.transform.Find("TapGuides0").gameObject;
 			var swipe = guide.transform.Find("SwipeGuides0").gameObject;
-			guide.ShowGuide(p1, StatusAilment.Type.Totter);
+			p2.Attack(p1, 200, SuccessfulDecision.None);
+			Assert.True(p1.IsTotter);
 			Assert.True(swipe.activeSelf && swipe.GetComponent<TweenAlpha>().enabled);
 			Assert.Equal(p1.UnitController.transform.position.x, swipe.transform.localPosition.x);
-			p1.StatusAilmentController.Add(new StatusAilment(StatusAilment.Type.Tumble, StatusAilment.PeriodType.Turn, 2));
 			tap.GetComponent<TweenAlpha>().tweenFactor = 1f;
-			guide.ShowGuide(p1, StatusAilment.Type.Tumble);
+			p2.Attack(p1, 150, SuccessfulDecision.None);
+			Assert.True(p1.IsTumble);
 			Assert.True(tap.activeSelf && !swipe.activeSelf);
 			Assert.Equal(0f, tap.GetComponent<TweenAlpha>().tweenFactor);
 			Assert.Equal("_tumblePrefab(Clone)", shown());
