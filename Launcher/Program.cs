@@ -1,8 +1,7 @@
 // The Unity player's part: loads a scene through the Unity stand-in, runs frames, and calls each
-// named handler on the active scene's root behaviour (else on one it holds) between frames, as a click
-// on its button would (on a scene drawn by OnGUI, a handler that is no parameterless method is the
-// text of a button; Object.field...Method reaches a method or a button beyond the root); a battle
-// then runs on to its end.
+// named handler on the active scene's root behaviour between frames, as a click on its button would
+// (on a scene drawn by OnGUI, a handler that is no parameterless method is the text of a button;
+// Object.field...Method reaches a method or a button beyond the root); a battle then runs on to its end.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -30,9 +29,6 @@ static class Program
 			var name = SceneManager.GetActiveScene().name;
 			var root = GameObject.Find(name)?.GetComponent<MonoBehaviour>();
 			var flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-			// A handler the root lacks may be a button of a behaviour the scene holds under it (a HUD).
-			if (root != null && root.GetType().GetMethod(handler, flags) == null)
-				root = root.GetComponentsInChildren<MonoBehaviour>().FirstOrDefault(b => b.GetType().GetMethod(handler, flags) != null) ?? root;
 			if (root != null && root.GetType().GetMethod(handler, flags, null, Type.EmptyTypes, null) == null && root.GetType().GetMethod("OnGUI", flags) != null)
 			{
 				Debug.Log("[Launcher] " + name + ": button " + handler);
