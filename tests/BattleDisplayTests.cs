@@ -254,6 +254,8 @@ namespace PelraVan.Tests
 			var guide = LoadScene<BattleStage>().GetComponentInChildren<OperationGuideGUI>();
 			var units = StageController.Instance.BattleUnitController;
 			var balloon = guide.GetComponentsInChildren<BattleSupportBalloonManager>().First(b => b.name == "_balloonPrefab(Clone)");
+			// Nobody totters or tumbles at the start: no guide shows.
+			Assert.All(new[] { "TapGuides", "SwipeGuides" }.SelectMany(g => Enumerable.Range(0, 3).Select(i => guide.transform.Find(g + i))), t => Assert.False(t.gameObject.activeSelf));
 			System.Func<string> shown = () => string.Join(",", balloon.transform.Find("_buttonNode").GetComponentsInChildren<SupportControlButton>().Select(b => b.name));
 			guide.ShowSupportButton(BattleSupportTypeBit.TUMBLE, 0);
 			guide.ShowSupportButton(BattleSupportTypeBit.BATTLE_SUCCESS, 0);

@@ -267,6 +267,32 @@ namespace PelraVan.Tests
 				GUI.Dialog.ActionWindowUtility.CreateSkillIndicatorParam(p1, p1.SkillInfo).ShowTypes);
 		}
 
+		[Fact]
+		public void A_skill_queued_by_each_hit_fires_once_until_its_cool_time_is_over_and_every_hit_shows_its_popup()
+		{
+			Started();
+			// Flame Fang fires at each turn's start on the whole enemy team (1 damage), from both team units; each
+			// hit queues the unit's Thick Hide, made an on-hit skill that does the same and cools down for 3
+			// turns: twice as many hits at once as there are popups of a kind.
+			var wave = MstData.SkillCollection[101];
+			wave.TimingType = SkillTimingKind.SkillTimingTurn;
+			wave.ConditionRate = 100;
+			wave.CoolTime = 0;
+			foreach (var hit in new[] { MstData.SkillEffectCollection[1011], MstData.SkillEffectCollection[1021] }) {
+				hit.SkillEffectType = SkillEffectType.FixedDamage;
+				hit.Power = 1;
+				hit.TargetType = SkillTargetType.AllEnemy;
+				hit.TargetRange = SkillTargetRange.Team;
+			}
+			MstData.SkillCollection[102].TimingType = SkillTimingKind.SkillTimingHit;
+			MstData.SkillCollection[102].ConditionRate = 100;
+			RunToEnd();
+			var turns = string.Join("\n", Log).Split(new[] { "[Battle] Turn " }, System.StringSplitOptions.None).Skip(1)
+				.Select(t => t.Split('\n').Count(l => l == "Log: [Skill] Player2 fires Thick Hide (SkillTimingHit)")).ToList();
+			Assert.Equal(new[] { 1, 0, 0, 1 }, turns.Take(4));
+			Assert.DoesNotContain(Log, l => l.Contains("同時に出せるポップアップ上限数を超えた"));
+		}
+
 		static Generate.MstEnemyActionPattern PatternRow(int turn, int defence, int special, int reset)
 		{
 			return new Generate.MstEnemyActionPattern { EnemyActionPatternId = 2, ActionTurn = turn, DefenceProbability = defence, EnemySpecialActionId = special, IsResetTurn = reset };

@@ -48,12 +48,13 @@ namespace PelraVan
 			// The battle's display: a damage popup of each kind for each unit at once, and the supports' combo.
 			yield return StartCoroutine(Singleton<GUI.Root>.Instance.CreateGUIByBundle<GUI.DamageGUI>(gui => { gui.PreLoadPopups(units.Units.Count); manager.DamageGUI = gui; }, "gui/battle/scenes", false));
 			yield return StartCoroutine(Singleton<GUI.Root>.Instance.CreateGUIByBundle<GUI.Combo>(gui => gui.SetComboManager(manager.SupportManager), "gui/battle/scenes", false));
-			// The HUD the battle scene holds: the team's HP, the drops, the operation guides with the
-			// support balloons over the team's units, and the pause button.
+			// The HUD the battle scene holds: the team's HP, the drops, the operation guides (hidden until
+			// a unit totters or tumbles) with the support balloons over the team's units, and the pause button.
 			yield return StartCoroutine(CreateHUD<GUI.PlayerHPGauge>(gui => { }));
 			yield return StartCoroutine(CreateHUD<DropCounterGUIController>(gui => { }));
 			yield return StartCoroutine(CreateHUD<GUI.OperationGuideGUI>(gui => {
 				gui.Setup(units.PlayerUnits.Values.Select(u => u.UnitController).ToArray());
+				gui.HideAll();
 				manager.OperationGuideGUI = gui;
 			}));
 			yield return StartCoroutine(CreateHUD<PauseMenu>(gui => { }));

@@ -42,14 +42,14 @@ namespace PelraVan.Battle
 		}
 
 		/// <summary>
-		/// Fires at once the skills of this timing of every unit on the stage.
+		/// Fires the skills of this timing of every unit on the stage; the battle goes on once they have fired.
 		/// </summary>
 		public void SkillCheckAndExecute(SkillTimingKind timing)
 		{
 			foreach (var unit in StageController.Instance.BattleUnitController.Units.Values.ToList()) {
 				SkillCheckAndAddFirst(unit, timing);
 			}
-			ExecuteSkills();
+			StartCoroutine(ExecuteSkills());
 		}
 
 		public void ShowDamageGUI(PopupParam[] popups)
@@ -87,7 +87,7 @@ namespace PelraVan.Battle
 					SkillCheckAndAddFirst(unit, unit.IsPlayer ? SkillTimingKind.SkillTimingTurn : SkillTimingKind.SkillTimingEnemyTurn);
 				}
 				TiesLinkManager.TurnUpdate();
-				ExecuteSkills();
+				yield return ExecuteSkills();
 				yield return WaitDisplay();
 				foreach (var unit in units.Units.Values.GetActionOrder().ToList()) {
 					if (unit.IsDead || units.PlayerUnits.Count == 0 || units.EnemyUnits.Count == 0) {
@@ -100,7 +100,7 @@ namespace PelraVan.Battle
 						SkillCheckAndAddFirst(unit, SkillTimingKind.SkillTimingAction);
 						unit.Action();
 						unit.ActionUpdate();
-						ExecuteSkills();
+						yield return ExecuteSkills();
 					}
 					unit.TrunEndFunction();
 					if (units.PlayerUnits.Count > 0) {
@@ -119,27 +119,31 @@ namespace PelraVan.Battle
 		}
 
 		/// <summary>
-		/// The battle waits for its display, as the game's turns do: for the hits' popups to end
-		/// (DamageGUI's batch callback) and for a pause to be lifted; retiring ends the wait at once.
+		/// The battle waits for its display, as the game's turns do: for the skills fired to end, for
+		/// the hits' popups to end (DamageGUI's batch callback) and for a pause to be lifted;
+		/// retiring ends the wait at once.
 		/// </summary>
 		IEnumerator WaitDisplay()
 		{
-			while ((_showingPopups || StageController.Instance.Pause) && !IsRetire) {
+			while ((_showingPopups || _firing || StageController.Instance.Pause) && !IsRetire) {
 				yield return null;
 			}
 		}
 
 		/// <summary>
-		/// Fires the skills in order: a fired skill cools down for its CoolTime turns, and each of its
+		/// Fires the skills in order: a fired skill cools down for its CoolTime turns, in which it is
+		/// passed over however often it was queued, and each of its
 		/// effect rows (MstSkillData.Effects) reaches the targets its target type and range name,
-		/// each hit if the row's accuracy passes.
+		/// each hit if the row's accuracy passes. Each row waits for the last hits' popups, so that
+		/// every hit's popup shows.
 		/// </summary>
-		void ExecuteSkills()
+		IEnumerator ExecuteSkills()
 		{
+			_firing = true;
 			while (_skills.Count > 0) {
 				ExecuteSkillParam skill = _skills[0];
 				_skills.RemoveAt(0);
-				if (skill.unitBase.IsDead) {
+				if (skill.unitBase.IsDead || skill.unitBase.GetCoolTime(skill.param.SkillId) > 0) {
 					continue;
 				}
 				Debug.Log(string.Format("[Skill] {0} fires {1} ({2})", skill.unitBase.UnitIndex, skill.param.Name, skill.param.TimingType));
@@ -148,12 +152,16 @@ namespace PelraVan.Battle
 						StatusAilment.EffectType.None, skill.param.SkillId, StatusAilment.PeriodType.Turn, skill.param.CoolTime));
 				}
 				foreach (MstSkillEffectData effect in skill.param.Effects) {
+					while ((_showingPopups || StageController.Instance.Pause) && !IsRetire) {
+						yield return null;
+					}
 					foreach (UnitBase target in EffectTargets(skill.unitBase, effect)) {
 						Debug.Log(string.Format("[Skill] {0} fires {1}: {2} {3}", skill.unitBase.UnitIndex, skill.param.Name, target.UnitIndex, ApplyEffect(skill.unitBase, target, effect)));
 						BattleAction.RemoveDefeated(target);
 					}
 				}
 			}
+			_firing = false;
 		}
 
 		/// <summary>
@@ -259,6 +267,7 @@ namespace PelraVan.Battle
 
 		readonly List<ExecuteSkillParam> _skills = new List<ExecuteSkillParam>();
 		bool _showingPopups;
+		bool _firing;
 		readonly CandidateSkillFactory _candidateSkillFactory = new CandidateSkillFactory();
 
 		public SupportManager SupportManager { get { return _supportManager ?? (_supportManager = new SupportManager()); } }
