@@ -1,7 +1,8 @@
 // The Unity player's part: loads a scene through the Unity stand-in, runs frames, and calls each
 // named handler on the active scene's root behaviour between frames, as a click on its button would
 // (on a scene drawn by OnGUI, a handler that is no parameterless method is the text of a button;
-// Object.field...Method reaches a method or a button beyond the root); a battle then runs on to its end.
+// Object.field...Method reaches a method or a button beyond the root, Object.field...member=text types
+// into a field); a battle then runs on to its end.
 using System;
 using System.Linq;
 using System.Reflection;
@@ -58,14 +59,18 @@ static class Program
 	/// <summary>
 	/// A handler Object.field...Method: the method of what the fields (or child objects) of the named
 	/// object's behaviour lead to; on an object or a component (a button) it is the message to its
-	/// object, as a tap.
+	/// object, as a tap. Object.field...member=text types the text into that member (a field's text).
 	/// </summary>
 	static bool Path(string handler, BindingFlags flags)
 	{
-		var names = handler.Split('.');
+		int typed = handler.IndexOf('=');
+		var names = (typed < 0 ? handler : handler.Substring(0, typed)).Split('.');
 		object target = GameObject.Find(names[0])?.GetComponent<MonoBehaviour>();
 		for (int i = 1; i < names.Length - 1 && target != null; i++)
 			target = target.GetType().GetField(names[i], flags)?.GetValue(target) ?? ((target as GameObject)?.transform ?? (target as Component)?.transform)?.Find(names[i])?.gameObject;
+		var member = typed < 0 ? null : target?.GetType().GetProperty(names.Last(), flags);
+		if (member != null) { Debug.Log("[Launcher] " + handler); member.SetValue(target, handler.Substring(typed + 1), null); }
+		if (typed >= 0) return member != null;
 		var go = target as GameObject ?? (target as Component)?.gameObject;
 		var method = target?.GetType().GetMethod(names.Last(), flags, null, Type.EmptyTypes, null);
 		if (go == null && method == null) return false;

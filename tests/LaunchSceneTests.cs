@@ -92,14 +92,21 @@ namespace PelraVan.Tests
 			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 		}
 
+		/// <summary>The Twitter sign-in service's stand-in on a free port, the launch settings naming it.</summary>
+		static StandIn.TwitterService TwitterService()
+		{
+			var service = new StandIn.TwitterService("YOUR_TWITTER_CONSUMER_KEY", "YOUR_TWITTER_CONSUMER_SECRET");
+			Directory.CreateDirectory(Application.persistentDataPath + "/settings");
+			File.WriteAllText(Application.persistentDataPath + "/settings/launch_settings.json",
+				File.ReadAllText(Application.streamingAssetsPath + "/LaunchSettings.json").Replace("http://127.0.0.1:8932/", service.Url));
+			return service;
+		}
+
 		[Fact]
 		public void Twitter_buttons_reach_the_sign_in_service_the_launch_settings_name()
 		{
-			using (var service = new StandIn.TwitterService("YOUR_TWITTER_CONSUMER_KEY", "YOUR_TWITTER_CONSUMER_SECRET"))
+			using (var service = TwitterService())
 			{
-				Directory.CreateDirectory(Application.persistentDataPath + "/settings");
-				File.WriteAllText(Application.persistentDataPath + "/settings/launch_settings.json",
-					File.ReadAllText(Application.streamingAssetsPath + "/LaunchSettings.json").Replace("http://127.0.0.1:8932/", service.Url));
 				var scene = Start();
 				Frames.Send(scene, "onTwitterAuth", null);
 				Frames.Send(scene, "onTwitterPost", null);
@@ -107,6 +114,22 @@ namespace PelraVan.Tests
 				Assert.Contains("Log: Application.OpenURL " + service.Url + "oauth/authorize?oauth_token=request1", Log);
 				Assert.Equal(new[] { "POST /oauth/request_token", "POST /1.1/statuses/update.json" }, service.Requests);
 				Assert.Contains(Log, l => l.StartsWith("Log: Twitter Post: False") && l.Contains("Bad Authentication data"));
+			}
+		}
+
+		[Fact]
+		public void The_sign_in_return_link_typed_into_the_URI_field_gets_the_access_token_kept_when_the_screen_is_left()
+		{
+			using (TwitterService())
+			{
+				var scene = Start();
+				Frames.Send(scene, "onTwitterAuth", null);
+				Frames.Run(3);
+				Field<Text>("m_handleURI").text = "gurumon://twitter-auth/?oauth_token=request1&oauth_verifier=x";
+				Frames.Send(scene, "onSelectHome", null);
+				Frames.Run(3);
+				UsrData.LoadPreferenceData();
+				Assert.Equal("access2", UsrData.PreferenceData.TwitterOAuthToken);
 			}
 		}
 

@@ -132,8 +132,8 @@ namespace UnityEngine
 		internal void DestroyAll()
 		{
 			if (m_destroyed) return;
-			foreach (Transform child in transform.Cast<Transform>().ToArray()) child.gameObject.DestroyAll();
 			foreach (var c in m_components.ToArray()) Frames.Dispose(c);
+			foreach (Transform child in transform.Cast<Transform>().ToArray()) child.gameObject.DestroyAll();
 			m_destroyed = true;
 			transform.SetParent(null);
 			s_all.Remove(this);
