@@ -92,6 +92,16 @@ namespace PelraVan.Tests
 			Assert.DoesNotContain(Log, l => l.StartsWith("Exception"));
 		}
 
+		[Fact]
+		public void Photon_button_stays_on_the_launch_screen_when_the_version_check_fails()
+		{
+			var scene = Start();
+			Field<UrlInput>("m_ApiEndPoint").GetComponentInChildren<InputField>().text = "http://127.0.0.1:" + FreePort() + "/api/";
+			Frames.Send(scene, "onSelectTestPhoton", null);
+			Frames.Run(3);
+			Assert.Equal("TestLaunchScene", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+		}
+
 		/// <summary>The Twitter sign-in service's stand-in on a free port, the launch settings naming it.</summary>
 		static StandIn.TwitterService TwitterService()
 		{

@@ -342,9 +342,11 @@ public class TestLaunchScene : MonoBehaviour
 	private IEnumerator testPhoton()
 	{
 		// PhotonTest connects to the Photon server that app/checkVersion names, so the check runs
-		// first, on the server chosen here.
+		// first, on the server chosen here; a failed check stays on this screen.
 		WebAPISettings.APIEndPointUrl = m_ApiEndPoint.Value;
 		yield return WebAPI.AppCheckVersion( this );
+		if( WebAPI.isError() )
+			yield break;
 
 		SaveSettingsAndLaunch("PhotonTest");
 	}
