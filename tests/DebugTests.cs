@@ -114,10 +114,11 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
-		public void DebugTopMenu_buttons_switch_the_menu_pages_and_open_the_property_editor()
+		public void DebugMenu_top_page_buttons_switch_the_menu_that_holds_it_to_their_pages_and_open_the_property_editor()
 		{
-			var top = LoadScene<DebugTopMenu>();
-			var menu = Part<DebugMenu>(top, "_debugMenu");
+			var menu = LoadScene<DebugMenu>();
+			menu.OnBackButton();
+			var top = menu.GetMenuObject(DebugMenu.Mode.TopMenu).GetComponent<DebugTopMenu>();
 			top.OnLogViewerButton();
 			Assert.True(menu.GetMenuObject(DebugMenu.Mode.LogViewer).activeSelf);
 			Assert.False(menu.GetMenuObject(DebugMenu.Mode.TopMenu).activeSelf);

@@ -437,8 +437,9 @@ namespace UnityEngine
 		/// The prefab's or scene's shape where a blank would not do (StreamingAssets/Prefabs.json, keys
 		/// "Class.field", Class the one declaring the field; the file overrides the field's initial value):
 		/// a number is an array's length (of blank objects, or of records whose references are blank objects),
-		/// a name the component a field's object carries, "=field" the same object as that field; a list of
-		/// names is one object each for an array (an {"field": value} item is a record with those values),
+		/// a name the component a field's object carries ("../Name" the one of the object above), "=field"
+		/// the same object as that field; a list of names is one object each for an array (an {"field": value}
+		/// item is a record with those values),
 		/// and the other components of a single field's object, as "Class" alone lists the other components
 		/// of a root carrying Class; an object gives the member values of a field's component (Assign).
 		/// </summary>
@@ -460,9 +461,15 @@ namespace UnityEngine
 
 		static Type Named(string name) { return AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == name); }
 
-		/// <summary>A blank object carrying the named component, as the field's type (the object or the component); "holder/Name" sits under its own object.</summary>
+		/// <summary>
+		/// A blank object carrying the named component, as the field's type (the object or the component); "holder/Name" sits under its own object;
+		/// "../Name" is the component of the object above (a blank one where that object has none).
+		/// </summary>
 		static object Carrying(string component, Type t, string name, Transform parent, int depth)
 		{
+			var above = component.StartsWith("../") ? parent.parent?.gameObject.m_components.FirstOrDefault(x => x.GetType().Name == component.Substring(3)) : null;
+			if (above != null) return t == typeof(GameObject) ? (object)above.gameObject : above;
+			if (component.StartsWith("../")) component = component.Substring(3);
 			int slash = component.IndexOf('/');
 			if (slash > 0) return Carrying(component.Substring(slash + 1), t, name, (Transform)Blank(typeof(Transform), component.Substring(0, slash), parent, depth), depth);
 			var b = (Component)Blank(AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == component && (t == typeof(GameObject) ? typeof(Component) : t).IsAssignableFrom(x)), name, parent, depth);
