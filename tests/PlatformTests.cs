@@ -108,9 +108,9 @@ namespace PelraVan.Tests
 			PhotonNetwork.Reset();
 			WebAPI.AppCheckVersionPhotonURL = "127.0.0.1";
 			LoadScene<PelraVan.BattleStage>();
-			var sat = Singleton<SatMultiPlayManager>.Instance;
-			sat.StartCoroutine(sat.Initialize());
-			var mp = sat.MultiPlayManager;
+			var startup = Singleton<Startup>.Instance;
+			RunUntil(() => startup.InitComplete);
+			var mp = Singleton<SatMultiPlayManager>.Instance.MultiPlayManager;
 			mp.StartPhoton("me");
 			mp.CreateLobby(new UserMultiFriendData { UserName = "me", PlayerId = 7 });
 			Frames.Step();
