@@ -62,7 +62,7 @@ namespace PelraVan.Tests
 				Twitter.Instance.RequestToken(done);
 				RunUntil(() => Log.Exists(l => l.Contains("Application.OpenURL")));
 				var token = Log.Find(l => l.Contains("Application.OpenURL")).Split('=')[1];
-				TwitterAuthoricate.OnAuthorized(new Uri("gurumon://twitter-auth/?oauth_token=" + token + "&oauth_verifier=v1"));
+				DeepLinkHandler.HandleURI(new Uri("gurumon://twitter-auth/?oauth_token=" + token + "&oauth_verifier=v1"));
 				RunUntil(() => results.Count == 1);
 				Assert.StartsWith("True oauth_token=access", results[0]);
 				Assert.True(TwitterUtility.IsAuthenticated);
