@@ -467,9 +467,12 @@ namespace UnityEngine
 		/// </summary>
 		static object Carrying(string component, Type t, string name, Transform parent, int depth)
 		{
-			var above = component.StartsWith("../") ? parent.parent?.gameObject.m_components.FirstOrDefault(x => x.GetType().Name == component.Substring(3)) : null;
-			if (above != null) return t == typeof(GameObject) ? (object)above.gameObject : above;
-			if (component.StartsWith("../")) component = component.Substring(3);
+			if (component.StartsWith("../"))
+			{
+				component = component.Substring(3);
+				var above = parent.parent?.gameObject.m_components.FirstOrDefault(x => x.GetType().Name == component);
+				if (above != null) return t == typeof(GameObject) ? (object)above.gameObject : above;
+			}
 			int slash = component.IndexOf('/');
 			if (slash > 0) return Carrying(component.Substring(slash + 1), t, name, (Transform)Blank(typeof(Transform), component.Substring(0, slash), parent, depth), depth);
 			var b = (Component)Blank(AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetTypes()).First(x => x.Name == component && (t == typeof(GameObject) ? typeof(Component) : t).IsAssignableFrom(x)), name, parent, depth);
