@@ -133,6 +133,26 @@ namespace PelraVan.Tests
 			Assert.True(BattleStage.Instance.IsGameClear);
 			pause.OnPause();
 			Assert.False(GameTimer.pause);
+
+			// Retiring while a turn-start skill's rows wait for the last hits' popups: no hit, skill or
+			// action follows the retire.
+			Log.Clear();
+			stage = LoadScene<BattleStage>();
+			pause = stage.GetComponentInChildren<PauseMenu>();
+			var wave = MstData.SkillCollection[101];
+			wave.TimingType = SkillTimingKind.SkillTimingTurn;
+			wave.ConditionRate = 100;
+			wave.CoolTime = 0;
+			var hit = MstData.SkillEffectCollection[1011];
+			hit.SkillEffectType = SkillEffectType.FixedDamage;
+			hit.TargetType = SkillTargetType.AllEnemy;
+			hit.TargetRange = SkillTargetRange.Team;
+			for (int i = 0; i < 300 && !Log.Any(l => l.Contains("fires Flame Fang: ")); i++) Frames.Step();
+			pause.OnPause();
+			Frames.Send(stage.QuestMenuDialogController.GetComponentsInChildren<UIButton>(true)[1], "OnClick", null);
+			BattleTests.RunToEnd();
+			Assert.Equal(new[] { "Log: [Battle] End after 1 turns: the team retires" },
+				Log.SkipWhile(l => l != "Log: [Battle] Retire").Skip(1).Where(l => !l.StartsWith("Log: [Sound]")));
 		}
 
 		[Fact]

@@ -90,6 +90,9 @@ namespace PelraVan.Battle
 				yield return ExecuteSkills();
 				yield return WaitDisplay();
 				foreach (var unit in units.Units.Values.GetActionOrder().ToList()) {
+					if (IsRetire) {
+						break;
+					}
 					if (unit.IsDead || units.PlayerUnits.Count == 0 || units.EnemyUnits.Count == 0) {
 						continue;
 					}
@@ -101,15 +104,15 @@ namespace PelraVan.Battle
 						unit.Action();
 						unit.ActionUpdate();
 						yield return ExecuteSkills();
+						if (IsRetire) {
+							break;
+						}
 					}
 					unit.TrunEndFunction();
 					if (units.PlayerUnits.Count > 0) {
 						TiesLinkManager.CheckCondition();
 					}
 					yield return WaitDisplay();
-					if (IsRetire) {
-						break;
-					}
 				}
 				yield return null;
 			}
@@ -135,12 +138,12 @@ namespace PelraVan.Battle
 		/// passed over however often it was queued, and each of its
 		/// effect rows (MstSkillData.Effects) reaches the targets its target type and range name,
 		/// each hit if the row's accuracy passes. Each row waits for the last hits' popups, so that
-		/// every hit's popup shows.
+		/// every hit's popup shows. Once the team retires, no skill fires and no row hits.
 		/// </summary>
 		IEnumerator ExecuteSkills()
 		{
 			_firing = true;
-			while (_skills.Count > 0) {
+			while (_skills.Count > 0 && !IsRetire) {
 				ExecuteSkillParam skill = _skills[0];
 				_skills.RemoveAt(0);
 				if (skill.unitBase.IsDead || skill.unitBase.GetCoolTime(skill.param.SkillId) > 0) {
@@ -154,6 +157,9 @@ namespace PelraVan.Battle
 				foreach (MstSkillEffectData effect in skill.param.Effects) {
 					while ((_showingPopups || StageController.Instance.Pause) && !IsRetire) {
 						yield return null;
+					}
+					if (IsRetire) {
+						break;
 					}
 					foreach (UnitBase target in EffectTargets(skill.unitBase, effect)) {
 						Debug.Log(string.Format("[Skill] {0} fires {1}: {2} {3}", skill.unitBase.UnitIndex, skill.param.Name, target.UnitIndex, ApplyEffect(skill.unitBase, target, effect)));
