@@ -39,6 +39,14 @@ namespace PelraVan.Tests
 			File.WriteAllText(dst + "/catalogue", "bm90IGVuY2lwaGVyZWQ=");
 			Assert.Null(BundleInfo.FromFile(dst + "/catalogue", true).getInfo("ui"));
 			Assert.False(File.Exists(dst + "/catalogue"));
+
+			// A folder without the platform bundle and its manifest installs what it has.
+			string bare = Dir("bare"), bareDst = Dir("bare_installed");
+			File.WriteAllText(bare + "/ui", "data of ui");
+			var partial = new BundleInfo();
+			Assert.Equal(1, partial.collectBundleFiles(bare));
+			partial.Install(bare, bareDst);
+			Assert.Equal("data of ui", File.ReadAllText(bareDst + "/" + partial.getUuid("ui")));
 		}
 
 		[Fact]

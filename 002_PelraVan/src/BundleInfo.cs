@@ -195,14 +195,20 @@ namespace PelraVan
             bundleFiles.Sort((a, b) => { return a.Name.CompareTo(b.Name); });
 
             // After the name sort, the platform bundle and then its manifest are moved to the end
-            // of the list. If either one is absent, Remove does nothing and Add appends null.
+            // of the list. If either one is absent, it is left out and nothing is appended.
             BundleFile temp = bundleFiles.Find(d => { return d.Name == Utility.GetPlatformName(); });
-            bundleFiles.Remove(temp);
-			bundleFiles.Add(temp);
+            if (temp != null)
+            {
+                bundleFiles.Remove(temp);
+                bundleFiles.Add(temp);
+            }
 
             temp = bundleFiles.Find(d => { return d.Name == Utility.GetPlatformName() + ".manifest"; });
-            bundleFiles.Remove(temp);
-            bundleFiles.Add(temp);
+            if (temp != null)
+            {
+                bundleFiles.Remove(temp);
+                bundleFiles.Add(temp);
+            }
 
             return numUpdate;
         }
