@@ -4,10 +4,14 @@ namespace PelraVan
 {
 	public class DeliverySettingsParam : MonoBehaviour
 	{
-		public SettingsParam param = ScriptableObject.CreateInstance<SettingsParam>();
+		public SettingsParam param;
 	
 		public void Awake()
 		{
+			if (param == null)
+			{
+				param = ScriptableObject.CreateInstance<SettingsParam>();
+			}
 			// Keeps this object across scene loads, so param is carried into later scenes.
 			DontDestroyOnLoad(gameObject);
 		}
