@@ -70,7 +70,7 @@ namespace PelraVan
 
 		private void Update()
 		{
-			if (StageController.ExistInstance == false)
+			if (StageController.ExistInstance == false || this.gemCounter == null)
 			{
 				return;
 			}
