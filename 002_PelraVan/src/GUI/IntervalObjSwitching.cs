@@ -47,6 +47,9 @@ namespace PelraVan.GUI {
 			foreach (var i in _switchingList) {
 				i.gameObject.SetActive(false);
 			}
+			if (_coroutine != null) {
+				StopCoroutine(_coroutine);
+			}
 			_coroutine = null;
 			_removePlans.Clear();
 			_switchingList.Clear();
