@@ -106,6 +106,13 @@ namespace PelraVan.Tests
 			Assert.Equal(5, panel.depth);
 			Assert.False(textures[1].transform.parent.gameObject.activeSelf);
 			Assert.Equal(0, textures[1].color.a);
+
+			// Skipping a running hide ends it hidden.
+			bg.Show("2", 0, Color.white);
+			bg.Hide(0.5f);
+			bg.StopAnimateCoroutine();
+			Frames.Step();
+			Assert.False(textures[1].transform.parent.gameObject.activeSelf);
 		}
 
 		[Fact]

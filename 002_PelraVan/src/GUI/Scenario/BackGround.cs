@@ -87,8 +87,8 @@ namespace PelraVan.GUI.Scenario
 			}
 			else
 			{
-				// Only this path fills uiTexture, and the wait coroutines write to uiTexture.color
-				// every frame. A background loaded as a prefab has a null uiTexture there.
+				// Only this path fills uiTexture. A background loaded as a prefab has none, and the
+				// wait coroutines then leave its colour alone.
 				_loadOperation = AssetBundleManager.LoadAssetAsync(BundleName, assetName, typeof(Texture2D));
 				yield return new WaitUntil(_loadOperation.IsDone);
 				loadCount++;
@@ -293,6 +293,16 @@ namespace PelraVan.GUI.Scenario
 				StopCoroutine(_animateCoroutine);
 				// Skipping jumps the fade to its end and hides the previous background. The
 				// callback of the stopped coroutine never runs.
+				if(_nowDrawingBackGroundName == null && _nowBackGround != null)
+				{
+					// A running hide ends with the background hidden.
+					_nowBackGround.tweenColor.tweenFactor = 0;
+					_nowBackGround.root.SetActive(false);
+					_nowBackGround = null;
+					_beforeBackGround = null;
+					_animateCoroutine = null;
+					return;
+				}
 				_nowBackGround.tweenColor.tweenFactor = 1;
 				if(_beforeBackGround != null)
 				{
@@ -312,7 +322,10 @@ namespace PelraVan.GUI.Scenario
 			yield return new WaitUntil(
 			() =>
 			{
-				_nowBackGround.uiTexture.color = _nowBackGround.tweenColor.value;
+				if(_nowBackGround.uiTexture != null)
+				{
+					_nowBackGround.uiTexture.color = _nowBackGround.tweenColor.value;
+				}
 				return _nowBackGround.tweenColor.tweenFactor >= 1;
 			});
 			_animateCoroutine = null;
@@ -334,7 +347,10 @@ namespace PelraVan.GUI.Scenario
 			yield return new WaitUntil(
 			() =>
 			{
-				_nowBackGround.uiTexture.color = _nowBackGround.tweenColor.value;
+				if(_nowBackGround.uiTexture != null)
+				{
+					_nowBackGround.uiTexture.color = _nowBackGround.tweenColor.value;
+				}
 				return _nowBackGround.tweenColor.tweenFactor >= 1;
 			});
 
@@ -362,7 +378,10 @@ namespace PelraVan.GUI.Scenario
 			yield return new WaitUntil(
 			() =>
 			{
-				_nowBackGround.uiTexture.color = _nowBackGround.tweenColor.value;
+				if(_nowBackGround.uiTexture != null)
+				{
+					_nowBackGround.uiTexture.color = _nowBackGround.tweenColor.value;
+				}
 				return _nowBackGround.tweenColor.tweenFactor <= 0;
 			});
 
