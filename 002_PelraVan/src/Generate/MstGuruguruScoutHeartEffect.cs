@@ -116,20 +116,20 @@ namespace PelraVan.Generate
 
 
 		/// <summary>
-		/// Parses each date only when its text is present. When the text is null, the DateTime
+		/// Parses each date only when its text is present. When the text is null or empty, the DateTime
 		/// keeps its previous value, which for a new object is DateTime.MinValue. DateTime.Parse
 		/// uses the current culture and throws FormatException on text it cannot read.
 		/// </summary>
 		public void OnAfterDeserialize()
 		{
-			if( this.startedAt != null)
+			if( !string.IsNullOrEmpty(this.startedAt))
 			{
 				this.m_startedAt = DateTime.Parse( this.startedAt);
 			}
 			// The text is cleared once read. OnBeforeSerialize always rebuilds it from the
 			// DateTime.
 			this.startedAt = null;
-			if( this.endedAt != null)
+			if( !string.IsNullOrEmpty(this.endedAt))
 			{
 				this.m_endedAt = DateTime.Parse( this.endedAt);
 			}

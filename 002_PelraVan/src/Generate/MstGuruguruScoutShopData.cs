@@ -222,20 +222,20 @@ namespace PelraVan.Generate
 
 
 		/// <summary>
-		/// Parses a date only when its text is not null. Otherwise the earlier DateTime stays,
+		/// Parses a date only when its text is not null or empty. Otherwise the earlier DateTime stays,
 		/// which is MinValue on a fresh object. Parse follows the current culture and throws on
 		/// text it cannot read.
 		/// </summary>
 		public void OnAfterDeserialize()
 		{
-			if( this.startedAt != null)
+			if( !string.IsNullOrEmpty( this.startedAt))
 			{
 				this.m_startedAt = DateTime.Parse( this.startedAt);
 			}
 			// The text is cleared after reading. The DateTime is the value the properties use, and
 			// the text is rebuilt from it before the next serialization.
 			this.startedAt = null;
-			if( this.endedAt != null)
+			if( !string.IsNullOrEmpty( this.endedAt))
 			{
 				this.m_endedAt = DateTime.Parse( this.endedAt);
 			}

@@ -268,16 +268,16 @@ namespace PelraVan.Generate
         /// </summary>
         public void OnAfterDeserialize()
         {
-            // A null string means the field was absent or already consumed. In that case the
+            // A null or empty string means the field was absent or already consumed. In that case the
             // current m_startedAt is kept.
-            if(this.startedAt != null) {
+            if(!string.IsNullOrEmpty(this.startedAt)) {
                 this.m_startedAt = System.DateTime.Parse(this.startedAt);
                 // Clearing the string after parsing means a second callback on the same object
                 // cannot parse it again and overwrite a value set through StartedAt.
                 this.startedAt = null;
             }
 
-            if( this.endedAt != null ) {
+            if( !string.IsNullOrEmpty(this.endedAt) ) {
                 this.m_endedAt = System.DateTime.Parse( this.endedAt );
                 this.endedAt = null;
             }

@@ -102,17 +102,17 @@ namespace PelraVan.Generate
         }
 
         /// <summary>
-        /// Parse throws FormatException on unreadable text. A null string leaves the current
+        /// Parse throws FormatException on unreadable text. A null or empty string leaves the current
         /// DateTime in place.
         /// </summary>
         public void OnAfterDeserialize()
         {
-            if(this.startedAt != null) {
+            if(!string.IsNullOrEmpty(this.startedAt)) {
                 this.m_startedAt = System.DateTime.Parse(this.startedAt);
                 this.startedAt = null;
             }
 
-            if( this.endedAt != null ) {
+            if( !string.IsNullOrEmpty(this.endedAt) ) {
                 this.m_endedAt = System.DateTime.Parse( this.endedAt );
                 this.endedAt = null;
             }

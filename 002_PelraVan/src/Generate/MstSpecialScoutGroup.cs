@@ -52,15 +52,15 @@ namespace PelraVan.Generate
 		
 		/// <summary>
 		/// DateTime.Parse follows the current culture and throws FormatException on bad text. A
-		/// null string leaves the old DateTime in place.
+		/// null or empty string leaves the old DateTime in place.
 		/// </summary>
 		public void OnAfterDeserialize()
 		{
-			if (startedAt != null) m_startedAt = DateTime.Parse(startedAt);
+			if (!string.IsNullOrEmpty(startedAt)) m_startedAt = DateTime.Parse(startedAt);
 			// Clearing the text after parsing keeps only the DateTime copy live until the next
 			// save.
 			startedAt = null;
-			if (endedAt != null) m_endedAt = DateTime.Parse(endedAt);
+			if (!string.IsNullOrEmpty(endedAt)) m_endedAt = DateTime.Parse(endedAt);
 			endedAt = null;
 		}
 		

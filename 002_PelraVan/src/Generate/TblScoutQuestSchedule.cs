@@ -73,15 +73,15 @@ namespace PelraVan.Generate
 		/// </summary>
 		public void OnAfterDeserialize()
 		{
-			// A missing string leaves the DateTime unchanged, which is default(DateTime) unless it
+			// A missing or empty string leaves the DateTime unchanged, which is default(DateTime) unless it
 			// was set earlier. A malformed string makes Parse throw.
-			if(startedAt != null) {
+			if(!string.IsNullOrEmpty(startedAt)) {
 				this.m_startedAt = System.DateTime.Parse(startedAt);
 			}
 			// Cleared after parsing so the DateTime is the only live value until the next
 			// serialize.
 			startedAt = null;
-			if(endedAt != null) {
+			if(!string.IsNullOrEmpty(endedAt)) {
 				this.m_endedAt = System.DateTime.Parse(endedAt);
 			}
 			endedAt = null;

@@ -73,13 +73,13 @@ namespace PelraVan.Generate
 		/// </summary>
 		public void OnAfterDeserialize()
 		{
-			// Parse throws on a malformed string. A null string keeps the current DateTime.
-			if(startedAt != null) {
+			// Parse throws on a malformed string. A null or empty string keeps the current DateTime.
+			if(!string.IsNullOrEmpty(startedAt)) {
 				this.m_startedAt = System.DateTime.Parse(startedAt);
 			}
 			// Nulled so that later reads rely on the parsed DateTime only.
 			startedAt = null;
-			if(endedAt != null) {
+			if(!string.IsNullOrEmpty(endedAt)) {
 				this.m_endedAt = System.DateTime.Parse(endedAt);
 			}
 			endedAt = null;

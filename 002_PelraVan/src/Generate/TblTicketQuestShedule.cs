@@ -85,13 +85,13 @@ namespace PelraVan.Generate
 		/// </summary>
 		public void OnAfterDeserialize()
 		{
-			// A malformed string throws from Parse. A null string leaves the DateTime as it was.
-			if(startedAt != null) {
+			// A malformed string throws from Parse. A null or empty string leaves the DateTime as it was.
+			if(!string.IsNullOrEmpty(startedAt)) {
 				this.m_startedAt = System.DateTime.Parse(startedAt);
 			}
 			// Cleared once parsed, so the strings hold data only around serialization.
 			startedAt = null;
-			if(endedAt != null) {
+			if(!string.IsNullOrEmpty(endedAt)) {
 				this.m_endedAt = System.DateTime.Parse(endedAt);
 			}
 			endedAt = null;
