@@ -227,9 +227,9 @@ namespace PelraVan.Generate
         }
 
         /// <summary>
-        /// Copies the serialized string forms of the two dates, not m_startedAt or m_endedAt. A
-        /// copy made between deserialize and serialize therefore has default DateTime values and
-        /// null strings, because OnAfterDeserialize has already cleared the strings on the source.
+        /// Copies both the serialized string forms of the two dates and m_startedAt and m_endedAt,
+        /// so a copy made between deserialize and serialize keeps the parsed DateTime values even
+        /// though OnAfterDeserialize has already cleared the strings on the source.
         /// </summary>
         public MstPlatinumGemShopData(MstPlatinumGemShopData src)
         {
@@ -240,6 +240,8 @@ namespace PelraVan.Generate
             this.price	= src.price;
             this.startedAt	= src.startedAt;
             this.endedAt	= src.endedAt;
+            this.m_startedAt	= src.m_startedAt;
+            this.m_endedAt	= src.m_endedAt;
             this.isPublished	= src.isPublished;
             this.exchangeLimit	= src.exchangeLimit;
             this.resetType	= src.resetType;
