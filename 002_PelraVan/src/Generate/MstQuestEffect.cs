@@ -87,8 +87,8 @@ namespace PelraVan.Generate
         }
 
         /// <summary>
-        /// Copies only the string forms of the dates. After OnAfterDeserialize those strings are
-        /// null, so the copy's StartedAt and EndedAt stay at their defaults.
+        /// Copies both the string forms of the dates and the parsed DateTime values, so the copy
+        /// keeps StartedAt and EndedAt after OnAfterDeserialize has cleared the strings.
         /// </summary>
         public MstQuestEffect(MstQuestEffect src)
         {
@@ -99,6 +99,8 @@ namespace PelraVan.Generate
             this.questType	= src.questType;
             this.startedAt	= src.startedAt;
             this.endedAt	= src.endedAt;
+            this.m_startedAt	= src.m_startedAt;
+            this.m_endedAt	= src.m_endedAt;
         }
 
         /// <summary>
