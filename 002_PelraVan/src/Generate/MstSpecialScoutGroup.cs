@@ -30,6 +30,8 @@ namespace PelraVan.Generate
 			this.specialScoutGroupId = src.specialScoutGroupId;
 			this.startedAt = src.startedAt;
 			this.endedAt = src.endedAt;
+			this.m_startedAt = src.m_startedAt;
+			this.m_endedAt = src.m_endedAt;
 		}
 		
 		public int SpecialScoutGroupId
