@@ -594,7 +594,7 @@ namespace PelraVan
 		public static ItemKind getGachaCost(GachaKind gacha, bool gem)
 		{
 			// A gacha kind that is not listed gives ItemKind.None. A PratinumGem gacha is charged
-			// as ItemKind.Personality.
+			// as ItemKind.PlatinumGem.
 			ItemKind kind = ItemKind.None;
 			switch (gacha) {
 			case GachaKind.Crystal:
@@ -612,7 +612,7 @@ namespace PelraVan
 				break;
 
 			case GachaKind.PratinumGem:
-				kind = ItemKind.Personality;
+				kind = ItemKind.PlatinumGem;
 				break;
 
 			case GachaKind.CrystalAndGachaGem:
