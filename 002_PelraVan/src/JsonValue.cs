@@ -25,7 +25,7 @@ namespace PelraVan
             else if( t == typeof( float ) ) { return (T)(object)toFloat( value ); }
             else if( t == typeof( double ) ) { return (T)(object)toDouble( value ); }
             else if( t == typeof( DateTime ) ) { return (T)(object)toDateTime( value ); }
-            else if( t.IsEnum ) { return (T)(object)toEnum<T>( value.AsObject ); }
+            else if( t.IsEnum ) { return (T)(object)toEnum<T>( value ); }
             return (T)(object)value.ToString();
         }
 
@@ -40,7 +40,7 @@ namespace PelraVan
             // node that compares equal to null.
             if( json[name] == null ){ return value; }
 			// Enums are converted here from the node itself, so this overload never reaches the
-			// one-argument AsObject path.
+			// one-argument enum path.
 			if( typeof(T).IsEnum ){ return toEnum<T>( json[name] ); }
             return get<T>( json[name] );
         }
