@@ -52,8 +52,8 @@ namespace PelraVan {
 		
 		public string Name{ get{
 			// A pair's names are joined with "+", e.g. "A+B".
-			return isSingle ? MstData.MonsterResourceCollection[topMonsterBaseId].Name :
-				MstData.MonsterResourceCollection[topMonsterBaseId].Name + "+" + MstData.MonsterResourceCollection[bottomMonsterBaseId].Name;
+			return isSingle ? MstData.MonsterResourceCollection[topMonsterResourceId].Name :
+				MstData.MonsterResourceCollection[topMonsterResourceId].Name + "+" + MstData.MonsterResourceCollection[bottomMonsterResourceId].Name;
 		} }
 
 		public MstMonsterResourceData TopResource{
@@ -79,7 +79,7 @@ namespace PelraVan {
 		public MstMonsterBaseData TopMonsterBase{
 			get{
 				if ( m_TopMonsterBase == null ){
-					m_TopMonsterBase = MstData.MonsterBaseCollection[topMonsterResourceId];
+					m_TopMonsterBase = MstData.MonsterBaseCollection[topMonsterBaseId];
 				}
 				return m_TopMonsterBase;
 			}
@@ -88,7 +88,7 @@ namespace PelraVan {
 		public MstMonsterBaseData BottomMonsterBase{
 			get{
 				if ( m_BottomMonsterBase == null ){
-					m_BottomMonsterBase = MstData.MonsterBaseCollection[bottomMonsterResourceId];
+					m_BottomMonsterBase = MstData.MonsterBaseCollection[bottomMonsterBaseId];
 				}
 				return m_BottomMonsterBase;
 			}
