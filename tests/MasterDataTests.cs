@@ -52,6 +52,7 @@ namespace PelraVan.Tests
 			var ranks = MstData.PlayerRankCollection;
 			Assert.Equal(2, ranks.getRankData(150).Rank);
 			Assert.Equal(3, ranks.getRank(350));
+			Assert.Equal(2, ranks.getRank(150));
 			Assert.Equal(200, ranks.getNextRankExp(2));
 			Assert.Equal(0, ranks.getNextRankExp(3));
 			Assert.False(ranks.RankMaxCheck(2));

@@ -109,12 +109,12 @@ namespace PelraVan
 		public int getRank(int exp)
 		{
 			// This walk relies on the list being in ascending Exp order. It returns the rank of
-			// the first entry whose threshold exceeds exp. With 1@0 and 2@100, exp 50 returns 2.
+			// the last entry whose threshold is at or below exp. With 1@0 and 2@100, exp 50 returns 1.
 			// Past the last threshold it returns the last rank.
 			MstPlayerRankData rd = data[0];
 			foreach (MstPlayerRankData rankData in data) {
 				if (rankData.Exp > exp) {
-					return rankData.Rank;
+					return rd.Rank;
 				}
 				rd = rankData;
 			}
