@@ -1537,7 +1537,7 @@ namespace PelraVan
 			int userId = int.Parse (player.name);
 			if (userIds != null) {
 				int index = System.Array.FindIndex (userIds, (int a) => { return a == userId; });
-                if (alive[index])
+                if (index >= 0 && alive[index])
                 {
 				alive [index] = false;
                 }
