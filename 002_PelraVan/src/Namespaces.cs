@@ -2,7 +2,6 @@
 namespace MasterData { }
 namespace GameDefine { }
 namespace PelraVan.Bundle { }
-namespace PelraVan.GUI.Team.Common { }
 namespace UI.TabPane { }
 namespace UI.Library { }
 namespace PelraVan.Scheme { }
