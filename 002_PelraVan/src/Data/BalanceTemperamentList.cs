@@ -53,7 +53,7 @@ namespace PelraVan.Data
             foreach (var balance in balances)
             {
                 // 下モンスターの性格
-                var BottomMonsterSize = StringConverter.GetTemperament(balance["BottomMonsterTemperament"].Value);
+                var bottomMonsterTemperament = StringConverter.GetTemperament(balance["BottomMonsterTemperament"].Value);
                 // 下モンスターの性格に対する上モンスターの性格の扱いバランス値
                 var balanceParams = new List<BalanceParam>();
                 // The numbered columns 1 to 5 map positionally to Barance, Wild, Carefree, Tightly
@@ -65,7 +65,7 @@ namespace PelraVan.Data
                 balanceParams.Add(new BalanceParam(MonsterTemperament.Solid,    balance["TopMonsterTemperament5"].AsInt));
                 
                 // Add throws if two rows give the same bottom temperament.
-                Dictionary.Add(BottomMonsterSize, balanceParams);
+                Dictionary.Add(bottomMonsterTemperament, balanceParams);
             }
         }
     }

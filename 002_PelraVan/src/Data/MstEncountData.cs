@@ -40,7 +40,7 @@ namespace PelraVan.Data
             var encountList = json["EncounterList"].Childs;
             // This is lazy, so the mode-change rows are re-parsed each time a unit's parameters
             // are enumerated.
-            var mdfyOrderList = CreateEnemyActivityModeChangeData(json);
+            var modeChangeDataList = CreateEnemyActivityModeChangeData(json);
             foreach (var enncount in encountList)
             {
                 var id          = enncount["ID"].AsInt;
@@ -61,7 +61,7 @@ namespace PelraVan.Data
                 // unit rows. Single monsters get an empty list.
                 if (string.IsNullOrEmpty(monsterName))
                 {
-                    modeChangeParams = mdfyOrderList
+                    modeChangeParams = modeChangeDataList
                        .Where(a => a.StageID == stageID && a.EncountID == encountID && a.UnitID == unitID)
                        .Select(a => a.Param);
                 }
@@ -73,8 +73,8 @@ namespace PelraVan.Data
 
         private IEnumerable<EnemyActivityModeChangeData> CreateEnemyActivityModeChangeData(JSONNode json)
         {
-            var modifyOrderList = json["EnemyActivityModeChangeList"].Childs;
-            return modifyOrderList
+            var modeChangeRows = json["EnemyActivityModeChangeList"].Childs;
+            return modeChangeRows
                 .Select(a =>
                 {
                     var param = new EnemyActivityModeChangeParam(
