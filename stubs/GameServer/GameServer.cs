@@ -89,9 +89,8 @@ namespace GameServer
 			string answer;
 			try {
 				if (crypt) {
-					string text = body;
 					crypt = false;
-					body = WebAPICipher.Decrypt(text);
+					body = WebAPICipher.Decrypt(body);
 					crypt = true;
 				}
 				answer = Answer(call, body, player, context.Request.Url);

@@ -136,10 +136,10 @@ public static class PhotonNetwork
 	{
 		if (!connectedAndReady || inRoom) return false;
 		if (s_rooms.Any(r => r.name == roomName)) { Callback("OnPhotonCreateRoomFailed"); return true; }
-		var r0 = new Room { name = roomName, maxPlayers = options.maxPlayers, open = options.isOpen, visible = options.isVisible };
-		if (options.customRoomProperties != null) foreach (var p in options.customRoomProperties) r0.customProperties[p.Key] = p.Value;
-		s_rooms.Add(r0);
-		Enter(r0);
+		var created = new Room { name = roomName, maxPlayers = options.maxPlayers, open = options.isOpen, visible = options.isVisible };
+		if (options.customRoomProperties != null) foreach (var p in options.customRoomProperties) created.customProperties[p.Key] = p.Value;
+		s_rooms.Add(created);
+		Enter(created);
 		Callback("OnCreatedRoom");
 		Callback("OnJoinedRoom");
 		return true;
@@ -148,19 +148,19 @@ public static class PhotonNetwork
 	public static bool JoinRoom(string roomName)
 	{
 		if (!connectedAndReady || inRoom) return false;
-		var r0 = s_rooms.FirstOrDefault(r => r.name == roomName);
-		if (r0 == null || !r0.open || r0.playerCount >= r0.maxPlayers) { Callback("OnPhotonJoinRoomFailed"); return true; }
-		Enter(r0);
+		var found = s_rooms.FirstOrDefault(r => r.name == roomName);
+		if (found == null || !found.open || found.playerCount >= found.maxPlayers) { Callback("OnPhotonJoinRoomFailed"); return true; }
+		Enter(found);
 		Callback("OnJoinedRoom");
 		return true;
 	}
 
-	static void Enter(Room r0)
+	static void Enter(Room joined)
 	{
-		player.ID = r0.players.Count == 0 ? 1 : r0.players.Max(p => p.ID) + 1;
-		r0.players.Add(player);
-		if (r0.master == null) r0.master = player;
-		room = r0;
+		player.ID = joined.players.Count == 0 ? 1 : joined.players.Max(p => p.ID) + 1;
+		joined.players.Add(player);
+		if (joined.master == null) joined.master = player;
+		room = joined;
 		s_state = ClientState.Joined;
 	}
 

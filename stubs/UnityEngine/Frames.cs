@@ -73,10 +73,10 @@ namespace UnityEngine
 			while (Pending.Count > 0) Pending.Dequeue()();
 			var behaviours = Live().ToArray();
 			foreach (var b in behaviours) if (Runs(b)) StartIfNeeded(b);
-			foreach (var b in behaviours) if (Runs(b) && State0(b).Started) Send(b, "Update", null);
+			foreach (var b in behaviours) if (Runs(b) && StateOf(b).Started) Send(b, "Update", null);
 			RunCoroutines(false);
-			foreach (var b in behaviours) if (Runs(b) && State0(b).Started) Send(b, "LateUpdate", null);
-			foreach (var b in behaviours) if (Runs(b) && State0(b).Started) Send(b, "OnGUI", null);
+			foreach (var b in behaviours) if (Runs(b) && StateOf(b).Started) Send(b, "LateUpdate", null);
+			foreach (var b in behaviours) if (Runs(b) && StateOf(b).Started) Send(b, "OnGUI", null);
 			GUILayout.EndFrame();
 			RunCoroutines(true);
 			Time.Advance();
@@ -105,24 +105,23 @@ namespace UnityEngine
 		}
 
 		static bool Runs(Behaviour b) { return !b.m_destroyed && b.enabled && b.gameObject.activeInHierarchy; }
-		static State State0(Object o) { return s_state.GetOrCreateValue(o); }
-		internal static bool IsAwake(Object o) { return State0(o).Awake; }
+		static State StateOf(Object o) { return s_state.GetOrCreateValue(o); }
+		internal static bool IsAwake(Object o) { return StateOf(o).Awake; }
 
 		static void StartIfNeeded(MonoBehaviour b)
 		{
-			var s = State0(b);
+			var s = StateOf(b);
 			if (s.Started) return;
 			s.Started = true;
 			var m = Method(b.GetType(), "Start");
 			if (m == null) return;
-			var r = Invoke(b, m, null);
-			var e = r as IEnumerator;
+			var e = Invoke(b, m, null) as IEnumerator;
 			if (e != null) Start(b, e);
 		}
 
 		internal static void Awaken(Component c)
 		{
-			var s = State0(c);
+			var s = StateOf(c);
 			if (s.Awake) return;
 			s.Awake = true;
 			Send(c, "Awake", null);
@@ -134,11 +133,11 @@ namespace UnityEngine
 		{
 			foreach (var c in go.m_components.ToArray())
 			{
-				if (active) { if (!State0(c).Awake) Awaken(c); else if (!(c is Behaviour) || ((Behaviour)c).enabled) Send(c, "OnEnable", null); }
+				if (active) { if (!StateOf(c).Awake) Awaken(c); else if (!(c is Behaviour) || ((Behaviour)c).enabled) Send(c, "OnEnable", null); }
 				else
 				{
 					s_coroutines.RemoveAll(r => r.Owner == c);
-					if (State0(c).Awake && (!(c is Behaviour) || ((Behaviour)c).enabled)) Send(c, "OnDisable", null);
+					if (StateOf(c).Awake && (!(c is Behaviour) || ((Behaviour)c).enabled)) Send(c, "OnDisable", null);
 				}
 			}
 			foreach (Transform child in go.transform)
@@ -147,7 +146,7 @@ namespace UnityEngine
 
 		internal static void Dispose(Component c)
 		{
-			var s = State0(c);
+			var s = StateOf(c);
 			if (s.Awake && c.gameObject.activeInHierarchy && (!(c is Behaviour) || ((Behaviour)c).enabled)) Send(c, "OnDisable", null);
 			if (s.Awake) Send(c, "OnDestroy", null);
 			c.m_destroyed = true;
