@@ -9,16 +9,16 @@ namespace PelraVan
 	/// </summary>
 	public class FadeSystem : Singleton<FadeSystem>
 	{
-		private const float FadeInTime = 0.5f;
+		private const float FadeTime = 0.5f;
 
 		public void StartFadeIn(Action callback = null)
 		{
-			StartCoroutine(Fade(FadeInTime, callback));
+			StartCoroutine(Fade(FadeTime, callback));
 		}
 
 		public void StartFadeOut(Action callback)
 		{
-			StartFadeOut(FadeInTime, callback);
+			StartFadeOut(FadeTime, callback);
 		}
 
 		public void StartFadeOut(float time, Action callback)
