@@ -142,18 +142,18 @@ namespace PelraVan.Battle
                 return;
             }
 
-            // Despite its name, old_target holds the new pick, or null when the pick repeats the
-            // current target (deselect).
-            EnemyUnit old_target = selectTargets[unit_index] == new_target ? null : new_target;
+            // picked_target holds the new pick, or null when the pick repeats the current target
+            // (deselect).
+            EnemyUnit picked_target = selectTargets[unit_index] == new_target ? null : new_target;
             UnitIndex new_target_index = new_target.UnitController.UnitIndex;
 
             if (is_multi)
             {
                 // Deselect: drop this player's tag, and hide the mark only when no other player
                 // still tags that enemy.
-                if (old_target == null)
+                if (picked_target == null)
                 {
-                    selectTargets[unit_index] = old_target;
+                    selectTargets[unit_index] = picked_target;
                     _targetMarkViews[new_target_index].RemovePlayerTag(unit_index);
 
                     if (_targetMarkViews[new_target_index].GetPlayerTagCount() == 0)
@@ -186,7 +186,7 @@ namespace PelraVan.Battle
 
                     // UnitIndex PlayerN maps to TeamPlayerls Index N-1; a dead or missing player
                     // gets no tag but the mark still shows.
-                    selectTargets[unit_index] = old_target;
+                    selectTargets[unit_index] = picked_target;
 
                     // 生きているかどうかチェック
                     UserBattlePlayer player = System.Array.Find(UsrData.BattlePlayData.TeamPlayerls, (UserBattlePlayer a) => { return a.Index == ((int)unit_index) - 1; });
@@ -200,8 +200,8 @@ namespace PelraVan.Battle
                     _targetMarkViews[new_target_index].Show(new_target.UnitController.Center, UpdateTarget);
                 }
             } else {
-                selectTargets[unit_index] = old_target;
-                if (old_target == null)
+                selectTargets[unit_index] = picked_target;
+                if (picked_target == null)
                 {
                     _targetMarkViews[new_target_index].Hide();
 
@@ -209,7 +209,7 @@ namespace PelraVan.Battle
                 } else {
                     // In single play all slots share one target, so the mark of any other held
                     // target is hidden to keep just one mark visible.
-                    EnemyUnit select_target = selectTargets.FirstOrDefault(a => a.Key != unit_index && a.Value != null && !ReferenceEquals(a.Value, old_target)).Value;
+                    EnemyUnit select_target = selectTargets.FirstOrDefault(a => a.Key != unit_index && a.Value != null && !ReferenceEquals(a.Value, picked_target)).Value;
 
                     if (select_target != null)
                     {
@@ -218,8 +218,8 @@ namespace PelraVan.Battle
                     }
                 }
 
-                // old_target is non-null here; the null case returned above.
-                _targetMarkViews[new_target_index].Show(old_target.UnitController.Center);
+                // picked_target is non-null here; the null case returned above.
+                _targetMarkViews[new_target_index].Show(picked_target.UnitController.Center);
             }
         }
 
@@ -537,8 +537,7 @@ namespace PelraVan.Battle
                     canditates.Add(unit);
                 }
             }
-            // Not a copy: sorting below reorders the caller's list.
-            var copyCandidates = canditates;
+            // Sorting below reorders the caller's list.
 
             // Assumes the source's Unit is a DoubleUnit; anything else throws here.
             DoubleUnit du = source.Unit as DoubleUnit;
@@ -552,12 +551,12 @@ namespace PelraVan.Battle
                 case TemperamentKind.Wild:
                     // Highest NormalizeHP first; ties are broken at random among equals. E.g. HPs
                     // 80, 80, 30 pick one of the two 80s.
-                    copyCandidates.Sort((a,b) => b.NormalizeHP - a.NormalizeHP);
-                    int hp = copyCandidates[0].NormalizeHP;
-                    UnitBase unitBaseAt = copyCandidates.Where(a => a.NormalizeHP == hp).Random();
+                    canditates.Sort((a,b) => b.NormalizeHP - a.NormalizeHP);
+                    int hp = canditates[0].NormalizeHP;
+                    UnitBase unitBaseAt = canditates.Where(a => a.NormalizeHP == hp).Random();
 
                     string msg = string.Empty;
-                    foreach (var ub in copyCandidates)
+                    foreach (var ub in canditates)
                     {
                         msg += string.Format("{0} ",ub.NormalizeHP);
                     }
@@ -567,12 +566,12 @@ namespace PelraVan.Battle
                 case TemperamentKind.Tightly:
                 case TemperamentKind.Solid:
                     // Lowest NormalizeHP first, ties random. E.g. 20, 20, 90 pick one of the 20s.
-                    copyCandidates.Sort((a, b) => a.NormalizeHP - b.NormalizeHP);
-                    int hp2 = copyCandidates[0].NormalizeHP;
-                    UnitBase unitBaseAt2 = copyCandidates.Where(a => a.NormalizeHP == hp2).Random();
+                    canditates.Sort((a, b) => a.NormalizeHP - b.NormalizeHP);
+                    int hp2 = canditates[0].NormalizeHP;
+                    UnitBase unitBaseAt2 = canditates.Where(a => a.NormalizeHP == hp2).Random();
 
                     string msg2 = string.Empty;
-                    foreach (var ub in copyCandidates)
+                    foreach (var ub in canditates)
                     {
                         msg2 += string.Format("{0} ", ub.NormalizeHP);
                     }
@@ -580,7 +579,7 @@ namespace PelraVan.Battle
                     Debug.Log("TARGET:" + msg2);
                     return unitBaseAt2;
                 default:
-                    return copyCandidates.Random();
+                    return canditates.Random();
             }
         }
     }
