@@ -159,9 +159,9 @@ namespace PelraVan.GUI
         /// </summary>
         private void CheckComboEffect()
         {
-            // With ComboFxStep at 10 and judgmentCombo at 20, multiple is 0 and the effect plays;
+            // With ComboFxStep at 10 and judgmentCombo at 20, remainder is 0 and the effect plays;
             // the first hit always plays it as well.
-            int multiple = this.judgmentCombo % MstData.BattleConstantData.ComboFxStep;
+            int remainder = this.judgmentCombo % MstData.BattleConstantData.ComboFxStep;
 
             if( this.judgmentCombo == 1 )
             {
@@ -169,7 +169,7 @@ namespace PelraVan.GUI
                 ShowComboEffect();
             }
             //ComboFxStepの倍数か？
-            else if( multiple == 0 )
+            else if( remainder == 0 )
             {
                 // コンボ演出再生
                 ShowComboEffect();

@@ -110,12 +110,12 @@ namespace PelraVan.GUI
 			int id = isTop ? this.topId : this.bottomId;
 			// The other slot's unit is passed along with this one so the selection screen knows
 			// both helpers.
-			int order = isTop ? this.bottomId : this.topId;
+			int otherId = isTop ? this.bottomId : this.topId;
 
 			// Minus one sets the selection as not tied to any team.
 			this.param.selectTeamIndex = -1;
 			this.param.monsterId	    = id;
-			this.param.otherMonsterId = order;
+			this.param.otherMonsterId = otherId;
 			this.param.position        = isTop ? PositionKind.Top : PositionKind.Bottom;
 			this.param.isSelectRemove = false;
 			this.param.isFooter       = isFooter;
