@@ -119,7 +119,7 @@ namespace PelraVan.Battle
             lastHpRatio = hpRatio;
 
             // The weakest bond in the party decides the chance.
-            int minTies = playerUnits.Min(a => ((PlayerUnit)a.Value).Unit.TiesValue);
+            int minTies = playerUnits.Min(a => a.Value.Unit.TiesValue);
 
             if (isTiesLink == false)
             {

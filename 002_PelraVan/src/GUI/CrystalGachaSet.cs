@@ -106,8 +106,7 @@ namespace PelraVan.GUI
 
             if(gachaGemAmount != null)
             {
-                var num = UsrData.ItemCollection[96001].ItemNum;
-                gachaGemAmount.text = num.ToString();
+                gachaGemAmount.text = UsrData.ItemCollection[ItemUtility.FixedItemId.GachaGem].ItemNum.ToString();
             }
 
             if(gachaGemNameLabel != null)

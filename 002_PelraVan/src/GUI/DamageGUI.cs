@@ -111,7 +111,7 @@ namespace PelraVan.GUI
             DamagePopup popup = popupStacks[(int)type].Pop();
             
             // MISS popups get no number or colour, so their prefab needs no labels.
-            if ((int)type != (int)Type.MISS)
+            if (type != Type.MISS)
             {
                 popup.SetCompatibility(compati);
                 popup.Number = number;
@@ -173,8 +173,7 @@ namespace PelraVan.GUI
             popupStacks = new Stack<DamagePopup>[popupStackCount];
             for (int i = 0; i < popupStacks.Length; i++)
             {
-                Stack<DamagePopup> stack = new Stack<DamagePopup>();
-                popupStacks[i] = stack;
+                popupStacks[i] = new Stack<DamagePopup>();
             }
             // Under the normal startup flow the template prefabs are hidden so only the pooled
             // copies appear.

@@ -8,7 +8,7 @@ namespace PelraVan.Battle.Skill
 			Type = type;
 			// Uses the same ±99999 range as MiniGameEffectParam, but the value is publicly
 			// writable.
-			_miniGameEffectValue = new RangeFloat(-99999, 99999, 0);
+			_miniGameEffectValue = new RangeFloat(MiniGameEffectParam.MinMiniGameEffectValue, MiniGameEffectParam.MaxMiniGameEffectValue, 0);
 			
 			effectValue = value;
 		}

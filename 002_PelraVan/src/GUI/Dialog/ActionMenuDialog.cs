@@ -48,8 +48,6 @@ namespace PelraVan.GUI.Dialog
 		{
 			_param = param;
 
-			ActionWindowParam param2 = new ActionWindowParam(_param.Unit, _param.Select);
-			
 			// The multi mark appears only online and only for a unit that is not the player's own.
 			if( BattleStage.IsOnline == true ) multiMark.SetActive(_param.Unit.IsMyUnit == false);
 			else multiMark.SetActive(false);

@@ -14,8 +14,7 @@ namespace PelraVan.Scenario.Command
 
     public override void CommandStart (CommandInfo commandInfo)
     {
-      StartCoroutine (Singleton<ScenarioManager>.Instance.Resource.LoadGUI<BackGround> ((BackGround gui) => {
-        BackGround bg = gui;
+      StartCoroutine (Singleton<ScenarioManager>.Instance.Resource.LoadGUI<BackGround> ((BackGround bg) => {
         Dictionary<string, string> paramDict = commandInfo.commandParams.GetTable ();
         string id = paramDict [KEY_ID];
         StartCoroutine(bg.Load (id, () => {

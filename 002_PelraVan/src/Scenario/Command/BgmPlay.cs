@@ -37,9 +37,8 @@ namespace PelraVan.Scenario.Command
         Singleton<ScenarioManager>.Instance.OneShotSkipEndEvent += SkipEndEvent;
         _isAddedSkipEndEvent = true;
       } else {
-        float fadeTimeRef = fadeTime;
         // The id must match a SOUND.BGM name exactly or Enum.Parse throws.
-        SOUND.PlayBGM((SOUND.BGM)System.Enum.Parse(typeof(SOUND.BGM), bgmId ), 0.1f, 1.0f, fadeTimeRef );
+        SOUND.PlayBGM((SOUND.BGM)System.Enum.Parse(typeof(SOUND.BGM), bgmId ), 0.1f, 1.0f, fadeTime );
       }
 
       Finish();
@@ -60,8 +59,7 @@ namespace PelraVan.Scenario.Command
         return;
       }
 
-      float fadeTimeRef = SkipEndBgmFadeTime;
-      SOUND.PlayBGM( (SOUND.BGM)System.Enum.Parse(typeof(SOUND.BGM), SkipEndBgmID ), 0.1f, 1.0f, fadeTimeRef );
+      SOUND.PlayBGM( (SOUND.BGM)System.Enum.Parse(typeof(SOUND.BGM), SkipEndBgmID ), 0.1f, 1.0f, SkipEndBgmFadeTime );
       SkipEndBgmID = string.Empty;
       SkipEndBgmFadeTime = 0.0f;
     }
