@@ -130,11 +130,11 @@ namespace PelraVan
 					{
 						// These item ids are the five gem items, matching QuestDropTypeToGemType,
 						// and count toward the gem total rather than the item counters.
-						case 20001:
-						case 20002:
-						case 20003:
-						case 20004:
-						case 20005:
+						case ItemUtility.FixedItemId.FireGem:
+						case ItemUtility.FixedItemId.WaterGem:
+						case ItemUtility.FixedItemId.ForestGem:
+						case ItemUtility.FixedItemId.LightGem:
+						case ItemUtility.FixedItemId.DarkGem:
 							dropType = DropItemType.GemTotal;
 							break;
 					}
@@ -275,19 +275,19 @@ namespace PelraVan
 			{
 				switch (dropdata.ItemId)
 				{
-					case 20001:
+					case ItemUtility.FixedItemId.FireGem:
 						type = Gem.GemType.Fire;
 						break;
-					case 20002:
+					case ItemUtility.FixedItemId.WaterGem:
 						type = Gem.GemType.Water;
 						break;
-					case 20003:
+					case ItemUtility.FixedItemId.ForestGem:
 						type = Gem.GemType.Forest;
 						break;
-					case 20004:
+					case ItemUtility.FixedItemId.LightGem:
 						type = Gem.GemType.Light;
 						break;
-					case 20005:
+					case ItemUtility.FixedItemId.DarkGem:
 						type = Gem.GemType.Dark;
 						break;
 				}

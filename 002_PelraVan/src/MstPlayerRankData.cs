@@ -172,7 +172,7 @@ namespace PelraVan
 					// Crystal rewards always report item id 90001 whatever value is stored.
 					switch (RewardId) {
 						case RankUpReward.Crystal:
-							return 90001;
+							return ItemUtility.FixedItemId.Crystal;
 					}
 					return _itemId;
 				} 
@@ -217,7 +217,7 @@ namespace PelraVan
 					case RankUpReward.None:
 						return 0;
 					case RankUpReward.Crystal:
-						return 90001;
+						return ItemUtility.FixedItemId.Crystal;
 					case RankUpReward.Item:
 						return ItemId;
 					case RankUpReward.Monster:

@@ -253,9 +253,7 @@ namespace PelraVan
 		{
 			// User id -1 is used for generated data. It is non-zero, so the getters below compute
 			// real values instead of the empty-slot defaults.
-			UserMonsterData buf = new UserMonsterData( -1, monster_Id, level );
-			
-			return buf;
+			return new UserMonsterData( -1, monster_Id, level );
 		}
 
 		/// <summary>図鑑モンスターを引いた際のデータ作成</summary>
@@ -264,7 +262,7 @@ namespace PelraVan
 			UserMonsterData buf = new UserMonsterData( -1, monster_Id, level );
 			// A book entry gets full pedigree (3 on each of the four stats, which makes it
 			// complete) and every skill slot the master defines unlocked.
-			buf.PedigreeATK = buf.PedigreeDEF = buf.PedigreeHP = buf.PedigreeSPD = 3;
+			buf.PedigreeATK = buf.PedigreeDEF = buf.PedigreeHP = buf.PedigreeSPD = PEDIGREE_MAX;
 			
 			if( buf.MstMonsterData.Skill_1_Id != 0 )
 				buf.skill_1_Unlocked = 1;
@@ -282,7 +280,7 @@ namespace PelraVan
 			get {
 				// Four stats, each at most PEDIGREE_MAX (3), so a total of 12 means every stat is
 				// at the maximum.
-				return Pedigree >= 3 * 4;
+				return Pedigree >= PEDIGREE_MAX * 4;
 			}
 		}
 	
@@ -805,11 +803,11 @@ namespace PelraVan
 			// Wraps the five gem counts as item stacks using the gem item ids that getGemAttribute
 			// recognises.
 			List<UserItemData> items = new List<UserItemData>(new UserItemData[]{
-				new UserItemData( 20001, fireGem )		// Fire
-				, new UserItemData( 20002, waterGem )	// Water
-				, new UserItemData( 20003, forestGem )	// Forest
-				, new UserItemData( 20004, lightGem )	// Light
-				, new UserItemData( 20005, darkGem )	// Dark
+				new UserItemData( ItemUtility.FixedItemId.FireGem, fireGem )		// Fire
+				, new UserItemData( ItemUtility.FixedItemId.WaterGem, waterGem )	// Water
+				, new UserItemData( ItemUtility.FixedItemId.ForestGem, forestGem )	// Forest
+				, new UserItemData( ItemUtility.FixedItemId.LightGem, lightGem )	// Light
+				, new UserItemData( ItemUtility.FixedItemId.DarkGem, darkGem )	// Dark
 			} );
 			return calcRaiseByGem( items.ToArray() );
 		}
@@ -819,11 +817,11 @@ namespace PelraVan
 		{
 			switch(itemId)
 			{
-			case 20001:	return AttributeKind.Fire;
-			case 20002:	return AttributeKind.Water;
-			case 20003:	return AttributeKind.Forest;
-			case 20004:	return AttributeKind.Light;
-			case 20005:	return AttributeKind.Dark;
+			case ItemUtility.FixedItemId.FireGem:	return AttributeKind.Fire;
+			case ItemUtility.FixedItemId.WaterGem:	return AttributeKind.Water;
+			case ItemUtility.FixedItemId.ForestGem:	return AttributeKind.Forest;
+			case ItemUtility.FixedItemId.LightGem:	return AttributeKind.Light;
+			case ItemUtility.FixedItemId.DarkGem:	return AttributeKind.Dark;
 			// Any other item id has no gem attribute.
 			default:	return AttributeKind.None;
 			}
@@ -1311,8 +1309,7 @@ namespace PelraVan
 		/// 合技スキルの情報を作る
 		/// </summary>
 		public UserSkillInfo createCombinationSkillInfo( PelraVan.Battle.UnitBase unitBase ){
-			UserSkillInfo info = new UserSkillInfo();
-			return info;
+			return new UserSkillInfo();
 		}
 		#endregion
 

@@ -58,7 +58,7 @@ namespace PelraVan {
         private static WebAPI.QuestParamater m_QuestParameter;
         public static bool tutorialReplayMode = false;
         //チュートリアル再生モード
-        public static int tutorialReplayProgress = 500;
+        public static int tutorialReplayProgress = (int)TutorialManager.TutorialProgress.Tutorial_0;
         public static bool DEBUG_refundableUser = false;
 
         protected static bool mDone = false;
@@ -489,7 +489,7 @@ namespace PelraVan {
             if (isError()) { if (action != null) { action(-1); } yield break; }
 
             //スキップ後はチュートリアル進行を復元する
-            UsrData.saveTutorialProgressV2(50100);
+            UsrData.saveTutorialProgressV2((int)TutorialManager.TutorialProgress.End);
             yield return Singleton<TutorialManager>.Instance.RestoreTutorialProgress();
 
             Log("END: debug/skipTutorial");
