@@ -74,7 +74,7 @@ namespace PelraVan
 		private int[] _tapBuf = new int[3];
 		private int[] _scrubBuf = new int[3];
 		// select
-		private Dictionary<int, SendSkillSelectData> _skill_ = new Dictionary<int, SendSkillSelectData>();
+		private Dictionary<int, SendSkillSelectData> _skillSelects = new Dictionary<int, SendSkillSelectData>();
 
         /// <summary>
         /// トラップ数同期
@@ -285,14 +285,12 @@ namespace PelraVan
 
         private byte[] customRoomPropertieEncode(string json)
         {
-            byte[] byteArray = Ionic.Zlib.GZipStream.CompressString(json);
-            return byteArray;
+            return Ionic.Zlib.GZipStream.CompressString(json);
         }
 
         private string customRoomPropertieDecode(byte[] bin)
         {
-            string str = Ionic.Zlib.GZipStream.UncompressString(bin);
-            return str;
+            return Ionic.Zlib.GZipStream.UncompressString(bin);
         }
 
 		public bool JoinLobby(string roomid,UserMultiFriendData pi)
@@ -856,15 +854,15 @@ namespace PelraVan
 			{
 				int[]targets = Singleton<BattleManager>.Instance.TargetManager.GetSelectTargets();
 				List<int> buf = new List<int>();
-				List<bool> copu = new List<bool>();
-				foreach (var p in _skill_) {
+				List<bool> coopSkills = new List<bool>();
+				foreach (var p in _skillSelects) {
 					buf.Add(p.Key);
 					buf.Add(p.Value.skillNumber);
-					copu.Add(p.Value.coopSkill);
+					coopSkills.Add(p.Value.coopSkill);
 				}
-				_skill_.Clear();
+				_skillSelects.Clear();
 				photonView.RPC("ActionGoRPC", PhotonTargets.All, new object[]{actionId, seed,BattleStage.IsBattleCamera,
-					_tapBuf,_scrubBuf,targets,buf.ToArray(),copu.ToArray()});
+					_tapBuf,_scrubBuf,targets,buf.ToArray(),coopSkills.ToArray()});
 				Debug.LogFormat("<color=magenda>ActionGoRPC:{0}</color>",actionId);
 			}
 			return true;
@@ -874,15 +872,15 @@ namespace PelraVan
 		{
 			int[]targets = Singleton<BattleManager>.Instance.TargetManager.GetSelectTargets();
 			List<int> buf = new List<int>();
-			List<bool> copu = new List<bool>();
-			foreach (var p in _skill_) {
+			List<bool> coopSkills = new List<bool>();
+			foreach (var p in _skillSelects) {
 				buf.Add(p.Key);
 				buf.Add(p.Value.skillNumber);
-				copu.Add(p.Value.coopSkill);
+				coopSkills.Add(p.Value.coopSkill);
 			}
-			_skill_.Clear();
+			_skillSelects.Clear();
 			ActionGoRPC(_actionId, sysRandom.Next(),BattleStage.IsBattleCamera,
-				_tapBuf,_scrubBuf,targets,buf.ToArray(),copu.ToArray());
+				_tapBuf,_scrubBuf,targets,buf.ToArray(),coopSkills.ToArray());
 		}
 
         [PunRPC]
@@ -996,14 +994,14 @@ namespace PelraVan
         [PunRPC]
 		public void SkillSelectRPC(int unitIndex, int skillNumber, bool coopSkill)
 		{
-			if (_skill_.ContainsKey (unitIndex)) {
-				if (_skill_[unitIndex] == null) {
-					_skill_[unitIndex] = new SendSkillSelectData();
+			if (_skillSelects.ContainsKey (unitIndex)) {
+				if (_skillSelects[unitIndex] == null) {
+					_skillSelects[unitIndex] = new SendSkillSelectData();
 				}
-				_skill_ [unitIndex].skillNumber = skillNumber;
-				_skill_[unitIndex].coopSkill = coopSkill;
+				_skillSelects [unitIndex].skillNumber = skillNumber;
+				_skillSelects[unitIndex].coopSkill = coopSkill;
 			} else {
-				_skill_.Add(unitIndex, new SendSkillSelectData(skillNumber,coopSkill));
+				_skillSelects.Add(unitIndex, new SendSkillSelectData(skillNumber,coopSkill));
 			}
         }
 
@@ -1424,7 +1422,7 @@ namespace PelraVan
 						{
 							foreach (var player in players)
 							{
-								PhotonNetwork.CloseConnection((PhotonPlayer)player);
+								PhotonNetwork.CloseConnection(player);
 								Debug.LogFormat("### KICK:{0}", player.name);
 								this.OnPhotonPlayerDisconnected(player);
 							}

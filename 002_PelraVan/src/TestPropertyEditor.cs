@@ -42,7 +42,7 @@ namespace PelraVan
         /// Hands the target to Awake of the instance created by the additively loaded scene, since
         /// a static Create cannot reach that instance directly.
         /// </summary>
-        static object ___obj;
+        static object s_PendingObject;
         public static TestPropertyEditor Create(object obj)
         {
             // If an editor is already open, the new object is pushed onto it instead of loading a
@@ -54,7 +54,7 @@ namespace PelraVan
                 ret.Push(obj);
                 return ret;
             }
-            ___obj = obj;
+            s_PendingObject = obj;
             // Additive loading does not finish in this frame, so the lookup below can still return
             // null; callers must not rely on the returned instance.
             SceneManager.LoadScene("TestPropertyEditor", LoadSceneMode.Additive);
@@ -65,16 +65,16 @@ namespace PelraVan
         {
             // With no pending target (scene opened directly), the editor falls back to
             // UsrData.Instance.
-            if (___obj == null)
+            if (s_PendingObject == null)
             {
                 onChangeObject(UsrData.Instance);
             }
             else
             {
-                onChangeObject(___obj);
+                onChangeObject(s_PendingObject);
             }
             // Cleared so a later scene load without Create does not reuse a stale target.
-            ___obj = null;
+            s_PendingObject = null;
         }
 
         // Update is called once per frame
