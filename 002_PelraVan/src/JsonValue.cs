@@ -246,7 +246,7 @@ namespace PelraVan
         {
             // Returns a boxed value: int, long or float for those T, the node's string for
             // anything else.
-            if (typeof(T) == typeof(int)) return (int)toInt(value);
+            if (typeof(T) == typeof(int)) return toInt(value);
             if (typeof(T) == typeof(long)) return toLong(value);
             if (typeof(T) == typeof(float)) return toFloat(value);
             return (string)value;

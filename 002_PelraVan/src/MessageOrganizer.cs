@@ -35,8 +35,7 @@ namespace PelraVan
     public Dictionary<string, string> PublishToDict() 
     {
       // Returns a copy, so later Add calls do not change the published dictionary.
-      var addressDic = new Dictionary<string, string> ( _msgList );
-      return addressDic;
+      return new Dictionary<string, string> ( _msgList );
     }
 
     #endregion Public Methods

@@ -21,15 +21,13 @@ namespace PelraVan{
 		/// </summary>
 		public List<MstEncount> this[int stage_id]{ // ステージIDから全ウェーブデータ
 			get{
-				var _data = data.Where(d => d.stage_id == stage_id).ToList();
-				return _data;
+				return data.Where(d => d.stage_id == stage_id).ToList();
 			}
 		}
 		// ステージ、ウェーブIDから配列のMstEncountクラス
 		public MstEncount[] this[int stage_id, int wave_id]{
 			get{
-				var _data = data.Where(d => d.stage_id == stage_id && d.encount_id == wave_id).ToList();
-				return _data.ToArray();
+				return data.Where(d => d.stage_id == stage_id && d.encount_id == wave_id).ToArray();
 			}
 		}
 

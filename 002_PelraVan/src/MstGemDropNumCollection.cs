@@ -23,9 +23,7 @@ namespace PelraVan
             {
                 // Unlike most collections here, there is no fallback row: an element with no
                 // matching row yields null, which callers must handle.
-                var ret = data.Find((a) => a.GemOutJudge == gemOutElemnt);
-
-                return ret;
+                return data.Find((a) => a.GemOutJudge == gemOutElemnt);
             }
         }
 

@@ -33,8 +33,7 @@ public class MstGuruguruScoutRewardDropCollection: JSONSerialize {
 		// earlier rows; an empty "data" array leaves the indexer throwing on data[0].
 		this.data = new List<MstGuruguruScoutRewardDrop>();
 		foreach( SimpleJSON.JSONClass jsonData in jsonDatas ) {
-var d = new MstGuruguruScoutRewardDrop(jsonData);
-this.data.Add(d);
+			this.data.Add(new MstGuruguruScoutRewardDrop(jsonData));
 		}
 	}
 }

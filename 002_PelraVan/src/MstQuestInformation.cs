@@ -71,8 +71,7 @@ namespace PelraVan
 			get{
 				// This returns null when no row has the quest id, with no fallback to the first
 				// entry.
-				MstQuestInformation data = this.data.Find(a => a.QuestId == questId);
-				return data;
+				return this.data.Find(a => a.QuestId == questId);
 			}
 		}
 

@@ -52,8 +52,7 @@ namespace PelraVan
 		}
 		public override void LoadJson (JSONNode json)
 		{
-            var jsonClass = json;
-            var jsonArray = jsonClass["data"].AsArray;
+            var jsonArray = json["data"].AsArray;
             // Reloading discards every prior entry, including the placeholder. If the array is
             // empty, data[0] in the indexer throws.
             this.data = new List<MstSealReward>();

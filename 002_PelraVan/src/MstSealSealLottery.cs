@@ -50,8 +50,7 @@ namespace PelraVan
 		}
 		public override void LoadJson (JSONNode json)
 		{
-            var jsonClass = json;
-            var jsonArray = jsonClass["data"].AsArray;
+            var jsonArray = json["data"].AsArray;
             // The list is replaced, not appended to, so the default placeholder is dropped. An
             // empty "data" array leaves the list empty and the fallback then throws.
             this.data = new List<MstSealSealLottery>();

@@ -50,8 +50,7 @@ namespace PelraVan
 		}
 		public override void LoadJson (JSONNode json)
 		{
-            var jsonClass = json;
-            var jsonArray = jsonClass["data"].AsArray;
+            var jsonArray = json["data"].AsArray;
             // Replaces the whole list. An empty "data" array makes the later fallback throw.
             this.data = new List<MstSealUpgradeReward>();
             

@@ -33,8 +33,7 @@ namespace PelraVan.ActionSelect
 
             // All units share the same three callbacks; the BattleActionList argument tells them
             // which window fired.
-            var showData = new BattleActionListShowData(unit, selectAction, actionTypeList, onClickAction, onBackButton, timeLimitOverFunc);
-            return showData;
+            return new BattleActionListShowData(unit, selectAction, actionTypeList, onClickAction, onBackButton, timeLimitOverFunc);
         }
 
         //--------------------------------------------------------------
@@ -65,8 +64,7 @@ namespace PelraVan.ActionSelect
                 var actionTypeList = SelectActionDefinition.GetActionList(unit);
                 actionTypeList = SelectActionDefinition.ExtractionActionList(unit, actionTypeList);
 
-                var showData = new BattleActionListShowData(unit, selectAction, actionTypeList, onClickAction, onBackButton, timeLimitOverFunc);
-                showDataList.Add(showData);
+                showDataList.Add(new BattleActionListShowData(unit, selectAction, actionTypeList, onClickAction, onBackButton, timeLimitOverFunc));
             }
 
             return showDataList.ToArray();

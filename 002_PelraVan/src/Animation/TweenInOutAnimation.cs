@@ -52,8 +52,7 @@ namespace PelraVan.Animation {
             }
             // The loop group runs only when some cached tweener is tagged with group 2; otherwise
             // the element simply rests after the intro.
-            var result = this._cacheTweener.Any(a => a.tweenGroup == (int) Type.Loop);
-            if (result) {
+            if (this._cacheTweener.Any(a => a.tweenGroup == (int) Type.Loop)) {
                 // No callback is passed, so a loop raises nothing when it ends.
                 Play(Type.Loop);
             }

@@ -127,9 +127,8 @@ namespace PelraVan.GUI.Dialog
 			BaseSetup(param, true);
 			
 			// 初めて生成した時のみ
-			EventDelegate.Callback initCallback = ()=>this.OnClickButton();
 			// Set replaces the whole onClick list, so calling Init again does not stack clicks.
-			EventDelegate.Set(_buttonEventTrigger.onClick, initCallback);
+			EventDelegate.Set(_buttonEventTrigger.onClick, ()=>this.OnClickButton());
 		}
 
 		// SetupによってGUIを生成するときに変更できる設定を渡す

@@ -137,10 +137,9 @@ namespace PelraVan.GuruguruScout.MiniGame
 			_execButtonCountLabel.text = itemCount.ToString();
 
 			// 使用時間の計算
-			string addTimeString = MstData.Text.Format(
+			_addReminingTimeLabel.text = MstData.Text.Format(
 				TextID.GSM_IU_time_format
 				, _mstFavorite.AffectTime * itemCount / 1000);
-			_addReminingTimeLabel.text = addTimeString;
 
 			// スカウト成功率と、確率UPの計算
 			int addValue = _mstFavorite.AffectValue * itemCount / 1000;

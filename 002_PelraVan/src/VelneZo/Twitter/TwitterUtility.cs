@@ -368,8 +368,7 @@ namespace VelneZo.Twitter
             var signature = GenerateSignatureForRequestToken(parameters, method, requestURL);
             var requestParamsString = GenerateRequestParamsString(parameters);
             var signatureLine = string.Format("oauth_signature={0}", URLEncode(signature));
-            var header = string.Format("OAuth realm=Nimbus,{0},{1}", requestParamsString, signatureLine);
-            return header;
+            return string.Format("OAuth realm=Nimbus,{0},{1}", requestParamsString, signatureLine);
         }
 
         /// <summary>
@@ -465,8 +464,7 @@ namespace VelneZo.Twitter
             var hmac = new HMACSHA1(enc.GetBytes(key));
 
             var signBytes = hmac.ComputeHash(enc.GetBytes(message));
-            var signStr = Convert.ToBase64String(signBytes);
-            return signStr;
+            return Convert.ToBase64String(signBytes);
         }
 
         /// <summary>
@@ -606,8 +604,7 @@ namespace VelneZo.Twitter
             // Four random bytes are formatted as eight uppercase hex digits. A negative int still
             // prints as eight digits in two's complement, for example -1 becomes "FFFFFFFF".
             var rand = BitConverter.ToInt32(bytes, 0);
-            var str = rand.ToString("X8");
-            return str;
+            return rand.ToString("X8");
         }
 
         /// <summary>
@@ -620,8 +617,7 @@ namespace VelneZo.Twitter
             var timeSpan = DateTime.UtcNow - TimestampBaseDateTime;
             // Seconds since the Unix epoch in UTC, rounded to the nearest second, for example
             // "1500000000".
-            var sec = System.Convert.ToInt64(timeSpan.TotalSeconds).ToString();
-            return sec;
+            return System.Convert.ToInt64(timeSpan.TotalSeconds).ToString();
         }
 
         /// <summary>
