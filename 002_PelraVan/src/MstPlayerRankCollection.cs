@@ -108,8 +108,8 @@ namespace PelraVan
 		/// <returns></returns>
 		public int getRank(int exp)
 		{
-			// This walk relies on the list being in ascending Exp order. It returns the rank of
-			// the last entry whose threshold is at or below exp. With 1@0 and 2@100, exp 50 returns 1.
+			// This walk relies on the list being in ascending Exp order. It returns the rank of the
+			// last entry whose threshold is at or below exp. With 1@0 and 2@100, exp 50 returns 1.
 			// Past the last threshold it returns the last rank.
 			MstPlayerRankData rd = data[0];
 			foreach (MstPlayerRankData rankData in data) {

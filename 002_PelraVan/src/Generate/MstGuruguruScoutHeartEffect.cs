@@ -116,9 +116,9 @@ namespace PelraVan.Generate
 
 
 		/// <summary>
-		/// Parses each date only when its text is present. When the text is null or empty, the DateTime
-		/// keeps its previous value, which for a new object is DateTime.MinValue. DateTime.Parse
-		/// uses the current culture and throws FormatException on text it cannot read.
+		/// Parses each date only when its text is present. When the text is null or empty, the
+		/// DateTime keeps its previous value, which for a new object is DateTime.MinValue.
+		/// DateTime.Parse uses the current culture and throws FormatException on unreadable text.
 		/// </summary>
 		public void OnAfterDeserialize()
 		{

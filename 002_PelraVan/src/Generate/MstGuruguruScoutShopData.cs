@@ -222,9 +222,9 @@ namespace PelraVan.Generate
 
 
 		/// <summary>
-		/// Parses a date only when its text is not null or empty. Otherwise the earlier DateTime stays,
-		/// which is MinValue on a fresh object. Parse follows the current culture and throws on
-		/// text it cannot read.
+		/// Parses a date only when its text is not null or empty. Otherwise the earlier DateTime
+		/// stays, which is MinValue on a fresh object. Parse follows the current culture and throws
+		/// on text it cannot read.
 		/// </summary>
 		public void OnAfterDeserialize()
 		{

@@ -270,8 +270,8 @@ namespace PelraVan.Generate
         /// </summary>
         public void OnAfterDeserialize()
         {
-            // A null or empty string means the field was absent or already consumed. In that case the
-            // current m_startedAt is kept.
+            // A null or empty string means the field was absent or already consumed. In that case
+            // the current m_startedAt is kept.
             if(!string.IsNullOrEmpty(this.startedAt)) {
                 this.m_startedAt = System.DateTime.Parse(this.startedAt);
                 // Clearing the string after parsing means a second callback on the same object

@@ -104,8 +104,8 @@ namespace PelraVan.Generate
         }
 
         /// <summary>
-        /// Parse throws FormatException on unreadable text. A null or empty string leaves the current
-        /// DateTime in place.
+        /// Parse throws FormatException on unreadable text. A null or empty string leaves the
+        /// current DateTime in place.
         /// </summary>
         public void OnAfterDeserialize()
         {

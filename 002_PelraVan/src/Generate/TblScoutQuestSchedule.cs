@@ -73,8 +73,8 @@ namespace PelraVan.Generate
 		/// </summary>
 		public void OnAfterDeserialize()
 		{
-			// A missing or empty string leaves the DateTime unchanged, which is default(DateTime) unless it
-			// was set earlier. A malformed string makes Parse throw.
+			// A missing or empty string leaves the DateTime unchanged, which is default(DateTime)
+			// unless it was set earlier. A malformed string makes Parse throw.
 			if(!string.IsNullOrEmpty(startedAt)) {
 				this.m_startedAt = System.DateTime.Parse(startedAt);
 			}

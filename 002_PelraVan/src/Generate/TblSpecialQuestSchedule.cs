@@ -73,7 +73,7 @@ namespace PelraVan.Generate
 		/// </summary>
 		public void OnAfterDeserialize()
 		{
-			// Parse throws on a malformed string. A null or empty string keeps the current DateTime.
+			// Parse throws on a malformed string; a null or empty one keeps the current DateTime.
 			if(!string.IsNullOrEmpty(startedAt)) {
 				this.m_startedAt = System.DateTime.Parse(startedAt);
 			}

@@ -85,7 +85,7 @@ namespace PelraVan.Generate
 		/// </summary>
 		public void OnAfterDeserialize()
 		{
-			// A malformed string throws from Parse. A null or empty string leaves the DateTime as it was.
+			// A malformed string throws from Parse; a null or empty one leaves the DateTime as is.
 			if(!string.IsNullOrEmpty(startedAt)) {
 				this.m_startedAt = System.DateTime.Parse(startedAt);
 			}
