@@ -167,7 +167,9 @@ namespace PelraVan.Tests
 			Assert.True(column.PossibleSelect && column.IsSelect && column.SelectGrayed);
 			Assert.True(column.transform.Find("_grayedContent").gameObject.activeSelf);
 			Assert.Equal("Attack", column.GetComponentInChildren<UISprite>().spriteName);
-			column.Setup(new ActionCollumn.Param(2, new ActionCollumn.ActionTypeEvent(ActionType.None, null, false, false), null, null, false));
+			var none = new ActionCollumn.Param(2, new ActionCollumn.ActionTypeEvent(ActionType.None, null, false, false), null, null, false);
+			column.Setup(none);
+			column.Setup(none);
 			Assert.False(column.PossibleSelect);
 			Assert.True(column.transform.Find("_noneContent").gameObject.activeSelf);
 			column.Setup(new ActionCollumn.Param(1, attack, null, null, false));

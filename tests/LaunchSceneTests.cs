@@ -128,7 +128,7 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
-		public void The_sign_in_return_link_typed_into_the_URI_field_gets_the_access_token_kept_when_the_screen_is_left()
+		public void The_sign_in_return_link_typed_into_the_URI_field_gets_the_access_token_kept_when_the_screen_is_left_and_posts_with_it()
 		{
 			using (TwitterService())
 			{
@@ -140,6 +140,9 @@ namespace PelraVan.Tests
 				Frames.Run(3);
 				UsrData.LoadPreferenceData();
 				Assert.Equal("access2", UsrData.PreferenceData.TwitterOAuthToken);
+				Frames.Send(Start(), "onTwitterPost", null);
+				Frames.Run(3);
+				Assert.Contains(Log, l => l.StartsWith("Log: Twitter Post: True"));
 			}
 		}
 

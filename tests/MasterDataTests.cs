@@ -147,6 +147,9 @@ namespace PelraVan.Tests
 			var again = new MstStageData(JSON.Parse(stages.toJson()));
 			Assert.Equal("Lake \"Blue\"", again[3].name);
 			Assert.Equal(5, again[3].stamina);
+			var unit = new MstWaveUnit(JSON.Parse(new MstWaveUnit { monster_2 = new MstWaveMonster { monster_id = 4 } }.toJson()));
+			Assert.Null(unit.monster_1);
+			Assert.Equal(4, unit.monster_2.monster_id);
 		}
 
 		[Fact]

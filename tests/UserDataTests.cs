@@ -78,6 +78,14 @@ namespace PelraVan.Tests
 		}
 
 		[Fact]
+		public void A_material_record_keeps_its_obtain_date_through_the_engine_serializer()
+		{
+			var obtained = new DateTime(2026, 1, 2, 3, 4, 5);
+			var material = new PelraVan.Generate.UserStatusupMaterialData { ObtainDate = obtained };
+			Assert.Equal(obtained, UnityEngine.JsonUtility.FromJson<PelraVan.Generate.UserStatusupMaterialData>(UnityEngine.JsonUtility.ToJson(material)).ObtainDate);
+		}
+
+		[Fact]
 		public void Test_location_gives_a_manual_position_or_a_preset_plus_offsets()
 		{
 			TestLocation.LocationSet = 1;

@@ -58,7 +58,8 @@ namespace StandIn
 
 		string Answer(HttpListenerRequest request, out int status)
 		{
-			var form = new System.IO.StreamReader(request.InputStream).ReadToEnd();
+			// Only a form-encoded body's parameters are signed (OAuth 1.0a, 3.4.1.3.1).
+			var form = (request.ContentType ?? "").StartsWith("application/x-www-form-urlencoded") ? new System.IO.StreamReader(request.InputStream).ReadToEnd() : "";
 			var oauth = (request.Headers["Authorization"] ?? "").Replace("OAuth ", "").Split(',')
 				.Select(p => p.Split(new[] { '=' }, 2)).Where(p => p.Length == 2 && p[0].StartsWith("oauth_"))
 				.ToDictionary(p => p[0], p => Uri.UnescapeDataString(p[1]));

@@ -42,10 +42,10 @@ namespace PelraVan.Data
 			System.Text.StringBuilder sb_json = new System.Text.StringBuilder();
 			sb_json.Append( "{" );
 			sb_json.Append( JsonValue.encode( "mode", mode ) );
-			sb_json.Append( ',' );
 			// Null slots are left out of the output instead of being written as null.
 			if( this.monster_1 != null )
 			{
+				sb_json.Append( ',' );
 				sb_json.AppendFormat( "\"monster_1\":{0}", monster_1.toJson() );
 			}
 			if( this.monster_2 != null )

@@ -7,18 +7,19 @@ namespace PelraVan.Generate
 
 
 	[System.Serializable]
-	public class UserStatusupMaterialData : JSONSerialize
+	public class UserStatusupMaterialData : JSONSerialize, UnityEngine.ISerializationCallbackReceiver
 	{
 		[UnityEngine.SerializeField]
 		protected int userMaterialId;
 		[UnityEngine.SerializeField]
 		protected int itemId;
 		/// <summary>
-		/// Stored as a DateTime with no text conversion callback, unlike the start date in
-		/// UserQuestReservationData.
+		/// The engine cannot store a DateTime: the date is kept as text in obtainDate and read
+		/// into m_obtainDate, as the start date in UserQuestReservationData.
 		/// </summary>
 		[UnityEngine.SerializeField]
-		protected System.DateTime obtainDate;
+		private string obtainDate = null;
+		protected System.DateTime m_obtainDate;
 		/// <summary>
 		/// Held as an int, not a bool, so any value can be stored.
 		/// </summary>
@@ -45,13 +46,26 @@ namespace PelraVan.Generate
 		}
 		public System.DateTime ObtainDate
 		{
-			get{ return obtainDate;}
-			set{ obtainDate = value;}
+			get{ return m_obtainDate;}
+			set{ m_obtainDate = value;}
 		}
 		public int Confirmed
 		{
 			get{ return confirmed;}
 			set{ confirmed = value;}
+		}
+
+		public void OnAfterDeserialize()
+		{
+			if (obtainDate != null) {
+				m_obtainDate = System.DateTime.Parse(obtainDate);
+			}
+			obtainDate	= null;
+		}
+
+		public void OnBeforeSerialize()
+		{
+			obtainDate = m_obtainDate.ToString("yyyy-MM-ddTHH:mm:sszzz");
 		}
 	}
 }

@@ -183,8 +183,8 @@ namespace PelraVan.GUI.Dialog
 			if (active)
 			{
 				// The value is read before it is turned off, then saved, so leaving none mode
-				// restores what was there before.
-				var beforeSelect = this.PossibleSelect;
+				// restores what was there before; already in none mode, the saved value is kept.
+				var beforeSelect = _noneMode ? _beforePossibleSelect : this.PossibleSelect;
 				this.PossibleSelect = false;
 				_beforePossibleSelect = beforeSelect;
 			}

@@ -257,8 +257,7 @@ namespace VelneZo.Twitter
         /// <returns></returns>
         private static IEnumerator Send(UnityWebRequest request, string header, string method, string requestURL, UnityAction<bool, string> callback)
         {
-            // The header name here is "ContentType", without a hyphen.
-            request.SetRequestHeader("ContentType", "application/x-www-form-urlencoded");
+            request.SetRequestHeader("Content-Type", "application/x-www-form-urlencoded");
             request.SetRequestHeader("Authorization", header);
 
             yield return request.Send();
